@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Net.Http.Headers;
 using System.Net.Http;
@@ -15,7 +16,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
     public static class GSTAPI
     {
         private static byte[] AESKey = CreateSessionKey();
-        private static string URL = "http://staging-enrichedapi.cygnetgsp.com/enrichedapi/v0.1/";
+        private static string URL = ConfigurationManager.AppSettings["GSPApiUrl"];
         private static string ClientId = "<CLIENT_ID>";
         private static string ClientSecret = "<CLIENT_SECRET>";
 

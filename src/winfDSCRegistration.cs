@@ -12,8 +12,6 @@ using System.Security.Cryptography.Pkcs;
 using VellaNo.Presentation.Windows.Resources;
 using VellaNo.Business.Logic;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.DataAccess;
-using VellaNo.Entities;
 using VellaNo.Global;
 using System.Net.Http;
 using Newtonsoft.Json;

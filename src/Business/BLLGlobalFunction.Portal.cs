@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Net.Http;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace VellaNo.Business.Logic
+{
+    /// <summary>
+    /// Calls to the GST portal.
+    /// </summary>
+    public static partial class BLLGlobalFunction
+    {
+        #region Enums
+        /// <summary>
+        /// The HTTP method of <see cref="APICall"/>.
+        /// </summary>
+        public enum APIMethodType
+        {
+            Get,
+            Post
+        }
+        #endregion
+
+        #region Web
+        /// <summary>
+        /// Sends <paramref name="body"/> (JSON) to <paramref name="url"/> with the given headers and gives back the reply.
+        /// </summary>
+        public static HttpResponseMessage APICall(string url, Dictionary<string, string> headers, string body, APIMethodType method)
+        {
+            try
+            {
+                using (HttpClient client = new HttpClient())
+                {
+                    HttpRequestMessage request = new HttpRequestMessage(method == APIMethodType.Post ? HttpMethod.Post : HttpMethod.Get, url);
+                    if (headers != null)
+                    {
+                        foreach (KeyValuePair<string, string> header in headers)
+                        {
+                            request.Headers.Add(header.Key, header.Value);
+                        }
+                    }
+                    if (method == APIMethodType.Post)
+                    {
+                        request.Content = new StringContent(body ?? string.Empty, Encoding.UTF8, "application/json");
+                    }
+                    return client.SendAsync(request).Result;
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region OTP
+        /// <summary>
+        /// Asks the portal to send an OTP for <paramref name="gstNo"/> (AppSettings "GSTOTPRequest").
+        /// </summary>
+        /// <returns>true when the portal sent it.</returns>
+        public static bool RequestOTPForGSTNo(string gstNo)
+        {
+            return PortalStatusIsSuccess(ConfigurationManager.AppSettings["GSTOTPRequest"], new JObject { ["gstno"] = gstNo });
+        }
+
+        /// <summary>
+        /// Checks <paramref name="otp"/> for <paramref name="gstNo"/> with the portal (AppSettings "GSTOTPValidate").
+        /// </summary>
+        /// <returns>true when the portal accepts it.</returns>
+        public static bool ValidateOPTForGSTNo(string gstNo, decimal otp)
+        {
+            return PortalStatusIsSuccess(ConfigurationManager.AppSettings["GSTOTPValidate"], new JObject { ["gstno"] = gstNo, ["otp"] = otp.ToString("0") });
+        }
+
+        private static bool PortalStatusIsSuccess(string url, JObject request)
+        {
+            HttpResponseMessage response = APICall(url, null, request.ToString(Formatting.None), APIMethodType.Post);
+            if (!response.IsSuccessStatusCode)
+            {
+                return false;
+            }
+            JObject reply = JObject.Parse(response.Content.ReadAsStringAsync().Result);
+            return string.Equals((string)reply["status"], "SUCCESS", StringComparison.OrdinalIgnoreCase);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+
+namespace VellaNo.Presentation.Windows.Controls
+{
+    /// <summary>
+    /// The search a CM control offers (set by the designer).
+    /// </summary>
+    public class CMSearch
+    {
+        public DateTime? AttendanceDate { get; set; }
+        public bool CompulsorySelection { get; set; }
+        public string Condition { get; set; }
+        public decimal EmployeeAccountMasterId { get; set; }
+        public string ImportFilePath { get; set; }
+        public bool IsDailyAttendance { get; set; }
+        public bool IsMultiSelect { get; set; }
+        public bool IsOpenSearch { get; set; }
+        public bool SearchOnlyLastNode { get; set; }
+        public decimal ShiftSetupId { get; set; }
+    }
+
+    /// <summary>
+    /// How a code text box makes its next code (set by the designer).
+    /// </summary>
+    public class CMAutoGenerateCode
+    {
+        public string Condition { get; set; }
+    }
+
+    /// <summary>
+    /// The status-bar help of a control (set by the designer).
+    /// </summary>
+    public class CMStatusStripHelp
+    {
+        public object Source { get; set; }
+        public string Text { get; set; }
+    }
+
+    /// <summary>
+    /// What a text box accepts (set by the designer).
+    /// </summary>
+    public class ValidationOptions
+    {
+        public short Precision { get; set; }
+        public string RestictionKeysData { get; set; }
+        public short Scale { get; set; }
+    }
+
+    /// <summary>
+    /// Names shared by the controls.
+    /// </summary>
+    public static class PresentationRepository
+    {
+        /// <summary>
+        /// What a control searches for.
+        /// </summary>
+        public enum SearchFor
+        {
+            NotSet
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+
+namespace VellaNo.Global
+{
+    /// <summary>
+    /// Enumerations and helpers shared by the GST forms.
+    /// </summary>
+    public static partial class GlobalRepository
+    {
+        #region Enums
+        /// <summary>
+        /// How <c>BLLGlobalFunction.ExecuteQuery</c> runs a query and what it gives back.
+        /// The code names each kind in more than one way; the aliases share one value.
+        /// </summary>
+        public enum Execute
+        {
+            ExecuteScalar = 0,
+            Scalar = ExecuteScalar,
+            ExecuteNonQuery = 1,
+            ExecuteDataTable = 2,
+            DataTable = ExecuteDataTable,
+            FillDataTable = ExecuteDataTable,
+            ExecuteReader = ExecuteDataTable,
+            ExecuteDataSet = 3
+        }
+
+        /// <summary>
+        /// The GSP gateway's classes and methods; the name is posted as its path ("_" becomes "/").
+        /// </summary>
+        public enum GSTAPIClassFileAndMethods
+        {
+            OTPAA_AA
+        }
+        #endregion
+    }
+}

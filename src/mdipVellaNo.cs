@@ -1,0 +1,34 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace VellaNo.Presentation.Windows.GSTIndia
+{
+    /// <summary>
+    /// The MDI main window. Its menu opens each GST form; the GST forms look it up by name.
+    /// </summary>
+    public class mdipVellaNo : Form
+    {
+        #region Fields
+        /// <summary>
+        /// The setup rows the forms read through reflection.
+        /// </summary>
+        public DataTable pvdtSetUp = new DataTable();
+
+        private readonly ToolStripMenuItem pvmnuGST = new ToolStripMenuItem("&GST");
+        #endregion
+
+        public mdipVellaNo()
+        {
+            Name = "mdipVellaNo";
+            Text = "VellaNo - GST India";
+            IsMdiContainer = true;
+            WindowState = FormWindowState.Maximized;
+            MenuStrip menu = new MenuStrip();
+            menu.Items.Add(pvmnuGST);
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+        }
+    }
+}

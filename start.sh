@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds the program and the portal stand-in, starts the stand-in in the background and opens the
+# program's main window. The gateway user is GSP_USER:GSP_PASSWORD (give the same in GST setup).
+set -eu
+cd "$(dirname "$0")"
+dotnet build src/GSTIndia.csproj -v q -nologo
+dotnet build stubs/GstPortal/GstPortal.csproj -v q -nologo
+app=src/bin/Debug/net48
+mkdir -p "$app/portal"
+mono stubs/GstPortal/bin/Debug/net48/GstPortal.exe --port 8765 --config "$app/portal" \
+    --client "<CLIENT_ID>:<CLIENT_SECRET>" --user "${GSP_USER:-gspuser}:${GSP_PASSWORD:-gsp-secret}" &
+portal=$!
+trap 'kill $portal 2>/dev/null' EXIT
+sleep 2
+cd "$app" && MONO_IOMAP=all mono GSTIndia.exe
