@@ -35,6 +35,11 @@ namespace VellaNo.Business.Logic
                 using (HttpClient client = new HttpClient())
                 {
                     HttpRequestMessage request = new HttpRequestMessage(method == APIMethodType.Post ? HttpMethod.Post : HttpMethod.Get, url);
+                    // The taxpayer's portal authentication goes with every call (see tmpltBase.IsFileAuthenticated).
+                    if (VellaNo.Global.SessionInformation.oAuthorizeTokenResponse != null)
+                    {
+                        request.Headers.Add("auth-token", VellaNo.Global.SessionInformation.oAuthorizeTokenResponse.auth_token);
+                    }
                     if (headers != null)
                     {
                         foreach (KeyValuePair<string, string> header in headers)

@@ -20,7 +20,7 @@ namespace GstPortal
     /// The GSP gateway (oauth/token, account/login, OTPAA/AA) and the portal's OTP and DSC registration.
     /// Requests are routed by the end of their path, so any prefix works (e.g. /gsp/oauth/token).
     /// </summary>
-    public sealed class PortalServer : IDisposable
+    public sealed partial class PortalServer : IDisposable
     {
         #region Fields
         private readonly int port;
@@ -111,7 +111,7 @@ namespace GstPortal
                     Console.WriteLine(ctx.Request.HttpMethod + " " + ctx.Request.RawUrl);
                     string body;
                     using (var r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) body = r.ReadToEnd();
-                    var answer = Handle(ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant(), ctx.Request.Headers, body);
+                    var answer = Handle(ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant(), ctx.Request.QueryString, ctx.Request.Headers, body);
                     Reply(ctx, answer.Item1, answer.Item2);
                 }
                 catch (Exception ex)
@@ -133,7 +133,7 @@ namespace GstPortal
             ctx.Response.OutputStream.Close();
         }
 
-        private Tuple<int, string> Handle(string path, System.Collections.Specialized.NameValueCollection headers, string body)
+        private Tuple<int, string> Handle(string path, System.Collections.Specialized.NameValueCollection query, System.Collections.Specialized.NameValueCollection headers, string body)
         {
             if (path.EndsWith("/oauth/token")) return Token(headers["clientid"], headers["client-secret"]);
             if (path.EndsWith("/account/login")) return Gateway(headers, body, false);
@@ -141,6 +141,8 @@ namespace GstPortal
             if (path.EndsWith("/otp/request")) return Answer(200, OtpRequest(JObject.Parse(body)));
             if (path.EndsWith("/otp/validate")) return Answer(200, OtpValidate(JObject.Parse(body)));
             if (path.EndsWith("/dsc/register")) return Answer(200, DscRegister(JObject.Parse(body)));
+            var returns = HandleReturns(path, query, headers, body);
+            if (returns != null) return returns;
             return Answer(404, new { status = "FAILED", message = "No such endpoint: " + path });
         }
         #endregion
