@@ -18,6 +18,13 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         private readonly ToolStripMenuItem pvmnuGST = new ToolStripMenuItem("&GST");
         #endregion
 
+        #region Form ids
+        /// <summary>
+        /// The form id of GSTR-1 (winfGST1): the key of its GridSchemaDetails and ControlListMaster rows.
+        /// </summary>
+        public const short GSTR1FormId = 302;
+        #endregion
+
         public mdipVellaNo()
         {
             Name = "mdipVellaNo";
@@ -26,6 +33,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             WindowState = FormWindowState.Maximized;
             MenuStrip menu = new MenuStrip();
             menu.Items.Add(pvmnuGST);
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&1", null, (sender, e) => new winfGST1(GSTR1FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
             MainMenuStrip = menu;
             Controls.Add(menu);

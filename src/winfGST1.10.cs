@@ -2,8 +2,6 @@ using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Resources.Language;
-using CrystalDecisions.Shared;
 using System;
 using System.Data;
 using System.Linq;

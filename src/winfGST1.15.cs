@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Global;
-using VellaNo.DataAccess;
 using VellaNo.Business;
 using VellaNo.Business.Entitites;
 

@@ -178,12 +178,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 // The VerifiedData setting from GridSchemaDetails is copied into the extended
                 // properties of the matching B2B detail columns. The key is added only when it is
                 // missing, so a column that already carries it keeps its value. A FieldName with
-                // no matching column makes Columns[...] return null, and the exception ends up in
-                // the catch below. The remaining setup steps are then skipped.
+                // no matching column is skipped.
                 DataTable dtlist = (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT FieldName,VerifiedData FROM GridSchemaDetails WITH(NOLOCK) WHERE FormId = '" + this.FormId.ToString() + "' AND TableName = '"+ GlobalRepository.GridNames.OutwardInvoiceB2BDetail.ToString() + "' ", GlobalRepository.Execute.ExecuteDataTable);
                 foreach (DataRow row in dtlist.Rows)
                 {
-                    if (!this.dtGSTOutwardInvoiceDetailsb2b.Columns[row["FieldName"].ToString()].ExtendedProperties.Contains("VerifiedData"))
+                    if (this.dtGSTOutwardInvoiceDetailsb2b.Columns.Contains(row["FieldName"].ToString()) && !this.dtGSTOutwardInvoiceDetailsb2b.Columns[row["FieldName"].ToString()].ExtendedProperties.Contains("VerifiedData"))
                     {
                         this.dtGSTOutwardInvoiceDetailsb2b.Columns[row["FieldName"].ToString()].ExtendedProperties.Add("VerifiedData", row["VerifiedData"]);
                     }

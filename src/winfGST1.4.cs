@@ -6,12 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using VellaNo.Business.Logic;
-using VellaNo.DataAccess.GSTR1;
-using VellaNo.Entities;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.GSTIndia.GSTForms;
-using VellaNo.Presentation.Windows.Reports;
 using VellaNo.Presentation.Windows.Resources;
 using Font = System.Drawing.Font;
 

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using VellaNo.Global;
-using VellaNo.Resources;
 using VellaNo.Business.Logic;
 using VellaNo.Business.Logic.DataAccess;
 using System.Data;
-using CrystalDecisions.Shared;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;

@@ -1,14 +1,9 @@
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
-using VellaNo.Presentation.Windows.Forms.Controls;
-using VellaNo.Resources;
 using System.Data;
 using System.Windows.Forms;
 using System;
-using ControlEnums = VellaNo.Presentation.Windows.Controls.Enumeration;
-using VellaNo.Global.Repository;
-using Data = VellaNo.Presentation.Windows.Forms.CommonOperation;
 using System.Linq;
 using VellaNo.Business.Logic.DataAccess;
 

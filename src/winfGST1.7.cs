@@ -51,7 +51,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             // after the existing one.
                             IsSameTaxPayerGSTNoAndGSTNo(dtGSTOutwardInvoiceb2b);
                             ValidateGSTNo(dtGSTOutwardInvoiceb2b);
-                            IsBlankField(dtbl, "InvoiceType");
+                            IsBlankField(dtGSTOutwardInvoiceb2b, "InvoiceType");
                             IsValidPlaceOfSupply(dtGSTOutwardInvoiceb2b);
                             // A non-empty message on any row fails the section, whether or not the
                             // row is selected. Field<string> returns null for a DBNull cell, and
@@ -246,14 +246,14 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 dgvOutwarInvoiceCreditNRegistered.DataGridView.Columns["ValidationMassage"].Visible = true;
                                 SetGridColorForValidation(dgvOutwarInvoiceCreditNRegistered.DataGridView);
                                 flag = false;
-                                btnValidateDataATA.Enabled = false;
+                                btnValidateDataCDNR.Enabled = false;
                             }
                             if (dtGSTOutwardInvoiceCreditNoteRegisteredDetails.AsEnumerable().Where(x => x.Field<string>("ValidationMassage") != string.Empty).Count() > 0)
                             {
                                 dgvCreditNRegisteredDetails.DataGridView.Columns["ValidationMassage"].Visible = true;
                                 SetGridColorForValidation(dgvCreditNRegisteredDetails.DataGridView);
                                 flag = false;
-                                btnValidateDataATA.Enabled = false;
+                                btnValidateDataCDNR.Enabled = false;
                             }
                             dgvOutwarInvoiceCreditNRegistered.DataGridView.ReadOnly = true;
                             return flag;
@@ -269,7 +269,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         {
                             // As with the consumer invoice section, the only check here is that a
                             // row is selected.
-                            dgvOutwardCreditDebitNote.DataGridView.ReadOnly = true;
+                            dgvCreditNoteUnRegistered.DataGridView.ReadOnly = true;
                             return true;
                         }
                         else
@@ -288,14 +288,14 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 dgvDocumentIssued.DataGridView.Columns["ValidationMassage"].Visible = true;
                                 SetGridColorForValidation(dgvDocumentIssued.DataGridView);
                                 flag = false;
-                                btnValidateDataATA.Enabled = false;
+                                btnValidateDataDoc.Enabled = false;
                             }
                             if (dtGSTOutwardInvoiceDocumentIssuedDetails.AsEnumerable().Where(x => x.Field<string>("ValidationMassage") != string.Empty).Count() > 0)
                             {
                                 dgvDocumentIssuedDetails.DataGridView.Columns["ValidationMassage"].Visible = true;
                                 SetGridColorForValidation(dgvDocumentIssuedDetails.DataGridView);
                                 flag = false;
-                                btnValidateDataATA.Enabled = false;
+                                btnValidateDataDoc.Enabled = false;
                             }
                             dgvDocumentIssued.DataGridView.ReadOnly = true;
                             return flag;

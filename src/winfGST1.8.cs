@@ -3,10 +3,6 @@ namespace VellaNo.Presentation.Windows.GSTIndia
     #region UsingDirective
 
     using VellaNo.Business;
-    using VellaNo.Controls;
-    using VellaNo.DataAccess;
-    using VellaNo.Entities;
-    using VellaNo.Global.Presentation;
     using VellaNo.Presentation.Windows.Controls;
     using System;
     using System.Data;
@@ -15,8 +11,6 @@ namespace VellaNo.Presentation.Windows.GSTIndia
     using System.Net.Http.Headers;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
-    using VellaNo.Global.Common;
-    using GST_India;
     using Newtonsoft.Json;
     #endregion
 
@@ -441,10 +435,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 {
                     btngo.Enabled = false;
                 }
-                // Any table that is null keeps the inputs locked. The nil check tests
-                // dtGSTOutwardNilData for null but reads the row count of
-                // dtGSTOutwardNilDataDetails.
-                if (dtGSTOutwardInvoiceb2b != null && dtGSTOutwardInvoiceb2b.Rows.Count == 0 && dtGSTOutwardAdvanceTax != null && dtGSTOutwardAdvanceTax.Rows.Count == 0 && dtGSTOutwardInvoiceb2cl != null && dtGSTOutwardInvoiceb2cl.Rows.Count == 0 && dtGSTOutwardInvoiceb2CS != null && dtGSTOutwardInvoiceb2CS.Rows.Count == 0 && dtExportInvoice != null && dtExportInvoice.Rows.Count == 0 && dtGSTOutwardInvoiceAdvanceTaxAdjusted != null && dtGSTOutwardInvoiceAdvanceTaxAdjusted.Rows.Count == 0 && dtGSTOutwardInvoiceHSNSummary != null && dtGSTOutwardInvoiceHSNSummary.Rows.Count == 0 && dtGSTOutwardInvoiceCreditNoteRegistered != null && dtGSTOutwardInvoiceCreditNoteRegistered.Rows.Count == 0 && dtGSTOutwardInvoiceCreditNoteUnRegistered != null && dtGSTOutwardInvoiceCreditNoteUnRegistered.Rows.Count == 0 && dtGSTOutwardInvoiceDocumentIssued != null && dtGSTOutwardInvoiceDocumentIssued.Rows.Count == 0 && dtGSTOutwardNilData != null && dtGSTOutwardNilDataDetails.Rows.Count == 0)
+                // Any table that is null keeps the inputs locked.
+                if (dtGSTOutwardInvoiceb2b != null && dtGSTOutwardInvoiceb2b.Rows.Count == 0 && dtGSTOutwardAdvanceTax != null && dtGSTOutwardAdvanceTax.Rows.Count == 0 && dtGSTOutwardInvoiceb2cl != null && dtGSTOutwardInvoiceb2cl.Rows.Count == 0 && dtGSTOutwardInvoiceb2CS != null && dtGSTOutwardInvoiceb2CS.Rows.Count == 0 && dtExportInvoice != null && dtExportInvoice.Rows.Count == 0 && dtGSTOutwardInvoiceAdvanceTaxAdjusted != null && dtGSTOutwardInvoiceAdvanceTaxAdjusted.Rows.Count == 0 && dtGSTOutwardInvoiceHSNSummary != null && dtGSTOutwardInvoiceHSNSummary.Rows.Count == 0 && dtGSTOutwardInvoiceCreditNoteRegistered != null && dtGSTOutwardInvoiceCreditNoteRegistered.Rows.Count == 0 && dtGSTOutwardInvoiceCreditNoteUnRegistered != null && dtGSTOutwardInvoiceCreditNoteUnRegistered.Rows.Count == 0 && dtGSTOutwardInvoiceDocumentIssued != null && dtGSTOutwardInvoiceDocumentIssued.Rows.Count == 0 && dtGSTOutwardNilData != null && dtGSTOutwardNilData.Rows.Count == 0)
                 {
                     txtBranch.Enabled = true;
                     txtCompany.Enabled = true;

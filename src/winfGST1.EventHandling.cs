@@ -2,15 +2,11 @@ using System;
 using System.Reflection;
 using System.Data;
 using System.Net.Http;
-using VellaNo.Entities;
-using VellaNo.Controls;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.PostingProcessingWindow;
 using VellaNo.Business.Logic;
 using System.Windows.Forms;
 using System.Collections;
-using VellaNo.Global.Solution;
 using static VellaNo.Global.GlobalRepository;
 namespace VellaNo.Presentation.Windows.GSTIndia
 {

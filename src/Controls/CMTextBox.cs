@@ -6,7 +6,7 @@ namespace VellaNo.Presentation.Windows.Controls
     /// <summary>
     /// The program's text box: the designer sets its search and entry options, and it shows its own error.
     /// </summary>
-    public class CMTextBox : TextBox
+    public partial class CMTextBox : TextBox
     {
         #region Properties set by the designer
         public bool AllowAllWorkOrderProcess { get; set; }

@@ -17,6 +17,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public bool IsOpenSearch { get; set; }
         public bool SearchOnlyLastNode { get; set; }
         public decimal ShiftSetupId { get; set; }
+        public PresentationRepository.SearchFor Source { get; set; }
     }
 
     /// <summary>
@@ -44,6 +45,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public short Precision { get; set; }
         public string RestictionKeysData { get; set; }
         public short Scale { get; set; }
+        public PresentationRepository.ValidationType TypeOfEntry { get; set; }
     }
 
     /// <summary>
@@ -56,7 +58,33 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         public enum SearchFor
         {
-            NotSet
+            NotSet,
+            SearchQuery,
+            Company,
+            BranchDivision,
+            ForAnyFormsOrControl,
+            TableName,
+            Sales,
+            Items,
+            Default,
+            CostCategory
+        }
+
+        /// <summary>
+        /// What a text box accepts.
+        /// </summary>
+        public enum ValidationType
+        {
+            ANY_CHARACTER,
+            ALPHA_ONLY,
+            ALPHA_NUMERIC,
+            ALPHA_NUMERIC_WITH_DOT,
+            EMAIL_ADDRESS,
+            NUMERICCAPS,
+            CURRENCY,
+            INTEGER,
+            PERCENT,
+            SignedNumeric
         }
     }
 }

@@ -17,7 +17,8 @@ using Newtonsoft.Json.Linq;
 namespace GstPortal
 {
     /// <summary>
-    /// The GSP gateway (oauth/token, account/login, OTPAA/AA) and the portal's OTP and DSC registration.
+    /// The GSP gateway (oauth/token, account/login, OTPAA/AA), the portal's OTP and DSC registration, and its
+    /// taxpayer search (taxpayer/search?action=TP&amp;gstin=…, over the taxpayers it was given).
     /// Requests are routed by the end of their path, so any prefix works (e.g. /gsp/oauth/token).
     /// </summary>
     public sealed class PortalServer : IDisposable
@@ -33,6 +34,7 @@ namespace GstPortal
         private readonly List<JObject> otpaaRows = new List<JObject>();
         private readonly Dictionary<string, string> otps = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<string> verified = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, string> taxpayers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Tuple<X509Certificate2, string>> dscs = new Dictionary<string, Tuple<X509Certificate2, string>>(StringComparer.OrdinalIgnoreCase);
         private HttpListener listener;
         private Thread thread;
@@ -63,6 +65,9 @@ namespace GstPortal
         public void AddClient(string clientId, string clientSecret) { lock (sync) clients[clientId] = clientSecret; }
 
         public void AddUser(string userName, string password) { lock (sync) users[userName] = password; }
+
+        /// <summary>Registers a taxpayer for the taxpayer search.</summary>
+        public void AddTaxpayer(string gstin, string legalName) { lock (sync) taxpayers[gstin.Trim()] = legalName; }
 
         /// <summary>Rows received through OTPAA/AA, in order (a copy).</summary>
         public IList<JObject> OtpaaRows { get { lock (sync) return otpaaRows.ToList(); } }
@@ -111,7 +116,7 @@ namespace GstPortal
                     Console.WriteLine(ctx.Request.HttpMethod + " " + ctx.Request.RawUrl);
                     string body;
                     using (var r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) body = r.ReadToEnd();
-                    var answer = Handle(ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant(), ctx.Request.Headers, body);
+                    var answer = Handle(ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant(), ctx.Request.Headers, body, ctx.Request.QueryString);
                     Reply(ctx, answer.Item1, answer.Item2);
                 }
                 catch (Exception ex)
@@ -133,8 +138,10 @@ namespace GstPortal
             ctx.Response.OutputStream.Close();
         }
 
-        private Tuple<int, string> Handle(string path, System.Collections.Specialized.NameValueCollection headers, string body)
+        private Tuple<int, string> Handle(string path, System.Collections.Specialized.NameValueCollection headers, string body,
+            System.Collections.Specialized.NameValueCollection query)
         {
+            if (path.EndsWith("/taxpayer/search")) return Answer(200, TaxpayerSearch(query["action"], query["gstin"]));
             if (path.EndsWith("/oauth/token")) return Token(headers["clientid"], headers["client-secret"]);
             if (path.EndsWith("/account/login")) return Gateway(headers, body, false);
             if (path.EndsWith("/otpaa/aa")) return Gateway(headers, body, true);
@@ -294,6 +301,37 @@ namespace GstPortal
             if (signer == null) return new { status = "FAILED", message = "Bad signature: no signer certificate" };
             lock (sync) dscs[pan] = Tuple.Create(new X509Certificate2(signer.RawData), gstNo);
             return new { status = "SUCCESS", message = "DSC registered for PAN " + pan };
+        }
+        #endregion
+
+        #region Taxpayer search
+        /// <summary>
+        /// action=TP: a GSTIN whose check digit is right and that was registered (AddTaxpayer) is found, with its legal name;
+        /// a wrong check digit is an invalid GSTIN; a right one not registered has no record.
+        /// </summary>
+        private object TaxpayerSearch(string action, string gstin)
+        {
+            gstin = (gstin ?? "").Trim().ToUpperInvariant();
+            if (action != "TP") return new { status_cd = "0", error = new { error_cd = "SWEB_9000", message = "Invalid action " + action } };
+            if (!IsValidGstin(gstin)) return new { status_cd = "0", error = new { error_cd = "SWEB_9035", message = "Invalid GSTIN " + gstin } };
+            string name;
+            lock (sync) if (!taxpayers.TryGetValue(gstin, out name)) name = null;
+            if (name == null) return new { status_cd = "0", error = new { error_cd = "SWEB_9036", message = "No records found for GSTIN " + gstin } };
+            return new { status_cd = "1", data = new { gstin, lgnm = name, sts = "Active" } };
+        }
+
+        /// <summary>15 characters: state code, PAN, entity number, 'Z', and the check digit (mod 36) of the first 14.</summary>
+        public static bool IsValidGstin(string gstin)
+        {
+            const string chars = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+            if (gstin == null || gstin.Length != 15 || !System.Text.RegularExpressions.Regex.IsMatch(gstin, "^[0-9]{2}[A-Z]{5}[0-9]{4}[A-Z][0-9A-Z]Z[0-9A-Z]$")) return false;
+            int sum = 0;
+            for (int i = 0; i < 14; i++)
+            {
+                int product = chars.IndexOf(gstin[i]) * (i % 2 == 0 ? 1 : 2);
+                sum += product / 36 + product % 36;
+            }
+            return chars[(36 - sum % 36) % 36] == gstin[14];
         }
         #endregion
 

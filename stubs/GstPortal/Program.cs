@@ -5,7 +5,7 @@ using System.Threading;
 namespace GstPortal
 {
     /// <summary>
-    /// GstPortal.exe --port N --config DIR [--client ID:SECRET]... [--user NAME:PASSWORD]...
+    /// GstPortal.exe --port N --config DIR [--client ID:SECRET]... [--user NAME:PASSWORD]... [--taxpayer GSTIN:NAME]...
     /// </summary>
     public static class Program
     {
@@ -15,6 +15,7 @@ namespace GstPortal
             string config = null;
             var clients = new System.Collections.Generic.List<string[]>();
             var users = new System.Collections.Generic.List<string[]>();
+            var taxpayers = new System.Collections.Generic.List<string[]>();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 string value = args[i + 1];
@@ -24,17 +25,19 @@ namespace GstPortal
                     case "--config": config = value; break;
                     case "--client": clients.Add(value.Split(new[] { ':' }, 2)); break;
                     case "--user": users.Add(value.Split(new[] { ':' }, 2)); break;
+                    case "--taxpayer": taxpayers.Add(value.Split(new[] { ':' }, 2)); break;
                     default: Console.Error.WriteLine("Unknown option " + args[i]); return 2;
                 }
             }
             if (port <= 0 || string.IsNullOrEmpty(config) || args.Length % 2 != 0)
             {
-                Console.Error.WriteLine("Usage: GstPortal.exe --port N --config DIR [--client ID:SECRET]... [--user NAME:PASSWORD]...");
+                Console.Error.WriteLine("Usage: GstPortal.exe --port N --config DIR [--client ID:SECRET]... [--user NAME:PASSWORD]... [--taxpayer GSTIN:NAME]...");
                 return 2;
             }
             var server = new PortalServer(port, config);
             foreach (var c in clients) server.AddClient(c[0], c.Length > 1 ? c[1] : "");
             foreach (var u in users) server.AddUser(u[0], u.Length > 1 ? u[1] : "");
+            foreach (var t in taxpayers) server.AddTaxpayer(t[0], t.Length > 1 ? t[1] : "");
             server.Start();
             Console.WriteLine("GST portal stand-in listening on " + server.BaseUrl);
             Thread.Sleep(Timeout.Infinite);

@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using VellaNo.Business.Entitites;
+using VellaNo.Global;
+
+namespace VellaNo.Business.Logic
+{
+    /// <summary>
+    /// GSTR-1 CDNUR: credit/debit notes to unregistered buyers. Two results: the notes (CreditNoteUnregistered), then their tax lines.
+    /// </summary>
+    public static class BLLCreditNoteUnregistered
+    {
+        #region Queries
+        private const string PendingQuery = "SELECT 0 AS Selection, h.CreditNoteUnregisteredId, h.TableName, h.ReferenceId, h.URType, h.NoteType, h.NoteNo, h.NoteDate, h.InvoiceNo, h.InvoiceDate,"
+            + " h.PlaceOfSupply, h.NoteValue, h.TaxPayerGSTNo, h.GSTNReferenceNo, h.OperationalFlag, h.AlreadyUploaded, '' AS ValidationMassage"
+            + " FROM CreditNoteUnregistered h"
+            + " WHERE" + BLLGSTR1Section.PendingCondition + "ORDER BY h.NoteDate, h.NoteNo;"
+            + " SELECT d.CreditNoteUnregisteredDetailsId, d.TableName, d.ReferenceId, d.TaxPercentage, d.TaxableAmount, d.IGSTAmount, d.CESSAmount, '' AS ValidationMassage"
+            + " FROM CreditNoteUnregisteredDetails d INNER JOIN CreditNoteUnregistered h ON h.TableName = d.TableName AND h.ReferenceId = d.ReferenceId"
+            + " WHERE" + BLLGSTR1Section.PendingCondition + "ORDER BY d.CreditNoteUnregisteredDetailsId";
+        #endregion
+
+        #region Get
+        /// <summary>
+        /// The rows of the company and branch (all branches when 0) for the month that the portal has not accepted yet.
+        /// </summary>
+        public static DataSet PendingGet(decimal companyMasterId, decimal branchGodownMasterId, int year, int month)
+        {
+            try
+            {
+                return (DataSet)BLLGSTR1Section.PendingGet(PendingQuery, GlobalRepository.Execute.ExecuteDataSet, companyMasterId, branchGodownMasterId, year, month);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region Save
+        /// <summary>
+        /// Stores the selected rows (and their details) under the GSTR-1 header. Not written yet: the upload comes with issue 7.
+        /// </summary>
+        public static void InsertOrUpdate(GSTR1 header, DataTable selectedRows, DataTable details)
+        {
+            throw new NotImplementedException("Storing an uploaded GSTR-1 section is not written yet (issue 7).");
+        }
+        #endregion
+    }
+}

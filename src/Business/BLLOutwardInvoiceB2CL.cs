@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using VellaNo.Business.Entitites;
+using VellaNo.Global;
+
+namespace VellaNo.Business.Logic
+{
+    /// <summary>
+    /// GSTR-1 B2CL: large inter-state invoices to unregistered buyers (OutwardInvoiceB2CL).
+    /// </summary>
+    public static class BLLOutwardInvoiceB2CL
+    {
+        #region Queries
+        private const string PendingQuery = "SELECT 0 AS Selection, h.OutwardInvoiceB2CLId, h.TableName, h.ReferenceId, h.InvoiceNo, h.InvoiceDate, h.PlaceOfSupply, h.InvoiceValue, h.Etin,"
+            + " h.TaxPayerGSTNo, h.GSTNReferenceNo, h.OperationalFlag, h.AlreadyUploaded, '' AS ValidationMassage"
+            + " FROM OutwardInvoiceB2CL h"
+            + " WHERE" + BLLGSTR1Section.PendingCondition + "ORDER BY h.InvoiceDate, h.InvoiceNo";
+        #endregion
+
+        #region Get
+        /// <summary>
+        /// The rows of the company and branch (all branches when 0) for the month that the portal has not accepted yet.
+        /// </summary>
+        public static DataTable PendingGet(decimal companyMasterId, decimal branchGodownMasterId, int year, int month)
+        {
+            try
+            {
+                return (DataTable)BLLGSTR1Section.PendingGet(PendingQuery, GlobalRepository.Execute.ExecuteDataTable, companyMasterId, branchGodownMasterId, year, month);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region Save
+        /// <summary>
+        /// Stores the selected rows (and their details) under the GSTR-1 header. Not written yet: the upload comes with issue 7.
+        /// </summary>
+        public static void InsertOrUpdate(GSTR1 header, DataTable selectedRows, DataTable details)
+        {
+            throw new NotImplementedException("Storing an uploaded GSTR-1 section is not written yet (issue 7).");
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace VellaNo.Business.Entitites
+{
+    /// <summary>
+    /// A refused B2B invoice of an error report.
+    /// </summary>
+    public class B2BError
+    {
+        public string ctin { get; set; }
+        public string error_msg { get; set; }
+        public List<InvoiceError> inv { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+
+namespace VellaNo.Business.Entitites
+{
+    /// <summary>
+    /// A branch or godown of a company (GodownMaster), as the branch search puts it into the text box's Tag.
+    /// </summary>
+    public class GodownMaster
+    {
+        public decimal GodownMasterId { get; set; }
+        public decimal CompanyMasterId { get; set; }
+        public string GodownName { get; set; }
+        public string GSTNo { get; set; }
+    }
+}

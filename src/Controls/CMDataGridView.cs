@@ -1,0 +1,150 @@
+using System;
+using System.Collections;
+using System.Collections.Specialized;
+using System.Data;
+using System.Windows.Forms;
+using VellaNo.Business.Logic;
+using VellaNo.Global;
+
+namespace VellaNo.Presentation.Windows.Controls
+{
+    /// <summary>
+    /// The program's grid. Its columns, and the columns of the table it shows, come from the rows of
+    /// GridSchemaDetails for the form and the grid (<see cref="GenerateColumns"/>).
+    /// </summary>
+    public class CMDataGridView : DataGridView
+    {
+        #region Enums
+        /// <summary>
+        /// Which stock an item grid shows (set by the designer).
+        /// </summary>
+        public enum TypeofStock
+        {
+            CurrentStock,
+            OnlyItemStock,
+            Normal,
+            Both,
+            MaterialOut
+        }
+
+        /// <summary>
+        /// How a grid checks the column named by ValidateColumnName (set by the designer).
+        /// </summary>
+        public enum ValidateColumnType
+        {
+            InvalidCell,
+            COLUMN_NOT_TO_BE_VALIDATED,
+            Quantity,
+            Long,
+            String,
+            Text
+        }
+        #endregion
+
+        #region Properties set by the designer
+        public bool AllowIssueItemWithZero { get; set; }
+        public short ApplicableFormId { get; set; }
+        public string AvailableStockColumnName { get; set; }
+        public object BatchDetailGrid { get; set; }
+        public object BatchSelectionCriteriaObj { get; set; }
+        public bool CalculateDetailsTaxStructure { get; set; }
+        public bool CarryForwardProvisionalExpense { get; set; }
+        public bool ClickOnColumnHeader { get; set; }
+        public decimal CostGroupMasterIdForBatch { get; set; }
+        public string Criteria { get; set; }
+        public object CurrentlySelectedItem { get; set; }
+        public bool GetSelectedCostCenterDataInBatch { get; set; }
+        public bool HaveBatchDetailsTable { get; set; }
+        public string ImportFilePath { get; set; }
+        public bool IsLastRow { get; set; }
+        public bool IsSkipFormulaofExecution { get; set; }
+        public object ParentGrid { get; set; }
+        public StringCollection ParentGridNames { get; set; }
+        public string PreviousDocumentDetailTableName { get; set; }
+        public string SearchCondition { get; set; }
+        public object SelectedBatchInViewMode { get; set; }
+        public Hashtable SelectedBatchTableList { get; set; }
+        public TypeofStock StockType { get; set; }
+        public object SubParentGrid { get; set; }
+        public string ValidateColumnName { get; set; }
+        public ValidateColumnType ValidateColumnTypeValue { get; set; }
+        public bool ValidateUnitOrAlternateUnitQuantity { get; set; }
+        #endregion
+
+        #region Schema
+        /// <summary>
+        /// The GridSchemaDetails rows the columns were made from.
+        /// </summary>
+        public DataTable GridSchemaDetails { get; set; }
+
+        /// <summary>
+        /// The grid these columns belong to.
+        /// </summary>
+        public GlobalRepository.GridNames GridType { get; set; }
+
+        private bool pvAllowUserToSortColumn = true;
+
+        /// <summary>
+        /// Whether a click on a column header sorts the rows.
+        /// </summary>
+        public bool AllowUserToSortColumn
+        {
+            get { return pvAllowUserToSortColumn; }
+            set
+            {
+                pvAllowUserToSortColumn = value;
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    column.SortMode = value ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Makes <paramref name="table"/> with a column for each GridSchemaDetails row of the form and grid
+        /// (in DisplayOrder, of the row's DataType), gives the grid a column for each, and binds the grid to the table.
+        /// Columns that a later Load brings and the schema does not list are kept in the table but not shown.
+        /// </summary>
+        public void GenerateColumns(ref DataTable table, short formId, GlobalRepository.GridNames gridName)
+        {
+            try
+            {
+                GridType = gridName;
+                GridSchemaDetails = BLLGridSchemaDetails.Get(formId, gridName.ToString());
+                table = new DataTable(gridName.ToString());
+                AutoGenerateColumns = false;
+                DataSource = null;
+                Columns.Clear();
+                foreach (DataRow row in GridSchemaDetails.Rows)
+                {
+                    string fieldName = row["FieldName"].ToString();
+                    Type type = Type.GetType(row["DataType"].ToString()) ?? typeof(string);
+                    DataColumn dataColumn = table.Columns.Add(fieldName, type);
+                    if (type == typeof(bool))
+                    {
+                        dataColumn.DefaultValue = false;
+                    }
+                    else if (type == typeof(string))
+                    {
+                        dataColumn.DefaultValue = string.Empty;
+                    }
+                    DataGridViewColumn column = type == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    column.Name = fieldName;
+                    column.DataPropertyName = fieldName;
+                    column.HeaderText = row["Caption"].ToString();
+                    column.Visible = Convert.ToBoolean(row["IsVisible"]);
+                    column.ReadOnly = Convert.ToBoolean(row["IsReadOnly"]);
+                    column.Width = Convert.ToInt32(row["ColumnWidth"]);
+                    column.SortMode = pvAllowUserToSortColumn ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                    Columns.Add(column);
+                }
+                DataSource = table;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using VellaNo.Business.Logic;
+
+namespace VellaNo.Presentation.Windows.Controls
+{
+    /// <summary>
+    /// The text box's search: F3 or a double click lists what <c>Search.Source</c> names (companies, branches);
+    /// the row picked becomes the box's text and its entity the box's Tag.
+    /// </summary>
+    public partial class CMTextBox
+    {
+        #region Search
+        /// <summary>
+        /// Opens the search of <c>Search.Source</c>; on OK the picked row's name becomes the text and its
+        /// CompanyMaster / GodownMaster the Tag. Nothing happens for a box without a search.
+        /// </summary>
+        public void OpenSearch()
+        {
+            DataTable rows;
+            switch (Search?.Source ?? PresentationRepository.SearchFor.NotSet)
+            {
+                case PresentationRepository.SearchFor.Company:
+                    rows = BLLCompanyMaster.Get();
+                    break;
+                case PresentationRepository.SearchFor.BranchDivision:
+                    rows = BLLGodownMaster.Get();
+                    break;
+                default:
+                    return;
+            }
+            using (winfSearch search = new winfSearch(rows))
+            {
+                if (search.ShowDialog(FindForm()) != DialogResult.OK || search.SelectedRow == null)
+                {
+                    return;
+                }
+                decimal id = Convert.ToDecimal(search.SelectedRow[0]);
+                Text = search.SelectedRow[1].ToString();
+                Tag = Search.Source == PresentationRepository.SearchFor.Company ? (object)BLLCompanyMaster.GetObject(id) : BLLGodownMaster.GetObject(id);
+            }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F3)
+            {
+                OpenSearch();
+            }
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            OpenSearch();
+        }
+        #endregion
+    }
+}
