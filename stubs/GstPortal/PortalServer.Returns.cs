@@ -309,21 +309,5 @@ namespace GstPortal
             }
         }
         #endregion
-
-        #region GSTIN
-        /// <summary>Whether the GSTIN has the portal's form (2-digit state, PAN, entity, 'Z') and its check digit.</summary>
-        internal static bool IsValidGstin(string gstin)
-        {
-            const string codes = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-            if (gstin == null || !System.Text.RegularExpressions.Regex.IsMatch(gstin, "^[0-9]{2}[A-Z]{5}[0-9]{4}[A-Z][1-9A-Z]Z[0-9A-Z]$")) return false;
-            int sum = 0;
-            for (int i = 0; i < 14; i++)
-            {
-                int product = codes.IndexOf(gstin[i]) * (i % 2 == 0 ? 1 : 2);
-                sum += product / 36 + product % 36;
-            }
-            return codes[(36 - sum % 36) % 36] == gstin[14];
-        }
-        #endregion
     }
 }
