@@ -23,6 +23,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         /// The form id of GSTR-1 (winfGST1): the key of its GridSchemaDetails and ControlListMaster rows.
         /// </summary>
         public const short GSTR1FormId = 302;
+        public const short GSTR1SubmitFormId = 303;
         #endregion
 
         public mdipVellaNo()
@@ -34,6 +35,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             MenuStrip menu = new MenuStrip();
             menu.Items.Add(pvmnuGST);
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&1", null, (sender, e) => new winfGST1(GSTR1FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1" });
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-1 &Submit and File", null, (sender, e) => new winfGST1Submit(GSTR1SubmitFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1Submit" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
             MainMenuStrip = menu;
             Controls.Add(menu);

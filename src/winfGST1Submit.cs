@@ -282,7 +282,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                                 // If the HTTP call was not successful, GSTNFileResponse is still
                                 // the empty object created above. Its status_cd and error are then
-                                // both null, so neither branch runs.
+                                // both null, and the check after these branches rolls back.
                                 if (GSTNFileResponse.status_cd != null && GSTNFileResponse.status_cd == "1")
                                 {
                                     if (GSTNFileResponse.reference_id != null && GSTNFileResponse.reference_id != string.Empty)
@@ -290,9 +290,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                         ValidateFile = true;
                                         // The inserted GSTR1Submit row is committed only when the
                                         // portal returns status "1" together with a non-empty
-                                        // reference_id. With status "1" and an empty reference_id,
-                                        // neither commit nor rollback runs here, and ValidateFile
-                                        // stays false.
+                                        // reference_id; otherwise ValidateFile stays false and the
+                                        // insert is rolled back below.
                                         DALDatabaseFunctions.CommitTransaction();
                                     }
                                 }
@@ -300,6 +299,12 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 {
                                     DALDatabaseFunctions.RollbackTransaction();
                                     ShowMessage(GSTNFileResponse.error.message, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, false);
+                                    return;
+                                }
+                                if (!ValidateFile)
+                                {
+                                    DALDatabaseFunctions.RollbackTransaction();
+                                    ShowMessage("Error occured in file upload, Record could not be saved !", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, false);
                                     return;
                                 }
                             }
@@ -350,6 +355,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             }
             catch (Exception ex)
             {
+                DALDatabaseFunctions.RollbackTransaction();
                 ErrorHandler.LogError(ex, Assembly.GetExecutingAssembly().GetName().Name, true, this);
             }
         }

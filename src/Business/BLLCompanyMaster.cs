@@ -33,14 +33,14 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                DataTable table = (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT CompanyMasterId, CompanyName, GSTNo FROM CompanyMaster WHERE CompanyMasterId = @CompanyMasterId",
+                DataTable table = (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT CompanyMasterId, CompanyName, GSTNo, PanNo FROM CompanyMaster WHERE CompanyMasterId = @CompanyMasterId",
                     GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@CompanyMasterId", companyMasterId } });
                 if (table.Rows.Count == 0)
                 {
                     return null;
                 }
                 DataRow row = table.Rows[0];
-                return new CompanyMaster { CompanyMasterId = Convert.ToDecimal(row["CompanyMasterId"]), CompanyName = row["CompanyName"].ToString(), GSTNo = Convert.ToString(row["GSTNo"]) };
+                return new CompanyMaster { CompanyMasterId = Convert.ToDecimal(row["CompanyMasterId"]), CompanyName = row["CompanyName"].ToString(), GSTNo = Convert.ToString(row["GSTNo"]), PanNo = Convert.ToString(row["PanNo"]) };
             }
             catch (Exception)
             {

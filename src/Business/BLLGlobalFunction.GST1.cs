@@ -76,7 +76,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         /// <param name="entryId">The locked entry; null for every entry under the key.</param>
         /// <param name="entryType">The kind of the locked entry; 0 for any.</param>
-        public static void ClearLoginDetailsTransactionId(string lockKey, decimal loginDetailsTransactionId, object entryId, int entryType)
+        public static void ClearLoginDetailsTransactionId(string lockKey, decimal loginDetailsTransactionId, object entryId = null, int entryType = 0)
         {
             try
             {

@@ -59,9 +59,11 @@ namespace VellaNo.Presentation.Windows.Controls
         public enum SearchFor
         {
             NotSet,
+            None = NotSet,
             SearchQuery,
             Company,
             BranchDivision,
+            Branch = BranchDivision,
             ForAnyFormsOrControl,
             TableName,
             Sales,

@@ -16,7 +16,9 @@ namespace VellaNo.Global
         {
             MANDATORY = 0,
             CATEGORY = 1,
-            Cyan = CATEGORY
+            Cyan = CATEGORY,
+            DarkBlue = 2,
+            White = 3
         }
 
         /// <summary>
@@ -24,6 +26,7 @@ namespace VellaNo.Global
         /// </summary>
         public enum FormAction
         {
+            Refresh = 3,
             Forms_Printed = 4
         }
 
@@ -34,6 +37,7 @@ namespace VellaNo.Global
         {
             Insert = 0,
             Add = Insert,
+            None = Insert,
             Update = 1,
             Modify = Update
         }
@@ -45,6 +49,7 @@ namespace VellaNo.Global
         {
             Add = 0,
             New = Add,
+            AddNew = Add,
             Edit = 1
         }
 
@@ -211,6 +216,10 @@ namespace VellaNo.Global
             {
                 case ControlColor.MANDATORY:
                     return Color.LightYellow;
+                case ControlColor.DarkBlue:
+                    return Color.DarkBlue;
+                case ControlColor.White:
+                    return Color.White;
                 default:
                     return Color.LightCyan;
             }

@@ -67,7 +67,7 @@ namespace GSTIndia.Tests
         }
 
         /// <summary>Opens the search of the text box and picks the row named <paramref name="name"/>.</summary>
-        private static void Pick(Form form, string textBox, string name)
+        internal static void Pick(Form form, string textBox, string name)
         {
             using (var driver = new UiDriver(dialog =>
             {

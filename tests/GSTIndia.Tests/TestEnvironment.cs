@@ -28,16 +28,37 @@ namespace GSTIndia.Tests
         {
             get
             {
-                if (pvPortal == null)
+                // Another test run on this machine may hold the port: wait for it (up to ten minutes).
+                DateTime giveUp = DateTime.Now.AddMinutes(10);
+                while (pvPortal == null)
                 {
                     Directory.CreateDirectory(CommonParams.PelnovelConfigurationPath);
-                    pvPortal = new PortalServer(int.Parse(ConfigurationManager.AppSettings["PortalPort"]), CommonParams.PelnovelConfigurationPath);
-                    pvPortal.AddClient("<CLIENT_ID>", "<CLIENT_SECRET>");
-                    pvPortal.AddUser(GatewayUser, GatewayPassword);
-                    pvPortal.Start();
+                    PortalServer portal = new PortalServer(int.Parse(ConfigurationManager.AppSettings["PortalPort"]), CommonParams.PelnovelConfigurationPath);
+                    try
+                    {
+                        portal.Start();
+                    }
+                    catch (Exception) when (DateTime.Now < giveUp)
+                    {
+                        System.Threading.Thread.Sleep(1000);
+                        continue;
+                    }
+                    portal.AddClient("<CLIENT_ID>", "<CLIENT_SECRET>");
+                    portal.AddUser(GatewayUser, GatewayPassword);
+                    pvPortal = portal;
                 }
                 return pvPortal;
             }
+        }
+
+        /// <summary>
+        /// Replaces the portal stand-in with a new one that holds nothing yet (same port and gateway key).
+        /// </summary>
+        public static PortalServer FreshPortal()
+        {
+            pvPortal?.Dispose();
+            pvPortal = null;
+            return Portal;
         }
 
         /// <summary>

@@ -28,12 +28,19 @@ namespace GSTIndia.Tests
             pvTimer.Tick += (sender, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !pvIgnored.Contains(f));
-                if (dialog == null || pvSteps.Count == 0)
+                if (dialog == null)
                 {
                     return;
                 }
                 pvIgnored.Add(dialog);
                 Seen.Add(TextOf(dialog));
+                if (pvSteps.Count == 0)
+                {
+                    // A dialog the test did not expect: close it, so that the test fails on what it saw instead of hanging.
+                    Seen.Add("(unexpected, closed)");
+                    dialog.Close();
+                    return;
+                }
                 pvSteps.Dequeue()(dialog);
             };
             pvTimer.Start();

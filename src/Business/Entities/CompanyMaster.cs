@@ -11,5 +11,6 @@ namespace VellaNo.Business.Entitites
         public decimal CompanyMasterId { get; set; }
         public string CompanyName { get; set; }
         public string GSTNo { get; set; }
+        public string PanNo { get; set; }
     }
 }

@@ -1,0 +1,173 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using VellaNo.Global;
+using VellaNo.Presentation.Windows.Controls;
+using VellaNo.Presentation.Windows.GSTIndia;
+using Xunit;
+
+namespace GSTIndia.Tests
+{
+    /// <summary>
+    /// GSTR-1 submit and file (winfGST1Submit) as the main window's menu opens it, for the current month
+    /// (the form's default period) of a company whose GSTR-1 the portal holds.
+    /// </summary>
+    public class GSTR1SubmitTests
+    {
+        private const string GstNo = "27AAPFU0939F1ZV";
+        private const string Pan = "AAPFU0939F";
+        private const string Owner = "DSC TEST OWNER";
+        private static readonly string Period = DateTime.Now.ToString("MMyyyy");
+
+        public GSTR1SubmitTests()
+        {
+            TestEnvironment.FreshDatabase();
+            TestEnvironment.FreshPortal();
+            SessionInformation.oAuthorizeTokenResponse = null;
+            TestEnvironment.Sql("INSERT INTO CompanyMaster (CompanyName, GSTNo, PanNo) VALUES ('Vella Traders', '" + GstNo + "', '" + Pan + "')");
+        }
+
+        #region Helpers
+        private static JObject Post(string path, JObject body, string authToken = null)
+        {
+            using (var client = new HttpClient())
+            {
+                if (authToken != null) client.DefaultRequestHeaders.Add("auth-token", authToken);
+                var reply = client.PostAsync(TestEnvironment.Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result;
+                return JObject.Parse(reply.Content.ReadAsStringAsync().Result);
+            }
+        }
+
+        /// <summary>What a GSTR-1 upload leaves at the portal: one B2B invoice of the period saved for the GSTIN.</summary>
+        private static void PortalHoldsTheGstr1()
+        {
+            Post("gst/authenticate", new JObject { ["action"] = "OTPREQUEST", ["gstin"] = GstNo });
+            string token = (string)Post("gst/authenticate", new JObject { ["action"] = "AUTHTOKEN", ["gstin"] = GstNo, ["otp"] = TestEnvironment.Portal.LastOtp(GstNo) })["auth_token"];
+            var invoice = JObject.Parse("{'inum':'INV-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "','idt':'" + DateTime.Now.ToString("dd-MM-yyyy")
+                + "','val':1180,'pos':'29','rchrg':'N','inv_typ':'R','itms':[{'num':1,'itm_det':{'txval':1000,'rt':18,'iamt':180,'camt':0,'samt':0,'csamt':0}}]}");
+            var data = new JObject { ["b2b"] = new JArray(new JObject { ["ctin"] = "29AAGCB7383J1Z4", ["inv"] = new JArray(invoice) }) };
+            Assert.Equal("1", (string)Post("gst/returns/gstr1", new JObject { ["gstin"] = GstNo, ["ret_period"] = Period, ["data"] = data }, token)["status_cd"]);
+        }
+
+        /// <summary>The company's DSC, registered at the portal for its PAN.</summary>
+        private static void DscRegistered()
+        {
+            DSCRegistrationTests.InstallOwnerCertificate();
+            Post("gst/otp/request", new JObject { ["gstno"] = GstNo });
+            Post("gst/otp/validate", new JObject { ["gstno"] = GstNo, ["otp"] = TestEnvironment.Portal.LastOtp(GstNo) });
+            Assert.Equal("SUCCESS", (string)Post("gst/dsc/register", new JObject { ["pan"] = Pan, ["gstno"] = GstNo, ["sign"] = new winfDSCRegistration().Sign(Pan, Owner) })["status"]);
+        }
+
+        /// <summary>Opens the form from the main window's GST menu, with the company picked through its search.</summary>
+        private static winfGST1Submit Open(mdipVellaNo main, bool pickCompany = true)
+        {
+            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
+            gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuGSTR1Submit").PerformClick();
+            winfGST1Submit form = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
+            if (pickCompany)
+            {
+                GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+            }
+            return form;
+        }
+
+        /// <summary>Clicks the button, answering the dialogs it opens with <paramref name="steps"/>; gives the dialogs' texts.</summary>
+        private static string Click(Form form, string button, params Action<Form>[] steps)
+        {
+            using (var driver = new UiDriver(steps))
+            {
+                UiDriver.Find<CMButton>(form, button).PerformClick();
+                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
+                return string.Join(" / ", driver.Seen);
+            }
+        }
+
+        private static object Stored(string column) =>
+            TestEnvironment.Sql("SELECT " + column + " FROM GSTR1Submit WHERE TaxPayerGSTNo = '" + GstNo + "'", GlobalRepository.Execute.ExecuteScalar);
+        #endregion
+
+        [Fact]
+        public void SubmitStoresThePortalsReferenceAndFileStoresItsAcknowledgement()
+        {
+            PortalHoldsTheGstr1();
+            DscRegistered();
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                string seen = Click(Open(main), "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
+                string reference = (string)Stored("GSTNReferenceNo");
+                Assert.StartsWith("SUB", reference);
+                Assert.Contains(reference, seen);
+
+                var form = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
+                GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+                UiDriver.Find<CMTextBox>(form, "txtownerName").Text = Owner;
+                seen = Click(form, "btnFile", UiDriver.Press("Yes"), UiDriver.Press("OK"));
+                string ack = (string)Stored("GSTR1AcknowledgementNo");
+                Assert.Equal(TestEnvironment.Portal.Gstr1AckNum(GstNo, Period), ack);
+                Assert.Contains(ack, seen);
+            }
+        }
+
+        [Fact]
+        public void FilingBeforeSubmittingSubmittingTwiceAndAnOwnerWithoutACertificateAreRefused()
+        {
+            PortalHoldsTheGstr1();
+            DSCRegistrationTests.InstallOwnerCertificate();
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                UiDriver.Find<CMTextBox>(form, "txtownerName").Text = Owner;
+                Assert.Contains("Not Submit Gstr1", Click(form, "btnFile", UiDriver.Press("Yes"), UiDriver.Press("OK")));
+
+                UiDriver.Find<CMTextBox>(form, "txtownerName").Text = "NOBODY WITH A DSC";
+                Assert.Contains("DSC Not Found.", Click(form, "btnFile", UiDriver.Press("OK")));
+
+                Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
+                form = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
+                GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+                Assert.Contains("Already Submited Gstr1", Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Press("OK")));
+                Assert.Equal(1, Convert.ToInt32(TestEnvironment.Sql("SELECT COUNT(1) FROM GSTR1Submit", GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void APortalRefusalRollsTheSubmitBackAndNoCompanyIsRefused()
+        {
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main, pickCompany: false);
+                Click(form, "btnSubmit");
+                Assert.Equal("Select Company first.", UiDriver.Find<CMTextBox>(form, "txtcompany").ErrorText);
+
+                GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+                string seen = Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
+                Assert.Contains("No GSTR-1 data saved", seen);
+                Assert.Equal(0, Convert.ToInt32(TestEnvironment.Sql("SELECT COUNT(1) FROM GSTR1Submit", GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void CloseAsksFirstAndRefreshReopens()
+        {
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main, pickCompany: false);
+                Click(form, "btnrefresh");
+                Assert.True(form.IsDisposed);
+                var reopened = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
+
+                Click(reopened, "btnClose", UiDriver.Press("No"));
+                Assert.False(reopened.IsDisposed);
+                Click(reopened, "btnClose", UiDriver.Press("Yes"));
+                Assert.True(reopened.IsDisposed);
+            }
+        }
+    }
+}
