@@ -21,6 +21,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public enum TypeofStock
         {
             CurrentStock,
+            InHand = CurrentStock,
             OnlyItemStock,
             Normal,
             Both,
@@ -37,7 +38,8 @@ namespace VellaNo.Presentation.Windows.Controls
             Quantity,
             Long,
             String,
-            Text
+            Text,
+            _DateColumn
         }
         #endregion
 

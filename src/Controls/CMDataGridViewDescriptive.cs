@@ -63,6 +63,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public bool BarCodeSearch { get; set; }
         public Color HelpTextBackColor { get; set; }
         public Color HelpTextForeColor { get; set; }
+        public bool HelpTextPanelVisible { get; set; }
         public string SelectedRecordCount { get; set; }
         public bool SetSerachText { get; set; }
         #endregion

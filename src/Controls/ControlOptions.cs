@@ -60,10 +60,12 @@ namespace VellaNo.Presentation.Windows.Controls
         {
             NotSet,
             None = NotSet,
+            NotInUse = NotSet,
             SearchQuery,
             Company,
             BranchDivision,
             Branch = BranchDivision,
+            GodownMaster = BranchDivision,
             ForAnyFormsOrControl,
             TableName,
             Sales,

@@ -50,6 +50,7 @@ namespace VellaNo.Global
             Add = 0,
             New = Add,
             AddNew = Add,
+            _Add = Add,
             Edit = 1
         }
 
@@ -176,6 +177,7 @@ namespace VellaNo.Global
         public enum GridNames
         {
             NotAGrid = 0,
+            None = NotAGrid,
             Stockable,
             Items,
             Voucher,

@@ -59,6 +59,13 @@ namespace GstPortal
             string gstin = query["gstin"] ?? query["gstno"];
             JObject request = string.IsNullOrWhiteSpace(body) ? new JObject() : JObject.Parse(body);
             gstin = gstin ?? (string)request["gstin"] ?? (string)request["gstno"];
+            if (path.EndsWith("/returns/gstr3b") || path.EndsWith("/returns/gstr3b/file"))
+            {
+                if (!Authenticated(headers["auth-token"], gstin)) return Answer(200, Error("AUTH4037", "Not authenticated for GSTIN " + gstin));
+                string period = query["ret_period"] ?? (string)request["ret_period"];
+                if (path.EndsWith("/returns/gstr3b")) return Answer(200, new JObject { ["status_cd"] = "1", ["data"] = Gstr3b(gstin, period) });
+                return Answer(200, new JObject { ["status_cd"] = "1", ["ack_num"] = NextNumber("AB" + gstin.Substring(0, 2)) });
+            }
             if (path.EndsWith("/returns/gstr1") || path.EndsWith("/returns/gstr1/status") || path.EndsWith("/gstr1/submit")
                 || path.EndsWith("/gstr1/data") || path.EndsWith("/gstr1/file"))
             {
@@ -241,6 +248,69 @@ namespace GstPortal
                 if (batch.ErrorReport != null) answer["error_report"] = batch.ErrorReport;
                 return answer;
             }
+        }
+        #endregion
+
+        #region GSTR-3B
+        /// <summary>
+        /// GSTR-3B computed from what the portal holds for the period: outward supplies (3.1, 3.2) from the GSTIN's
+        /// accepted GSTR-1, and ITC (4) and reverse-charge inward supplies from the invoices suppliers uploaded naming it.
+        /// </summary>
+        private JObject Gstr3b(string gstin, string period)
+        {
+            Func<IEnumerable<JObject>, decimal, JObject> sum = (items, sign) => new JObject
+            {
+                ["txval"] = sign * items.Sum(i => (decimal?)(i["txval"] ?? i["ad_amt"]) ?? 0m), ["iamt"] = sign * items.Sum(i => (decimal?)i["iamt"] ?? 0m),
+                ["camt"] = sign * items.Sum(i => (decimal?)i["camt"] ?? 0m), ["samt"] = sign * items.Sum(i => (decimal?)i["samt"] ?? 0m),
+                ["csamt"] = sign * items.Sum(i => (decimal?)i["csamt"] ?? 0m)
+            };
+            Func<JObject, IEnumerable<JObject>> items = d => d["itms"] != null ? d["itms"].Children<JObject>().Select(i => (JObject)i["itm_det"] ?? i) : new[] { d };
+            Func<string, List<JObject>> section = name => Gstr1Accepted(gstin, period, name).ToList();
+            List<JObject> inward;
+            lock (sync)
+                inward = gstr1.Where(r => r.Key.EndsWith(period, StringComparison.OrdinalIgnoreCase) && r.Value.Sections.ContainsKey("b2b"))
+                    .SelectMany(r => r.Value.Sections["b2b"]).Where(d => string.Equals((string)d["ctin"], gstin, StringComparison.OrdinalIgnoreCase)).ToList();
+
+            var taxable = section("b2b").Where(d => (string)d["rchrg"] != "Y").Concat(section("b2cl")).Concat(section("b2cs")).Concat(section("at"));
+            var notes = section("cdnr").Concat(section("cdnur")).ToList();
+            var outward = sum(taxable.SelectMany(items), 1m);
+            foreach (var note in notes)
+            {
+                var value = sum(items(note), (string)note["ntty"] == "C" ? -1m : 1m);
+                foreach (var amount in value.Properties()) outward[amount.Name] = (decimal)outward[amount.Name] + (decimal)amount.Value;
+            }
+            var nil = section("nil");
+            var unregistered = section("b2cl").Concat(section("b2cs")).Where(d => (string)d["pos"] != gstin.Substring(0, 2))
+                .GroupBy(d => (string)d["pos"]).Select(g => { var t = sum(g.SelectMany(items), 1m); return new JObject { ["pos"] = g.Key, ["txval"] = t["txval"], ["iamt"] = t["iamt"] }; });
+            var reverse = inward.Where(d => (string)d["rchrg"] == "Y").SelectMany(items).ToList();
+            var other = inward.Where(d => (string)d["rchrg"] != "Y").SelectMany(items).ToList();
+            Func<string, IEnumerable<JObject>, JObject> itc = (ty, list) => { var t = sum(list, 1m); t.Remove("txval"); t["ty"] = ty; return t; };
+            var available = new JArray(itc("IMPG", new JObject[0]), itc("IMPS", new JObject[0]), itc("ISRC", reverse), itc("ISD", new JObject[0]), itc("OTH", other));
+            var net = itc("NET", reverse.Concat(other));
+            net.Remove("ty");
+            return new JObject
+            {
+                ["gstin"] = gstin, ["ret_period"] = period,
+                ["sup_details"] = new JObject
+                {
+                    ["osup_det"] = outward, ["osup_zero"] = sum(section("exp").SelectMany(items), 1m),
+                    ["osup_nil_exmp"] = new JObject { ["txval"] = nil.Sum(d => ((decimal?)d["nil_amt"] ?? 0m) + ((decimal?)d["expt_amt"] ?? 0m)), ["iamt"] = 0m, ["camt"] = 0m, ["samt"] = 0m, ["csamt"] = 0m },
+                    ["isup_rev"] = sum(reverse, 1m),
+                    ["osup_nongst"] = new JObject { ["txval"] = nil.Sum(d => (decimal?)d["ngsup_amt"] ?? 0m), ["iamt"] = 0m, ["camt"] = 0m, ["samt"] = 0m, ["csamt"] = 0m }
+                },
+                ["inter_sup"] = new JObject { ["unreg_details"] = new JArray(unregistered), ["comp_details"] = new JArray(), ["uin_details"] = new JArray() },
+                ["itc_elg"] = new JObject
+                {
+                    ["itc_avl"] = available, ["itc_rev"] = new JArray(itc("RUL", new JObject[0]), itc("OTH", new JObject[0])), ["itc_net"] = net,
+                    ["itc_inelg"] = new JArray(itc("RUL", new JObject[0]), itc("OTH", new JObject[0]))
+                },
+                ["inward_sup"] = new JObject { ["isup_details"] = new JArray(new JObject { ["ty"] = "GST", ["inter"] = 0m, ["intra"] = 0m }, new JObject { ["ty"] = "NONGST", ["inter"] = 0m, ["intra"] = 0m }) },
+                ["intr_ltfee"] = new JObject
+                {
+                    ["intr_details"] = new JObject { ["iamt"] = 0m, ["camt"] = 0m, ["samt"] = 0m, ["csamt"] = 0m },
+                    ["ltfee_details"] = new JObject { ["camt"] = 0m, ["samt"] = 0m }
+                }
+            };
         }
         #endregion
 
