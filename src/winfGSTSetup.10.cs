@@ -2,17 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Reflection;
-using VellaNo.DataAccess.DataTabularStructure;
-using VellaNo.Resources;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
-using VellaNo.Presentation.Windows.Controls.cmtree;
-using VellaNo.Global;
-using VellaNo.Global.Library;
-using VellaNo.Global.ReportUtilities;
-using VellaNo.Global.WT_Integration.Library;
-using VellaNo.Business.Utilities;
-using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
 
 namespace VellaNo.Presentation.Windows.GSTIndia
@@ -331,8 +322,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         {
             try
             {
-                DataTable dtCompany = BLLGlobalFunction.GetFieldValue("CompanyMaster", "DISTINCT GSTNo", "GSTNo <> ''");
-                DataTable dtGodown = BLLGlobalFunction.GetFieldValue("GodownMaster", "DISTINCT GSTNo", "GSTNo <> ''");
+                DataTable dtCompany = (DataTable)BLLGlobalFunction.GetFieldValue("DISTINCT GSTNo", "CompanyMaster", "GSTNo <> ''", true);
+                DataTable dtGodown = (DataTable)BLLGlobalFunction.GetFieldValue("DISTINCT GSTNo", "GodownMaster", "GSTNo <> ''", true);
                 // A null or empty result from either query simply skips that table.
                 if (dtCompany != null && dtCompany.Rows.Count > 0)
                 {

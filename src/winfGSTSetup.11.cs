@@ -1,14 +1,11 @@
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
-using VellaNo.DataAccess;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.GSTIndia;
 using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 
 
 
@@ -17,44 +14,6 @@ GSTIndia
 {
     public sealed partial class winfGSTSetup : tmpltBase
     {
-        #region Class Level Variable Declare
-        private GSTSetup oGSTSetup;
-        private GSTSetup oGSTSetupTraceInformation;
-
-        private CMComboBox cboInwardSGST;
-        private CMComboBox cboInwardCGST;
-        private CMComboBox cboInwardIGST;
-        private CMCheckBox chkConsiderCompanyGST;
-        private CMComboBox cboInwardCESS;
-        private CMComboBox cboInwardReversalSGST;
-        private CMComboBox cboInwardReversalCGST;
-        private CMComboBox cboInwardReversalCESS;
-        private CMComboBox cboInwardReversalIGST;
-        private CMComboBox cboOutwardReversalSGST;
-        private CMComboBox cboOutwardReversalCGST;
-        private CMComboBox cboOutwardReversalCESS;
-        private CMComboBox cboOutwardReversalIGST;
-        private CMComboBox cboOutwardSGST;
-        private CMComboBox cboOutwardCGST;
-        private CMComboBox cboOutwardCESS;
-        private CMComboBox cboOutwardIGST;
-        private CMRadioButton rbCommanSerialNoWiseInvoiceNo;
-        private CMComboBox cboBranchSeparator;
-        private CMComboBox cboCategorySeparator;
-        private CMTextBox txtInvoiceNoFieldSize;
-        private CMCheckBox chkConsiderCategoryPrefix;
-        private CMCheckBox chkConsiderBranchPrefix;
-        private CMTextBox txtQueryforInvoiceNo;
-        private CMCheckBox chkConsiderCompanyName;
-        private CMCheckBox chkConsiderHSNwiseTotalQuantity;
-        private CMCheckBox chkGenerateEwaybillFromEinvoice;
-        private CMCheckBox chkConsiderGodownAddress;
-        private CMCheckBox chkGSTR1HSNSummaryGet;
-
-        private DataTable dtGSTSetupDetails;
-        private DataSet pvdsGSTSetupTraceInformation;
-
-        #endregion
 
 
 

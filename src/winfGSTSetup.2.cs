@@ -1,14 +1,7 @@
-using VellaNo.Analytika.Helper;
-using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
-using VellaNo.Global.AppConfigReader;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.Core;
-using VellaNo.Presentation.Windows.Inventory;
 using VellaNo.Presentation.Windows.Resources;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,24 +1,10 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Windows.Forms;
 using VellaNo.Global;
-using VellaNo.Entities;
-using VellaNo.Business;
 using VellaNo.Business.Logic;
-using System.Net.Mime;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Resources;
-using System.Net.NetworkInformation;
-using System.Net.Sockets;
-using Microsoft.CSharp;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace VellaNo.Presentation.Windows.GSTIndia
 {

@@ -1,37 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using VellaNo.Base;
-using VellaNo.Banking;
-using VellaNo.Control;
-using VellaNo.DataSet;
-using VellaNo.Entities;
-using VellaNo.Entities.Display;
-using VellaNo.Entities.Interface;
-using VellaNo.Forex;
-using VellaNo.UI_Check;
-using VellaNo.Resource;
-using VellaNo.UserPermission;
-using VellaNo.Global;
-using VellaNo.Global.AppData;
-using VellaNo.CommonMessages;
-using VellaNo.Entities.CommonControls;
-using cmErrMessage = VellaNo.CommonMessages.Messages;
-using cmDBAccess = VellaNo.Global.DBAccess;
 using cmGlobal = VellaNo.Global.GlobalRepository;
-using cmGlobalAppData = VellaNo.Global.AppData.GeneralRepository;
-using cmResource = VellaNo.Resource.GlobalResource;
-using EntityTaxMaster = VellaNo.Entities.TaxMaster;
-using VellaNo.Business.GSTIndia;
 using System.Linq;
-using System.Net.Http;
-using Newtonsoft.Json.Linq;
-using Newtonsoft.Json;
 using VellaNo.Presentation.Windows.Controls;
-using cmTemplate = VellaNo.Presentation.Windows.Controls;
-using VellaNo.DataAccess.GSTIndia;
-using cmEntityGSTR1 = VellaNo.Entities.GSTIndia.GSTR1;
-using cmEntityGSTR2 = VellaNo.Entities.GSTIndia.GSTR2;
 
 namespace VellaNo.Presentation.Windows.GSTIndia
 {

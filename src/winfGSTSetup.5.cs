@@ -1,16 +1,11 @@
 namespace VellaNo.Presentation.Windows.GSTIndia
 {
     using VellaNo.Business.Logic;
-    using VellaNo.Entities;
     using VellaNo.Global;
     using System;
-    using System.Collections.Generic;
     using System.Data;
     using System.Linq;
-    using System.Windows.Forms;
     using VellaNo.Presentation.Windows.Controls;
-    using VellaNo.Controls;
-    using VellaNo.Resources;
     
     public sealed partial class winfGSTSetup : tmpltBase
     {

@@ -3,11 +3,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
-using CrystalDecisions.CrystalReports.Engine;
 #endregion
 
 namespace VellaNo.Presentation.Windows.GSTIndia

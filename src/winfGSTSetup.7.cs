@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using VellaNo.Business.Logic;
 using VellaNo.Business.Entitites;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
 using System.Data;
 using System.Reflection;
-using TraceInformation = VellaNo.Business.Entitites.TraceInformation;
-using VellaNo.Presentation.Windows.Services;
 
 
 namespace VellaNo.Presentation.Windows.GSTIndia

@@ -1,12 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using VellaNo.Global;
-using VellaNo.Business.Logic;
-using VellaNo.Business.Entitites;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
 

@@ -4,15 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using VellaNo.Global;
-using VellaNo.Resources;
-using VellaNo.Entities;
-using VellaNo.Business;
 using VellaNo.Business.Logic;
-using VellaNo.Business.Exceptions;
 using VellaNo.Business.Entitites;
 using VellaNo.Presentation.Windows.Resources;
 using VellaNo.Presentation.Windows.Controls;
-using System.Collections.Generic;
 
 
 namespace VellaNo.Presentation.Windows.GSTIndia

@@ -1,12 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using VellaNo.Global;
 
 namespace VellaNo.Presentation.Windows.Controls
 {
     /// <summary>
     /// The base form of the program's windows: the tables its designer code initialises,
-    /// the error provider, and the message box every form shows.
+    /// the error provider, the form's id and mode, and the message box every form shows.
     /// </summary>
     public partial class tmpltBase : Form
     {
@@ -22,12 +23,48 @@ namespace VellaNo.Presentation.Windows.Controls
             errpErrorProvider.ContainerControl = this;
         }
 
+        /// <summary>
+        /// A form opened from the menu, with the menu's id for it.
+        /// </summary>
+        public tmpltBase(short FormId)
+            : this()
+        {
+            this.FormId = FormId;
+        }
+
+        #region Properties
+        /// <summary>
+        /// The id the menu opened the form with.
+        /// </summary>
+        public short FormId { get; }
+
+        /// <summary>
+        /// The menu's setup row of the form, handed on when the form reopens itself.
+        /// </summary>
+        public DataRow SetupRow { get; set; }
+
+        /// <summary>
+        /// Whether the form is making a new record or editing a stored one.
+        /// </summary>
+        public GlobalRepository.FormMode CurrentMode { get; set; }
+        #endregion
+
+        #region Validation
+        /// <summary>
+        /// The checks a form runs before it saves; true when the entry may be saved.
+        /// </summary>
+        protected virtual bool CommonValidations()
+        {
+            return true;
+        }
+        #endregion
+
         #region Messages
         /// <summary>
         /// Shows a message box owned by this form, with the program's name as caption.
         /// </summary>
         /// <param name="playSound">Whether the system sound goes with the message.</param>
-        public DialogResult ShowMessage(string message, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, bool playSound)
+        public DialogResult ShowMessage(string message, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1, bool playSound = false)
         {
             if (playSound)
             {

@@ -1,6 +1,36 @@
--- The GST setup: one row, with the GSP gateway's credentials (read by GSTAPI.Login).
+-- The GST setup: one row, with the GSP gateway's credentials (read by GSTAPI.Login), the tax-column numbers,
+-- the option flags and the invoice-number pattern (kept by the GST setup form).
 CREATE TABLE GSTSetup (
     GSTSetupId INTEGER PRIMARY KEY AUTOINCREMENT,
     UserName NVARCHAR(100),
-    Password NVARCHAR(100)
+    Password NVARCHAR(100),
+    InwardIGST SMALLINT NOT NULL DEFAULT 0,
+    InwardCGST SMALLINT NOT NULL DEFAULT 0,
+    InwardSGST SMALLINT NOT NULL DEFAULT 0,
+    InwardCESS SMALLINT NOT NULL DEFAULT 0,
+    InwardReversalIGST SMALLINT NOT NULL DEFAULT 0,
+    InwardReversalCGST SMALLINT NOT NULL DEFAULT 0,
+    InwardReversalSGST SMALLINT NOT NULL DEFAULT 0,
+    InwardReversalCESS SMALLINT NOT NULL DEFAULT 0,
+    OutwardIGST SMALLINT NOT NULL DEFAULT 0,
+    OutwardCGST SMALLINT NOT NULL DEFAULT 0,
+    OutwardSGST SMALLINT NOT NULL DEFAULT 0,
+    OutwardCESS SMALLINT NOT NULL DEFAULT 0,
+    OutwardReversalIGST SMALLINT NOT NULL DEFAULT 0,
+    OutwardReversalCGST SMALLINT NOT NULL DEFAULT 0,
+    OutwardReversalSGST SMALLINT NOT NULL DEFAULT 0,
+    OutwardReversalCESS SMALLINT NOT NULL DEFAULT 0,
+    ConsiderCompanyGST BIT NOT NULL DEFAULT 0,
+    ConsiderCompanyName BIT NOT NULL DEFAULT 0,
+    ConsiderHSNwiseItemQuantity BIT NOT NULL DEFAULT 0,
+    GenerateEwaybillFromEinvoice BIT NOT NULL DEFAULT 0,
+    ConsiderGodownAddress BIT NOT NULL DEFAULT 0,
+    IsGSTR1HSNSummaryGetFromEInvoice BIT NOT NULL DEFAULT 0,
+    ConsiderBranchPrefix BIT NOT NULL DEFAULT 0,
+    BranchSeparator NVARCHAR(5),
+    ConsiderCategoryPrefix BIT NOT NULL DEFAULT 0,
+    CategorySeparator NVARCHAR(5),
+    CommonSerialNoWiseInvoiceNo BIT NOT NULL DEFAULT 0,
+    InvoiceNoFieldSize SMALLINT NOT NULL DEFAULT 0,
+    ResultSetQuery NVARCHAR(500)
 );

@@ -25,6 +25,26 @@ namespace VellaNo.Global
         }
 
         /// <summary>
+        /// The state a form is in. The code names a new record both New and Add; the aliases share one value.
+        /// </summary>
+        public enum FormMode
+        {
+            New = 1,
+            Add = New,
+            Edit = 2
+        }
+
+        /// <summary>
+        /// What a save does with the record.
+        /// </summary>
+        public enum Mode
+        {
+            Insert = 1,
+            Update = 2,
+            ACCOUNT = 3
+        }
+
+        /// <summary>
         /// The GSP gateway's classes and methods; the name is posted as its path ("_" becomes "/").
         /// </summary>
         public enum GSTAPIClassFileAndMethods

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using VellaNo.Global;
+
+namespace VellaNo.Business.Logic
+{
+    /// <summary>
+    /// The program's log and the GSTIN session files.
+    /// </summary>
+    public static partial class BLLGlobalFunction
+    {
+        #region Log
+        /// <summary>
+        /// Appends a dated line to the log file <paramref name="fileName"/>.txt (Log.txt when empty) in the program's folder.
+        /// </summary>
+        public static void WriteLog(string message, string fileName = "")
+        {
+            try
+            {
+                string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string.IsNullOrEmpty(fileName) ? "Log" : fileName) + ".txt");
+                File.AppendAllText(file, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + message + Environment.NewLine);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region GSTIN session
+        /// <summary>
+        /// Sets aside the saved portal session of <paramref name="gstNo"/> (the file GSTNo.dll in the configuration folder),
+        /// renaming it GSTNo.dll.old, so that the next call for that GSTIN asks the portal for a new OTP.
+        /// </summary>
+        public static void RenameGSTNoDll(string gstNo)
+        {
+            try
+            {
+                string file = Path.Combine(CommonParams.PelnovelConfigurationPath, gstNo + ".dll");
+                if (File.Exists(file))
+                {
+                    File.Delete(file + ".old");
+                    File.Move(file, file + ".old");
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+
+namespace VellaNo.Presentation.Windows.Controls
+{
+    /// <summary>
+    /// The program's check box.
+    /// </summary>
+    public class CMCheckBox : CheckBox
+    {
+    }
+
+    /// <summary>
+    /// The program's radio button.
+    /// </summary>
+    public class CMRadioButton : RadioButton
+    {
+    }
+
+    /// <summary>
+    /// The program's tab control.
+    /// </summary>
+    public class CMTabControl : TabControl
+    {
+    }
+}

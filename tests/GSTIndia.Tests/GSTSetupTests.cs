@@ -1,0 +1,225 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using VellaNo.Presentation.Windows.Controls;
+using VellaNo.Presentation.Windows.GSTIndia;
+using Xunit;
+
+namespace GSTIndia.Tests
+{
+    public class GSTSetupTests : IDisposable
+    {
+        private readonly mdipVellaNo pvMain;
+
+        public GSTSetupTests()
+        {
+            TestEnvironment.FreshDatabase();
+            TestEnvironment.Sql("INSERT INTO FormSetup (FormId, MenuCaption, ApplicableFormTypeForGSTR1, ApplicableFormTypeForGSTR2, IsDocumentIssued) VALUES (11, 'Sales Invoice', 1, 0, 1), (21, 'Purchase Invoice', 0, 1, 0)");
+            TestEnvironment.Sql("INSERT INTO CategoryMaster (FormId, CategoryName) VALUES (11, 'Local Sales')");
+            pvMain = new mdipVellaNo();
+            pvMain.Show();
+        }
+
+        public void Dispose()
+        {
+            pvMain.Close();
+            pvMain.Dispose();
+        }
+
+        /// <summary>Opens GST > GST Setup from the main window's menu; gives the form it opened.</summary>
+        private winfGSTSetup OpenFromMenu()
+        {
+            ((ToolStripMenuItem)pvMain.MainMenuStrip.Items[0]).DropDownItems["mnuGSTSetup"].PerformClick();
+            return Current();
+        }
+
+        private winfGSTSetup Current()
+        {
+            return pvMain.MdiChildren.OfType<winfGSTSetup>().Single(f => !f.IsDisposed);
+        }
+
+        private static T C<T>(Form form, string name) where T : Control => UiDriver.Find<T>(form, name);
+
+        private static void Fill(winfGSTSetup form, string group, params string[] columns)
+        {
+            string[] taxes = { "IGST", "CGST", "SGST", "CESS" };
+            for (int i = 0; i < 4; i++)
+            {
+                C<CMComboBox>(form, "cbo" + group + taxes[i]).Text = columns[i];
+            }
+        }
+
+        private static void Click(Form form, string button, params Action<Form>[] answers)
+        {
+            using (var driver = new UiDriver(answers))
+            {
+                C<CMButton>(form, button).PerformClick();
+                Application.DoEvents();
+                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
+            }
+        }
+
+        private static string Seen(Form form, string button, params Action<Form>[] answers)
+        {
+            using (var driver = new UiDriver(answers))
+            {
+                C<CMButton>(form, button).PerformClick();
+                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
+                return string.Join(" / ", driver.Seen);
+            }
+        }
+
+        [Fact]
+        public void ANewSetupIsSavedAndTheFormReopensShowingIt()
+        {
+            winfGSTSetup form = OpenFromMenu();
+            Assert.Equal("&Save", C<CMButton>(form, "btnSave").Text);
+            Assert.True(C<CMButton>(form, "btnSave").Enabled);
+            Assert.Equal("", C<CMComboBox>(form, "cboInwardIGST").Text);
+            Assert.Single(C<CMTabControl>(form, "tabMain").TabPages.Cast<TabPage>());
+
+            Fill(form, "Inward", "1", "2", "3", "0");
+            Fill(form, "Outward", "4", "5", "6", "0");
+            C<CMTextBox>(form, "txtInvoiceNoFieldSize").Text = "6";
+            C<CMCheckBox>(form, "chkConsiderBranchPrefix").Checked = true;
+            C<CMComboBox>(form, "cboBranchSeparator").SelectedIndex = 1;
+            C<CMCheckBox>(form, "chkQueryforInvoiceNo").Checked = true;
+            C<CMCheckBox>(form, "chkConsiderCompanyName").Checked = true;
+            C<CMRadioButton>(form, "rbCommanSerialNoWiseInvoiceNo").Checked = true;
+
+            string seen = Seen(form, "btnSave", UiDriver.Press("OK"));
+
+            Assert.Contains("The record is saved.", seen);
+            DataTable rows = (DataTable)TestEnvironment.Sql("SELECT * FROM GSTSetup", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable);
+            Assert.Single(rows.Rows);
+            DataRow row = rows.Rows[0];
+            Assert.Equal(new short[] { 1, 2, 3, 0, 4, 5, 6 }, new[] { "InwardIGST", "InwardCGST", "InwardSGST", "InwardCESS", "OutwardIGST", "OutwardCGST", "OutwardSGST" }.Select(c => Convert.ToInt16(row[c])));
+            Assert.Equal(6, Convert.ToInt32(row["InvoiceNoFieldSize"]));
+            Assert.True((bool)row["ConsiderBranchPrefix"] && (bool)row["ConsiderCompanyName"] && (bool)row["CommonSerialNoWiseInvoiceNo"]);
+            Assert.False((bool)row["ConsiderCategoryPrefix"]);
+            Assert.Equal("-", row["BranchSeparator"]);
+            Assert.Equal("'[BranchPrefix]'+'[BranchSeparator]'+'[Padding]'", row["ResultSetQuery"]);
+
+            winfGSTSetup reopened = Current();
+            Assert.NotSame(form, reopened);
+            Assert.Equal("&Edit", C<CMButton>(reopened, "btnSave").Text);
+            Assert.Equal("4", C<CMComboBox>(reopened, "cboOutwardIGST").Text);
+            Assert.False(C<CMComboBox>(reopened, "cboOutwardIGST").Enabled);
+            Assert.True(C<CMRadioButton>(reopened, "rbCommanSerialNoWiseInvoiceNo").Checked);
+            Assert.Equal("'[BranchPrefix]'+'[BranchSeparator]'+'[Padding]'", C<CMTextBox>(reopened, "txtQueryforInvoiceNo").Text);
+        }
+
+        [Fact]
+        public void AStoredSetupIsShownLockedAndEditUnlocksItShowsTheGstTabsAndSavesTheChange()
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, Password, InwardIGST, InwardCGST, InwardSGST, InwardCESS, OutwardIGST, InvoiceNoFieldSize, ResultSetQuery) " +
+                "VALUES ('gspuser', 'gsp-secret', 1, 2, 3, 0, 4, 5, '''[Padding]''')");
+            winfGSTSetup form = OpenFromMenu();
+            Assert.Equal("&Edit", C<CMButton>(form, "btnSave").Text);
+            Assert.Equal("1", C<CMComboBox>(form, "cboInwardIGST").Text);
+            Assert.False(C<CMComboBox>(form, "cboInwardIGST").Enabled);
+            Assert.True(C<CMCheckBox>(form, "chkQueryforInvoiceNo").Checked);
+
+            C<CMButton>(form, "btnSave").PerformClick();
+
+            Assert.Equal("&Save", C<CMButton>(form, "btnSave").Text);
+            Assert.True(C<CMComboBox>(form, "cboInwardIGST").Enabled);
+            Assert.Equal(new[] { "Setup", "GSTR-1", "GSTR-2", "Documents Issued" }, C<CMTabControl>(form, "tabMain").TabPages.Cast<TabPage>().Select(p => p.Text));
+            TreeNode sales = C<CMTreeView>(form, "tvwGST1OutwardInvoice").Nodes.Cast<TreeNode>().Single();
+            Assert.StartsWith("Sales Invoice [ 11 ]", sales.Text);
+            Assert.StartsWith("Local Sales", sales.Nodes[0].Text);
+            Assert.StartsWith("Purchase Invoice [ 21 ]", C<CMTreeView>(form, "tvwGST2InwardInvoice").Nodes[0].Text);
+            Assert.StartsWith("Sales Invoice", C<CMTreeView>(form, "tvwDocumentIssued").Nodes[0].Text);
+
+            C<CMComboBox>(form, "cboOutwardIGST").Text = "7";
+            C<CMTextBox>(form, "txtInvoiceNoFieldSize").Text = "8";
+            string seen = Seen(form, "btnSave", UiDriver.Press("OK"));
+
+            Assert.Contains("The record is saved.", seen);
+            DataRow row = ((DataTable)TestEnvironment.Sql("SELECT * FROM GSTSetup", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+            Assert.Equal(7, Convert.ToInt32(row["OutwardIGST"]));
+            Assert.Equal(8, Convert.ToInt32(row["InvoiceNoFieldSize"]));
+            Assert.Equal("gspuser", row["UserName"]);
+            Assert.Equal("7", C<CMComboBox>(Current(), "cboOutwardIGST").Text);
+        }
+
+        [Fact]
+        public void AFieldSizeOutsideZeroToSixteenAndMissingInwardColumnsAreRefused()
+        {
+            winfGSTSetup form = OpenFromMenu();
+            C<CMTextBox>(form, "txtInvoiceNoFieldSize").Text = "17";
+            using (var driver = new UiDriver(UiDriver.Press("OK")))
+            {
+                form.ValidateChildren();
+                Assert.True(driver.Done);
+                Assert.Contains("The invoice no. field size must be from 0 to 16.", driver.Seen[0]);
+            }
+
+            C<CMComboBox>(form, "cboInwardIGST").Text = "1";
+            Click(form, "btnSave");
+            Assert.Equal("", C<CMComboBox>(form, "cboInwardIGST").ErrorText);
+            Assert.Equal("CGST Column No. is compulsory.", C<CMComboBox>(form, "cboInwardCGST").ErrorText);
+
+            Fill(form, "Inward", "1", "2", "3", "0");
+            C<CMCheckBox>(form, "chkQueryforInvoiceNo").Checked = true;
+            string seen = Seen(form, "btnSave", UiDriver.Press("OK"));
+
+            Assert.Contains("The invoice no. field size must be from 0 to 16.", seen);
+            Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(*) FROM GSTSetup", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
+            Assert.True(C<CMButton>(form, "btnSave").Enabled);
+            C<CMTextBox>(form, "txtInvoiceNoFieldSize").Text = "16";
+        }
+
+        [Fact]
+        public void PrefixesEnableTheirSeparatorsAndTheQueryOptionBuildsThePattern()
+        {
+            winfGSTSetup form = OpenFromMenu();
+            CMCheckBox branch = C<CMCheckBox>(form, "chkConsiderBranchPrefix"), category = C<CMCheckBox>(form, "chkConsiderCategoryPrefix"), query = C<CMCheckBox>(form, "chkQueryforInvoiceNo");
+            CMComboBox branchSeparator = C<CMComboBox>(form, "cboBranchSeparator"), categorySeparator = C<CMComboBox>(form, "cboCategorySeparator");
+            CMTextBox pattern = C<CMTextBox>(form, "txtQueryforInvoiceNo");
+
+            branch.Checked = true;
+            Assert.True(branchSeparator.Enabled);
+            branchSeparator.SelectedIndex = 2;
+            branch.Checked = false;
+            Assert.False(branchSeparator.Enabled);
+            Assert.Equal(-1, branchSeparator.SelectedIndex);
+
+            branch.Checked = true;
+            branchSeparator.SelectedIndex = 1;
+            category.Checked = true;
+            Assert.True(categorySeparator.Enabled);
+            query.Checked = true;
+
+            Assert.Equal("'[BranchPrefix]'+'[BranchSeparator]'+'[CategoryPrefix]'+'[Padding]'", pattern.Text);
+            Assert.True(pattern.Enabled);
+            Assert.False(branch.Enabled || category.Enabled || branchSeparator.Enabled || categorySeparator.Enabled);
+
+            query.Checked = false;
+            Assert.Equal("", pattern.Text);
+            Assert.False(pattern.Enabled);
+            Assert.True(branch.Enabled && category.Enabled && branchSeparator.Enabled && categorySeparator.Enabled);
+        }
+
+        [Fact]
+        public void RegisterDscOpensTheRegistrationRefreshReopensAndCloseAsksFirst()
+        {
+            winfGSTSetup form = OpenFromMenu();
+            Type opened = null;
+            Click(form, "btnRegisterDSC", dialog => { opened = dialog.GetType(); dialog.Close(); });
+            Assert.Equal(typeof(winfDSCRegistration), opened);
+
+            C<CMButton>(form, "btnRefresh").PerformClick();
+            Assert.True(form.IsDisposed);
+            winfGSTSetup reopened = Current();
+
+            string seen = Seen(reopened, "btnCancel", UiDriver.Press("No"));
+            Assert.Contains("Do you want to close this form?", seen);
+            Assert.False(reopened.IsDisposed);
+
+            Click(reopened, "btnCancel", UiDriver.Press("Yes"));
+            Assert.DoesNotContain(pvMain.MdiChildren.OfType<winfGSTSetup>(), f => !f.IsDisposed && f.Visible);
+        }
+    }
+}
