@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace VellaNo.Presentation.Windows.Controls
 {
     /// <summary>
-    /// The program's combo box, with the options its designer sets.
+    /// The program's combo box, with the options its designer sets; it shows its own error.
     /// </summary>
     public class CMComboBox : ComboBox
     {
@@ -28,6 +28,32 @@ namespace VellaNo.Presentation.Windows.Controls
         public bool UserWiseDisabled { get; set; }
         public bool ValueChangedOfControl { get; set; }
         public decimal WeighbridgeSetupId { get; set; }
+        #endregion
+
+        #region Error
+        /// <summary>
+        /// The error shown beside the box; empty when there is none.
+        /// </summary>
+        public string ErrorText { get; private set; } = string.Empty;
+
+        /// <summary>
+        /// Shows <paramref name="message"/> beside the box through its form's error provider; an empty message clears it.
+        /// </summary>
+        public void SetError(string message)
+        {
+            ErrorText = message ?? string.Empty;
+            ErrorProvider provider = (FindForm() as tmpltBase)?.errpErrorProvider;
+            provider?.SetError(this, ErrorText);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (ErrorText.Length > 0)
+            {
+                SetError(string.Empty);
+            }
+        }
         #endregion
     }
 }

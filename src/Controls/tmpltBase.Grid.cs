@@ -13,26 +13,11 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public partial class tmpltBase
     {
-        public tmpltBase(short formId) : this()
-        {
-            FormId = formId;
-        }
-
         #region Properties
-        /// <summary>
-        /// The form's id: the key of its GridSchemaDetails and ControlListMaster rows.
-        /// </summary>
-        public short FormId { get; }
-
         /// <summary>
         /// The LoginDetailsTransaction row of this form's session (0 until one is written).
         /// </summary>
         public decimal LoginDetailsTransactionId { get; set; }
-
-        /// <summary>
-        /// The setup row the main window opened the form with.
-        /// </summary>
-        public DataRow SetupRow { get; set; }
 
         /// <summary>
         /// The colour legend's standard colours (colour → description).
@@ -50,24 +35,6 @@ namespace VellaNo.Presentation.Windows.Controls
         public Hashtable ConditionalColor { get; set; } = new Hashtable();
         #endregion
 
-        #region Messages
-        /// <summary>
-        /// Shows a message box owned by this form, with the first button as default.
-        /// </summary>
-        public DialogResult ShowMessage(string message, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return ShowMessage(message, buttons, icon, MessageBoxDefaultButton.Button1, false);
-        }
-
-        /// <summary>
-        /// Shows a message box owned by this form, without a sound.
-        /// </summary>
-        public DialogResult ShowMessage(string message, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return ShowMessage(message, buttons, icon, defaultButton, false);
-        }
-        #endregion
-
         #region Hooks
         /// <summary>
         /// Fills the colour tables for the legend (Ctrl+Q); the base form has none.
@@ -81,14 +48,6 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         protected virtual void ClearLoginDetailsTransactionId()
         {
-        }
-
-        /// <summary>
-        /// The checks every save or validation of the form runs first; the base form has none.
-        /// </summary>
-        protected virtual bool CommonValidations()
-        {
-            return true;
         }
 
         /// <summary>

@@ -3,8 +3,6 @@
 -- OperationalFlag 0 = not accepted yet (with GSTNReferenceNo once uploaded), 1 = accepted, 2 = refused.
 -- Invoice-level sections point back at their source document with TableName + ReferenceId.
 
-ALTER TABLE GSTSetup ADD COLUMN ConsiderCompanyGST BIT NOT NULL DEFAULT 0;
-ALTER TABLE GSTSetup ADD COLUMN IsGSTR1HSNSummaryGetFromEInvoice BIT NOT NULL DEFAULT 0;
 
 CREATE TABLE CompanyMaster (
     CompanyMasterId INTEGER PRIMARY KEY AUTOINCREMENT,

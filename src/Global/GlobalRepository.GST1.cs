@@ -31,30 +31,6 @@ namespace VellaNo.Global
         }
 
         /// <summary>
-        /// How a BLL InsertOrUpdate writes its row. The code names each kind in two ways; the aliases share one value.
-        /// </summary>
-        public enum Mode
-        {
-            Insert = 0,
-            Add = Insert,
-            None = Insert,
-            Update = 1,
-            Modify = Update
-        }
-
-        /// <summary>
-        /// Whether a form is entering a new record or editing one. The aliases share one value.
-        /// </summary>
-        public enum FormMode
-        {
-            Add = 0,
-            New = Add,
-            AddNew = Add,
-            _Add = Add,
-            Edit = 1
-        }
-
-        /// <summary>
         /// The GSTR-1 sections. The form names each section in four families (the buttons, Getdata/SaveData,
         /// the validation switch and the column-visibility switch); every name of a section has that section's value.
         /// </summary>

@@ -28,23 +28,13 @@ namespace GSTIndia.Tests
         {
             get
             {
-                // Another test run on this machine may hold the port: wait for it (up to ten minutes).
-                DateTime giveUp = DateTime.Now.AddMinutes(10);
-                while (pvPortal == null)
+                if (pvPortal == null)
                 {
                     Directory.CreateDirectory(CommonParams.PelnovelConfigurationPath);
                     PortalServer portal = new PortalServer(int.Parse(ConfigurationManager.AppSettings["PortalPort"]), CommonParams.PelnovelConfigurationPath);
-                    try
-                    {
-                        portal.Start();
-                    }
-                    catch (Exception) when (DateTime.Now < giveUp)
-                    {
-                        System.Threading.Thread.Sleep(1000);
-                        continue;
-                    }
                     portal.AddClient("<CLIENT_ID>", "<CLIENT_SECRET>");
                     portal.AddUser(GatewayUser, GatewayPassword);
+                    portal.Start();
                     pvPortal = portal;
                 }
                 return pvPortal;
