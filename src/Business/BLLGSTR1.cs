@@ -25,8 +25,8 @@ namespace VellaNo.Business.Logic
                     + " AND Year = @Year AND Month = @Month AND IsFiled = 1", GlobalRepository.Execute.ExecuteScalar,
                     new Dictionary<string, object>
                     {
-                        { "@CompanyMasterId", companyMasterId },
-                        { "@BranchGodownMasterId", branchGodownMasterId },
+                        { "@CompanyMasterId", Convert.ToInt64(companyMasterId) },
+                        { "@BranchGodownMasterId", Convert.ToInt64(branchGodownMasterId) },
                         { "@Year", year },
                         { "@Month", month }
                     });

@@ -22,6 +22,7 @@ namespace VellaNo.Business.Logic
         /// <summary>
         /// Runs <paramref name="query"/> (built on <see cref="PendingCondition"/>) for the period: its first result as a
         /// DataTable, or all its results as a DataSet when <paramref name="execute"/> asks for one.
+        /// The ids are bound as whole numbers (SQLite would compare a bound decimal as text).
         /// </summary>
         internal static object PendingGet(string query, GlobalRepository.Execute execute, decimal companyMasterId, decimal branchGodownMasterId, int year, int month)
         {
@@ -29,8 +30,8 @@ namespace VellaNo.Business.Logic
             {
                 Dictionary<string, object> parameters = new Dictionary<string, object>
                 {
-                    { "@CompanyMasterId", companyMasterId },
-                    { "@BranchGodownMasterId", branchGodownMasterId },
+                    { "@CompanyMasterId", Convert.ToInt64(companyMasterId) },
+                    { "@BranchGodownMasterId", Convert.ToInt64(branchGodownMasterId) },
                     { "@Year", year },
                     { "@Month", month }
                 };
