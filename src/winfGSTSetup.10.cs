@@ -240,6 +240,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             {
                 SetTreeViewDataGstApplicableFormsGST1();
                 BLLGSTSetupApplicableForms.InsertOrUpdate(oGSTSetup.GSTSetupId, dtGSTSetupApplicableForms);
+                dtGSTSetupApplicableForms.Clear();
+                dtGSTSetupApplicableForms.Load(BLLGSTSetupApplicableForms.Get(oGSTSetup.GSTSetupId).CreateDataReader());
                 SetAndSaveDocumentIssuedData();
                 if (SaveDataFromDocumentIssed())
                 {

@@ -157,6 +157,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // InsertOrUpdate runs only after every deleted link has passed the usage
                     // check. The tab pages are then rebuilt from the saved links.
                     BLLGSTSetupApplicableForms.InsertOrUpdate(this.oGSTSetup.GSTSetupId, this.dtGSTSetupApplicableForms);
+                    this.dtGSTSetupApplicableForms.Clear();
+                    this.dtGSTSetupApplicableForms.Load(BLLGSTSetupApplicableForms.Get(this.oGSTSetup.GSTSetupId).CreateDataReader());
 
                     LoadGST1TabPages();
 
@@ -274,6 +276,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // InsertOrUpdate is reached only after every deleted link has passed the
                     // inward usage check.
                     BLLGSTSetupApplicableForms.InsertOrUpdate(this.oGSTSetup.GSTSetupId, this.dtGSTSetupApplicableForms);
+                    this.dtGSTSetupApplicableForms.Clear();
+                    this.dtGSTSetupApplicableForms.Load(BLLGSTSetupApplicableForms.Get(this.oGSTSetup.GSTSetupId).CreateDataReader());
 
                     LoadGST2TabPages();
 
@@ -566,7 +570,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     {
                         // The check is always made on tvwGST2IIDeemedExport, whichever tree the
                         // node came from.
-                        this.tvwGST2IIDeemedExport.SetCheckedDoNotCheckChild(tnc, CMTreeView.CheckState.Checked);
+                        ((CMTreeView)tnc.TreeView).SetCheckedDoNotCheckChild(tnc, CMTreeView.CheckState.Checked);
                     }
                     SetChildNode(tnc, masterId);
                 }

@@ -520,7 +520,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     formId = Convert.ToDecimal(child.Text.ToString().Substring(child.Text.LastIndexOf('['), child.Text.Length - child.Text.LastIndexOf('[')).Replace("]", "").Trim().Replace("[", "").Trim());
                     // Marks saved rows for this form that came through an applicable form
                     // (GSTSetupApplicableFormsId > 0) under the same group and tab page.
-                    DataRow[] _selectedRows = dtGSTSetupDetails.Select("FormId = " + formId.ToString() + " AND SetupOption = " + setupOption.ToString() + " AND GSTSetupOption = " + gstSetupOption.ToString() +
+                    DataRow[] _selectedRows = dtGSTSetupDetails.Select((gstSetupOption == (int)GlobalRepository.GSTSetupTabPages.tpDocumentIssued ? "FormId = " : "TaxMasterId = ") + formId.ToString() + " AND SetupOption = " + setupOption.ToString() + " AND GSTSetupOption = " + gstSetupOption.ToString() +
                                                                      " AND GSTSetupApplicableFormsId > 0  AND GSTSetupId > 0");
 
                     if (_selectedRows.Length > 0)

@@ -190,8 +190,8 @@ namespace VellaNo.Business.Logic
             DataSet dsTaxMasters = new DataSet();
             for (int i = 0; i < count; i++)
             {
-                DataTable dtTaxMasters = (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT 1 AS ApplicableFormsOption, TransactionName AS CaptionName, TaxMasterId AS Layer1TaxMasterId FROM TaxMaster",
-                    GlobalRepository.Execute.ExecuteDataTable);
+                DataTable dtTaxMasters = ((DataTable)BLLGlobalFunction.ExecuteQuery("SELECT 1 AS ApplicableFormsOption, TransactionName AS CaptionName, TaxMasterId AS Layer1TaxMasterId FROM TaxMaster",
+                    GlobalRepository.Execute.ExecuteDataTable)).Copy();
                 dtTaxMasters.TableName = "Table" + i;
                 dsTaxMasters.Tables.Add(dtTaxMasters);
             }

@@ -27,6 +27,21 @@ namespace VellaNo.Presentation.Windows.Controls
 
         #region Check state
         /// <summary>
+        /// A node the user ticks or unticks takes its children with it.
+        /// </summary>
+        protected override void OnAfterCheck(TreeViewEventArgs e)
+        {
+            base.OnAfterCheck(e);
+            if (e.Action != TreeViewAction.Unknown)
+            {
+                foreach (TreeNode child in e.Node.Nodes)
+                {
+                    child.Checked = e.Node.Checked;
+                }
+            }
+        }
+
+        /// <summary>
         /// Ticks or unticks <paramref name="node"/> alone, leaving its children as they are.
         /// </summary>
         public void SetCheckedDoNotCheckChild(TreeNode node, CheckState state)

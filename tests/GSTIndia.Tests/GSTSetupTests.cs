@@ -16,7 +16,7 @@ namespace GSTIndia.Tests
         {
             TestEnvironment.FreshDatabase();
             TestEnvironment.Sql("INSERT INTO FormSetup (FormId, MenuCaption, ApplicableFormTypeForGSTR1, ApplicableFormTypeForGSTR2, IsDocumentIssued) VALUES (11, 'Sales Invoice', 1, 0, 1), (21, 'Purchase Invoice', 0, 1, 0)");
-            TestEnvironment.Sql("INSERT INTO CategoryMaster (FormId, CategoryName) VALUES (11, 'Local Sales')");
+            TestEnvironment.Sql("INSERT INTO CategoryMaster (FormId, CategoryName) VALUES (11, 'Local Sales'), (21, 'Local Purchase')");
             pvMain = new mdipVellaNo();
             pvMain.Show();
         }
@@ -221,5 +221,136 @@ namespace GSTIndia.Tests
             Click(reopened, "btnCancel", UiDriver.Press("Yes"));
             Assert.DoesNotContain(pvMain.MdiChildren.OfType<winfGSTSetup>(), f => !f.IsDisposed && f.Visible);
         }
+
+        #region Section mappings (issue 5)
+        /// <summary>Opens a stored setup that passes the save checks, presses Edit and selects the tab page <paramref name="page"/>.</summary>
+        private winfGSTSetup OpenForEdit(string page)
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetup (InwardIGST, InwardCGST, InwardSGST, InwardCESS, InvoiceNoFieldSize, ResultSetQuery) VALUES (1, 2, 3, 0, 5, '''[Padding]''')");
+            return Edit(OpenFromMenu(), page);
+        }
+
+        private static winfGSTSetup Edit(winfGSTSetup form, string page)
+        {
+            C<CMButton>(form, "btnSave").PerformClick();
+            C<CMTabControl>(form, "tabMain").SelectedTab = C<TabPage>(form, page);
+            return form;
+        }
+
+        private static void Tick(Form form, string tree, bool check = true)
+        {
+            TreeNode node = C<CMTreeView>(form, tree).Nodes[0];
+            node.Checked = check;
+            node.Nodes[0].Checked = check;
+        }
+
+        private static bool Ticked(Form form, string tree)
+        {
+            TreeNode node = C<CMTreeView>(form, tree).Nodes[0];
+            return node.Checked && node.Nodes[0].Checked;
+        }
+
+        private static string Rows(string sql)
+        {
+            DataTable table = (DataTable)TestEnvironment.Sql(sql, VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable);
+            return string.Join(" ", table.Rows.Cast<DataRow>().Select(r => "(" + string.Join(",", r.ItemArray.Select(v => Convert.ToDecimal(v))) + ")"));
+        }
+
+        [Fact]
+        public void Gstr1FormsAreLinkedMappedToOutwardSectionsAndComeBackTickedAndBackResetsAfterAsking()
+        {
+            winfGSTSetup form = OpenForEdit("tbpgGST1");
+            Tick(form, "tvwGST1OutwardInvoice");
+            Click(form, "btnGst1OkSave");
+            Assert.True(C<CMButton>(form, "btnGst1Save").Visible);
+            Assert.Equal("(11,1,1)", Rows("SELECT FormId, CategoryMasterId, SetupOption FROM GSTSetupApplicableForms"));
+            Assert.StartsWith("Local Sales", C<CMTreeView>(form, "tvwGst1OIOutwardSupply").Nodes[0].Nodes[0].Text);
+
+            Tick(form, "tvwGst1OIOutwardSupply");
+            Assert.Contains("The record is saved.", Seen(form, "btnGst1Save", UiDriver.Press("OK")));
+
+            Assert.Equal("(1,11,1,4,1)", Rows("SELECT GSTSetupApplicableFormsId, FormId, CategoryMasterId, GSTSetupOption, SetupOption FROM GSTSetupDetails ORDER BY GSTSetupOption"));
+            winfGSTSetup reopened = Edit(Current(), "tbpgGST1");
+            Assert.True(Ticked(reopened, "tvwGST1OutwardInvoice"));
+            Click(reopened, "btnGst1OkSave");
+            Assert.True(Ticked(reopened, "tvwGst1OIOutwardSupply"));
+            Assert.False(C<CMTreeView>(reopened, "tvwGst1OIReverseChargesOutward").Nodes[0].Checked);
+
+            Assert.Contains("The GSTR1 selections will be reset. Do you want to go back?", Seen(reopened, "btnGst1Back", UiDriver.Press("Yes")));
+            Assert.True(C<CMButton>(reopened, "btnGst1OkSave").Visible);
+            Assert.False(C<CMButton>(reopened, "btnGst1Back").Visible || C<CMButton>(reopened, "btnGst1Save").Visible);
+        }
+
+        [Fact]
+        public void Gstr2FormsAreLinkedMappedToInwardSectionsAndComeBackTicked()
+        {
+            winfGSTSetup form = OpenForEdit("tbpgGST2");
+            Tick(form, "tvwGST2InwardInvoice");
+            Click(form, "btnGst2OKnSave");
+            Assert.Equal("(21,2,6)", Rows("SELECT FormId, CategoryMasterId, SetupOption FROM GSTSetupApplicableForms"));
+
+            Tick(form, "tvwGST2IIReverseChargesInward");
+            Assert.Contains("The record is saved.", Seen(form, "btnGst2Save", UiDriver.Press("OK")));
+
+            Assert.Equal("(1,21,2,3,6)", Rows("SELECT GSTSetupApplicableFormsId, FormId, CategoryMasterId, GSTSetupOption, SetupOption FROM GSTSetupDetails"));
+            winfGSTSetup reopened = Edit(Current(), "tbpgGST2");
+            Assert.True(Ticked(reopened, "tvwGST2InwardInvoice"));
+            Click(reopened, "btnGst2OKnSave");
+            Assert.True(Ticked(reopened, "tvwGST2IIReverseChargesInward"));
+            Assert.False(C<CMTreeView>(reopened, "tvwGST2IIInwardSupply").Nodes[0].Checked);
+        }
+
+        [Fact]
+        public void DocumentsIssuedFormsAreSavedAndComeBackTicked()
+        {
+            winfGSTSetup form = OpenForEdit("tbpgDocumentIssued");
+            Tick(form, "tvwDocumentIssued");
+
+            Assert.Contains("The record is saved.", Seen(form, "btnSaveDocumentIssued", UiDriver.Press("OK")));
+
+            Assert.Equal("(11,1,5)", Rows("SELECT FormId, CategoryMasterId, SetupOption FROM GSTSetupApplicableForms"));
+            Assert.Equal("(0,0,11,27) (11,1,0,27)", Rows("SELECT FormId, CategoryMasterId, TaxMasterId, GSTSetupOption FROM GSTSetupDetails ORDER BY FormId"));
+            Assert.True(Ticked(Edit(Current(), "tbpgDocumentIssued"), "tvwDocumentIssued"));
+        }
+
+        [Fact]
+        public void ALinkTheSavedDetailsUseCannotBeUntickedWithoutTheMessage()
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetupApplicableForms (GSTSetupId, FormId, CategoryMasterId, SetupOption) VALUES (1, 11, 1, 1)");
+            TestEnvironment.Sql("INSERT INTO GSTSetupDetails (GSTSetupId, GSTSetupApplicableFormsId, FormId, CategoryMasterId, GSTSetupOption, SetupOption) VALUES (1, 1, 11, 1, 4, 1)");
+            winfGSTSetup form = OpenForEdit("tbpgGST1");
+            Assert.True(Ticked(form, "tvwGST1OutwardInvoice"));
+            Tick(form, "tvwGST1OutwardInvoice", false);
+
+            string seen = Seen(form, "btnGst1OkSave", UiDriver.Press("OK"));
+
+            Assert.Contains("It cannot be removed: Local Sales of form Sales Invoice as used in outward records.", seen);
+            Assert.Equal("(11,1,1)", Rows("SELECT FormId, CategoryMasterId, SetupOption FROM GSTSetupApplicableForms"));
+            Assert.True(C<CMButton>(form, "btnGst1OkSave").Visible);
+        }
+
+        [Fact]
+        public void ResendOtpLogsEachCompanyAndBranchGstinAndSetsAsideItsPortalSession()
+        {
+            TestEnvironment.Sql("INSERT INTO CompanyMaster (GSTNo) VALUES ('27AAPFU0939F1ZV'), ('')");
+            TestEnvironment.Sql("INSERT INTO GodownMaster (GSTNo) VALUES ('29AAGCB7383J1Z4')");
+            string folder = VellaNo.Global.CommonParams.PelnovelConfigurationPath;
+            System.IO.Directory.CreateDirectory(folder);
+            string session = System.IO.Path.Combine(folder, "27AAPFU0939F1ZV.dll");
+            System.IO.File.WriteAllText(session, "session");
+            string log = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log.txt");
+            System.IO.File.Delete(log);
+            winfGSTSetup form = OpenFromMenu();
+
+            Click(form, "btnResendOtp");
+
+            Assert.False(System.IO.File.Exists(session));
+            Assert.Equal("session", System.IO.File.ReadAllText(session + ".old"));
+            string[] lines = System.IO.File.ReadAllLines(log);
+            Assert.Equal(2, lines.Length);
+            Assert.EndsWith("GSTNo : ==== 27AAPFU0939F1ZV", lines[0]);
+            Assert.EndsWith("GSTNo : ==== 29AAGCB7383J1Z4", lines[1]);
+        }
+        #endregion
     }
 }
