@@ -44,14 +44,3 @@ CREATE TABLE GSTSetupDetails (
     SetupOption INT NOT NULL DEFAULT 0,
     TaxMasterId DECIMAL(18, 0) NOT NULL DEFAULT 0
 );
-
--- The GSTINs of the companies and of the branches (godowns); the setup's Resend OTP goes through them.
-CREATE TABLE IF NOT EXISTS CompanyMaster (
-    CompanyMasterId INTEGER PRIMARY KEY AUTOINCREMENT,
-    GSTNo NVARCHAR(15) COLLATE NOCASE NOT NULL DEFAULT ''
-);
-
-CREATE TABLE IF NOT EXISTS GodownMaster (
-    GodownMasterId INTEGER PRIMARY KEY AUTOINCREMENT,
-    GSTNo NVARCHAR(15) COLLATE NOCASE NOT NULL DEFAULT ''
-);

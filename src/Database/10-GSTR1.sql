@@ -7,14 +7,14 @@
 CREATE TABLE CompanyMaster (
     CompanyMasterId INTEGER PRIMARY KEY AUTOINCREMENT,
     CompanyName NVARCHAR(200) NOT NULL,
-    GSTNo NVARCHAR(15)
+    GSTNo NVARCHAR(15) COLLATE NOCASE
 );
 
 CREATE TABLE GodownMaster (
     GodownMasterId INTEGER PRIMARY KEY AUTOINCREMENT,
     CompanyMasterId DECIMAL(18,0) NOT NULL,
     GodownName NVARCHAR(200) NOT NULL,
-    GSTNo NVARCHAR(15)
+    GSTNo NVARCHAR(15) COLLATE NOCASE
 );
 
 -- The buyers: GSTNoValidated is set once the portal has confirmed the GSTIN.

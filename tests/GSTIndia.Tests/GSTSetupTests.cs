@@ -332,8 +332,8 @@ namespace GSTIndia.Tests
         [Fact]
         public void ResendOtpLogsEachCompanyAndBranchGstinAndSetsAsideItsPortalSession()
         {
-            TestEnvironment.Sql("INSERT INTO CompanyMaster (GSTNo) VALUES ('27AAPFU0939F1ZV'), ('')");
-            TestEnvironment.Sql("INSERT INTO GodownMaster (GSTNo) VALUES ('29AAGCB7383J1Z4')");
+            TestEnvironment.Sql("INSERT INTO CompanyMaster (CompanyName, GSTNo) VALUES ('Vella Traders', '27AAPFU0939F1ZV'), ('Vella Exports', '')");
+            TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo) VALUES (1, 'Bangalore Branch', '29AAGCB7383J1Z4')");
             string folder = VellaNo.Global.CommonParams.PelnovelConfigurationPath;
             System.IO.Directory.CreateDirectory(folder);
             string session = System.IO.Path.Combine(folder, "27AAPFU0939F1ZV.dll");
