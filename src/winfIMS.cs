@@ -2,13 +2,13 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 {
     #region Using Directives
     using System;
-    using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using System.Windows.Forms;
 
     using VellaNo.Business.Entitites;
     using VellaNo.Business.Logic;
+    using VellaNo.Business.Logic.DataAccess;
     using VellaNo.Global;
     using VellaNo.Presentation.Windows.Resources;
     using VellaNo.Presentation.Windows.Controls;
@@ -78,8 +78,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 if (CommonValidations())
                 {
                     // Selection controls stay locked after a successful fetch so the section used
-                    // for saving matches the data on screen; they are unlocked again only when the
-                    // fetch finds nothing or validation fails.
+                    // for saving matches the data on screen; they are unlocked again when the fetch
+                    // finds nothing or fails, or validation or authentication fails.
                     EnableDisablIMSControls(false);
                     string section = string.Empty;
                     string status = string.Empty;
@@ -117,9 +117,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     { status = @"R"; }
                     if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE".ToUpper().ToString() || IsFileAuthenticated(gstNo))
                     {
-                        // The returned table replaces the grid source; GetData receives the old
-                        // table, whose columns were built by GenerateColumns.
-                        dtIMSDetails = BLLIMS.GetData(gstNo, section, status, oCompanyMaster.CompanyMasterId, oGodownMaster.GodownMasterId, dtIMSDetails);
+                        // GetData fills the table it receives (the grid source, whose columns were
+                        // built by GenerateColumns) and gives it back; a null answer keeps that table.
+                        dtIMSDetails = BLLIMS.GetData(gstNo, section, status, oCompanyMaster.CompanyMasterId, oGodownMaster.GodownMasterId, dtIMSDetails) ?? dtIMSDetails;
                         if (dtIMSDetails == null || dtIMSDetails.Rows.Count <= 0)
                         {
                             EnableDisablIMSControls(true);
@@ -150,6 +150,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             HideColumnBasedOnSection(section);
                         }
                     }
+                    else
+                    { EnableDisablIMSControls(true); }
                 }
                 else
                 {
@@ -158,6 +160,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             }
             catch (Exception ee)
             {
+                EnableDisablIMSControls(true);
                 ErrorHandler.LogError(ee, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, true, this);
             }
         }
@@ -167,7 +170,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             {
                 if (CommonValidations())
                 {
-                    if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE".ToUpper().ToString() || IsFileAuthenticated(gstNo))
+                    // CommonValidations checks ticked rows only when there are rows; with none there is nothing to upload.
+                    if (dtIMSDetails.Rows.Count == 0)
+                    { ShowMessage(ResourceAccessor.GetString("IMSDataRequiredToUpload"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false); }
+                    else if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE".ToUpper().ToString() || IsFileAuthenticated(gstNo))
                     {
                         // IMSId 0 marks a new header record; the ids and GST number come from the
                         // fields set by the CommonValidations call just above.
@@ -198,8 +204,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         { oIMS.Section = @"IMPGSEZA"; }
 
                         // Only rows ticked in the Select column are passed on; CommonValidations
-                        // has already refused an upload with no ticked row, so CopyToDataTable is
-                        // not reached with an empty sequence from that path.
+                        // has already refused rows with none ticked, and the check above an empty
+                        // table, so CopyToDataTable is not reached with an empty sequence.
                         DataTable dtIMS = ((dtIMSDetails.AsEnumerable().Where(r => Convert.ToBoolean(r["Select"])).CopyToDataTable()));
 
                         if (SaveData(oIMS, dtIMS))
@@ -1031,12 +1037,12 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     }
                     // The upload file name joins GST number, section and time, e.g. a B2B upload
                     // yields GSTNO_B2B_ followed by the timestamp and .json.
-                    oIMS.UploadFileName = oIMS.TaxPayerGSTNo + "_" + oIMS.Section + "_" + DateTime.Now.ToString("yyyyMMddhhmmssms") + ".json";
+                    oIMS.UploadFileName = oIMS.TaxPayerGSTNo + "_" + oIMS.Section + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".json";
                     DataTable dtIMS = ((dtIMSDetails.AsEnumerable().Where(r => Convert.ToBoolean(r["Select"])).CopyToDataTable()));
                     // The first write happens before the upload so the record exists even while
                     // waiting on the portal; it stays uncommitted until the upload result is
                     // known.
-                    BLLDatabaseFunctions.BeginTransaction();
+                    DALDatabaseFunctions.BeginTransaction();
                     BLLIMS.InsertOrUpdate(oIMS, dtIMS);
                     string refNo = string.Empty;
                     bool fileUploaded = BLLIMS.UploadIMSFile(oIMS, dtIMS, out refNo);
@@ -1046,11 +1052,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         // The second write stores the reference number returned by the portal on
                         // the same header.
                         BLLIMS.InsertOrUpdate(oIMS, dtIMS);
-                        BLLDatabaseFunctions.CommitTransaction();
+                        DALDatabaseFunctions.CommitTransaction();
                     }
                     else
                     {
-                        BLLDatabaseFunctions.RollbackTransaction();
+                        DALDatabaseFunctions.RollbackTransaction();
                         ShowMessage("Error occured in file upload, Record could not be saved !", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
                         return false;
                     }
@@ -1061,7 +1067,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             {
                 // Rolls back the open transaction and rethrows so the caller's handler logs the
                 // error as well.
-                BLLDatabaseFunctions.RollbackTransaction();
+                DALDatabaseFunctions.RollbackTransaction();
                 ShowMessage("Error occured, Record could not be saved", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
                 throw;
             }

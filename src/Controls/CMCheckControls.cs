@@ -15,6 +15,9 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public class CMRadioButton : RadioButton
     {
+        public bool GotoNextControlWithEnterKey { get; set; }
+        public CMStatusStripHelp StatusStripHelp { get; set; }
+        public bool UserWiseDisabled { get; set; }
     }
 
     /// <summary>

@@ -25,7 +25,8 @@ namespace VellaNo.Presentation.Windows.Controls
             OnlyItemStock,
             Normal,
             Both,
-            MaterialOut
+            MaterialOut,
+            None
         }
 
         /// <summary>
@@ -39,7 +40,8 @@ namespace VellaNo.Presentation.Windows.Controls
             Long,
             String,
             Text,
-            _DateColumn
+            _DateColumn,
+            Decimal
         }
         #endregion
 
@@ -103,6 +105,16 @@ namespace VellaNo.Presentation.Windows.Controls
         }
 
         /// <summary>
+        /// The form of the grids that name a key column and a delete procedure: the columns as
+        /// <see cref="GenerateColumns(ref DataTable, short, GlobalRepository.GridNames)"/> makes them
+        /// (these grids delete no rows, so the key, procedure and group are not used).
+        /// </summary>
+        public void GenerateColumns(ref DataTable table, short formId, GlobalRepository.GridNames gridName, string idColumn, bool deleteRecord, string deleteProcedureName, int groupId)
+        {
+            GenerateColumns(ref table, formId, gridName);
+        }
+
+        /// <summary>
         /// Makes <paramref name="table"/> with a column for each GridSchemaDetails row of the form and grid
         /// (in DisplayOrder, of the row's DataType), gives the grid a column for each, and binds the grid to the table.
         /// Columns that a later Load brings and the schema does not list are kept in the table but not shown.
@@ -131,6 +143,15 @@ namespace VellaNo.Presentation.Windows.Controls
                         dataColumn.DefaultValue = string.Empty;
                     }
                     DataGridViewColumn column = type == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    // A ColumnType of ComboBox or Button (e.g. a status to pick, a cell to click) gives that kind of column.
+                    if (GridSchemaDetails.Columns.Contains("ColumnType") && row["ColumnType"].ToString() == "ComboBox")
+                    {
+                        column = new DataGridViewComboBoxColumn { FlatStyle = FlatStyle.Flat };
+                    }
+                    else if (GridSchemaDetails.Columns.Contains("ColumnType") && row["ColumnType"].ToString() == "Button")
+                    {
+                        column = new DataGridViewButtonColumn { Text = row["Caption"].ToString(), UseColumnTextForButtonValue = true };
+                    }
                     column.Name = fieldName;
                     column.DataPropertyName = fieldName;
                     column.HeaderText = row["Caption"].ToString();

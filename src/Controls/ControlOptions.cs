@@ -63,6 +63,7 @@ namespace VellaNo.Presentation.Windows.Controls
             NotInUse = NotSet,
             SearchQuery,
             Company,
+            CompanyMaster = Company,
             BranchDivision,
             Branch = BranchDivision,
             GodownMaster = BranchDivision,
@@ -88,7 +89,17 @@ namespace VellaNo.Presentation.Windows.Controls
             CURRENCY,
             INTEGER,
             PERCENT,
-            SignedNumeric
+            SignedNumeric,
+            // The names the IMS form's mandatory check switches on (one switch: each a value of its own).
+            String = ANY_CHARACTER,
+            AlphaNumeric = ALPHA_NUMERIC,
+            UnsignedInt = INTEGER,
+            AmountDecimalDr = CURRENCY,
+            RateDecimal = PERCENT,
+            SignedNumber = SignedNumeric,
+            UnsignedNumber,
+            AmountDecimalCr,
+            StockDecimal
         }
     }
 }

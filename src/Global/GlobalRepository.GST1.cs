@@ -15,6 +15,7 @@ namespace VellaNo.Global
         public enum ControlColor
         {
             MANDATORY = 0,
+            CompulsoryCustomPayment = MANDATORY,
             CATEGORY = 1,
             Cyan = CATEGORY,
             DarkBlue = 2,
@@ -180,7 +181,9 @@ namespace VellaNo.Global
             OutwardNilData,
             NildataHeader = OutwardNilData,
             OutwardNilDataDetails,
-            NilDataDetails = OutwardNilDataDetails
+            NilDataDetails = OutwardNilDataDetails,
+            IMS,
+            IMSSystemData
         }
         #endregion
 

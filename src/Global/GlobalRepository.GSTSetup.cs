@@ -34,6 +34,7 @@ namespace VellaNo.Global
             DocumentsIssue = DocumentIssued,
             Inward = 6,
             Purchase = Inward,
+            PurchaseBill = Inward,
             InwardSupply = Inward,
             InwardCDNote = 7,
             Purchase_AdjustmentVoucher = InwardCDNote,

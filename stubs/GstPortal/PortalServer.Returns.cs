@@ -59,6 +59,7 @@ namespace GstPortal
             string gstin = query["gstin"] ?? query["gstno"];
             JObject request = string.IsNullOrWhiteSpace(body) ? new JObject() : JObject.Parse(body);
             gstin = gstin ?? (string)request["gstin"] ?? (string)request["gstno"];
+            if (path.EndsWith("/returns/ims")) return Answer(200, Ims(gstin, query, headers, request));
             if (path.EndsWith("/returns/gstr3b") || path.EndsWith("/returns/gstr3b/file"))
             {
                 if (!Authenticated(headers["auth-token"], gstin)) return Answer(200, Error("AUTH4037", "Not authenticated for GSTIN " + gstin));
