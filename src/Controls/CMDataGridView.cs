@@ -144,11 +144,11 @@ namespace VellaNo.Presentation.Windows.Controls
                     }
                     DataGridViewColumn column = type == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     // A ColumnType of ComboBox or Button (e.g. a status to pick, a cell to click) gives that kind of column.
-                    if (GridSchemaDetails.Columns.Contains("ColumnType") && row["ColumnType"].ToString() == "ComboBox")
+                    if (Convert.ToString(row["ColumnType"]) == "ComboBox")
                     {
                         column = new DataGridViewComboBoxColumn { FlatStyle = FlatStyle.Flat };
                     }
-                    else if (GridSchemaDetails.Columns.Contains("ColumnType") && row["ColumnType"].ToString() == "Button")
+                    else if (Convert.ToString(row["ColumnType"]) == "Button")
                     {
                         column = new DataGridViewButtonColumn { Text = row["Caption"].ToString(), UseColumnTextForButtonValue = true };
                     }
