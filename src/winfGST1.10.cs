@@ -105,6 +105,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     // Any other status counts as rejected, and flag 2 goes on the
                                     // rows the portal names.
                                     operationlFlag = 2;
+                                    // A refusal without an error report refuses the whole batch under its status.
+                                    oResponse.error_report = oResponse.error_report ?? new ErrorReport { error_cd = oResponse.status_cd, error_msg = "Upload refused by the portal (status " + oResponse.status_cd + ")." };
                                     // A batch-level error message marks every row of the batch.
                                     // Without one, the per-section error lists below decide which
                                     // rows are marked.
@@ -214,8 +216,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                                                 if (dtVerifyUploadData.AsEnumerable().Where(x => x.Field<string>("ValidationMassage") != string.Empty).Count() > 0)
                                                 {
-                                                    dgvOutwardAdvanceTax.DataGridView.Columns["ValidationMassage"].Visible = true;
-                                                    SetGridColorForValidation(dgvOutwardAdvanceTax.DataGridView);
+                                                    dgvOutwardInvoiceB2Cl.DataGridView.Columns["ValidationMassage"].Visible = true;
+                                                    SetGridColorForValidation(dgvOutwardInvoiceB2Cl.DataGridView);
                                                     btnVerifyUploadB2CL.Enabled = false;
                                                 }
 
@@ -403,7 +405,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                 {
                                                     dgvExportInvoice.DataGridView.Columns["ValidationMassage"].Visible = true;
                                                     SetGridColorForValidation(dgvExportInvoice.DataGridView);
-                                                    btnValidateDataExp.Enabled = false;
+                                                    btnVerifyUploadExp.Enabled = false;
                                                 }
                                                 break;
 
@@ -490,12 +492,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 }
 
                                 // When rows carry their own source table and id, each row is saved
-                                // on its own with its own flag and message. The loop walks every
-                                // row of the table on each batch pass, using the current batch's
-                                // reference number.
+                                // on its own with its own flag and message. The loop walks the
+                                // rows of the current batch only.
                                 if (dtVerifyUploadData.Columns.Contains("TableName") && dtVerifyUploadData.Columns.Contains("ReferenceId"))
                                 {
-                                    foreach (DataRow dr in dtVerifyUploadData.Rows)
+                                    foreach (DataRow dr in dtVerifyUploadData.AsEnumerable().Where(r => Convert.ToString(r["GSTNReferenceNo"]) == oGSTR1.GSTNReferenceNo))
                                     {
                                         string TableNameIndividual = string.Empty;
                                         int ReferenceId = 0;

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using VellaNo.Business.Entitites;
 using VellaNo.Global;
 
@@ -39,11 +41,19 @@ namespace VellaNo.Business.Logic
 
         #region Save
         /// <summary>
-        /// Stores the selected rows (and their details) under the GSTR-1 header. Not written yet: the upload comes with issue 7.
+        /// Stores the selected document series under the GSTR-1 header, as they are uploaded.
         /// </summary>
         public static void InsertOrUpdate(GSTR1 header, DataTable selectedRows, DataTable details)
         {
-            throw new NotImplementedException("Storing an uploaded GSTR-1 section is not written yet (issue 7).");
+            try
+            {
+                BLLGSTR1Section.Store(header, "DocumentIssued", selectedRows.AsEnumerable(), "DocumentIssuedId = @Id",
+                    row => new Dictionary<string, object> { { "@Id", Convert.ToInt64(row["UniqueId"]) } });
+            }
+            catch (Exception)
+            {
+                throw;
+            }
         }
         #endregion
     }

@@ -45,11 +45,46 @@ namespace VellaNo.Business.Logic
 
         #region Save
         /// <summary>
-        /// Writes the GSTR-1 header and sets its GSTR1Id. Not written yet: the upload comes with issue 7.
+        /// Writes the GSTR-1 header of the company, branch, GSTIN and month and sets its GSTR1Id: a header with a GSTR1Id
+        /// (<paramref name="mode"/> Update) is updated; a new one takes the period's header when there is one, else it is inserted.
         /// </summary>
         public static void InsertOrUpdate(GSTR1 header, GlobalRepository.Mode mode, GlobalRepository.FormMode formMode)
         {
-            throw new NotImplementedException("Storing the GSTR-1 header is not written yet (issue 7).");
+            try
+            {
+                Dictionary<string, object> parameters = new Dictionary<string, object>
+                {
+                    { "@GSTR1Id", Convert.ToInt64(header.GSTR1Id) },
+                    { "@CompanyMasterId", Convert.ToInt64(header.CompanyMasterId) },
+                    { "@BranchGodownMasterId", Convert.ToInt64(header.BranchGodownMasterId) },
+                    { "@TaxPayerGSTNo", header.TaxPayerGSTNo },
+                    { "@Year", header.Year },
+                    { "@Month", header.Month },
+                    { "@GrossTurnoverAmount", header.GrossTurnoverAmount },
+                    { "@CurrentGrossTurnoverAmount", header.CurrentGrossTurnoverAmount },
+                    { "@UploadFileName", header.UploadFileName }
+                };
+                if (mode != GlobalRepository.Mode.Update)
+                {
+                    header.GSTR1Id = Convert.ToDecimal(BLLGlobalFunction.ExecuteQuery("SELECT IFNULL(MAX(GSTR1Id), 0) FROM GSTR1 WHERE CompanyMasterId = @CompanyMasterId"
+                        + " AND BranchGodownMasterId = @BranchGodownMasterId AND TaxPayerGSTNo = @TaxPayerGSTNo AND Year = @Year AND Month = @Month",
+                        GlobalRepository.Execute.ExecuteScalar, parameters));
+                    parameters["@GSTR1Id"] = Convert.ToInt64(header.GSTR1Id);
+                }
+                if (header.GSTR1Id > 0)
+                {
+                    BLLGlobalFunction.ExecuteQuery("UPDATE GSTR1 SET GrossTurnoverAmount = @GrossTurnoverAmount, CurrentGrossTurnoverAmount = @CurrentGrossTurnoverAmount,"
+                        + " UploadFileName = @UploadFileName WHERE GSTR1Id = @GSTR1Id", GlobalRepository.Execute.ExecuteNonQuery, parameters);
+                    return;
+                }
+                header.GSTR1Id = Convert.ToDecimal(BLLGlobalFunction.ExecuteQuery("INSERT INTO GSTR1 (CompanyMasterId, BranchGodownMasterId, TaxPayerGSTNo, Year, Month,"
+                    + " GrossTurnoverAmount, CurrentGrossTurnoverAmount, UploadFileName) VALUES (@CompanyMasterId, @BranchGodownMasterId, @TaxPayerGSTNo, @Year, @Month,"
+                    + " @GrossTurnoverAmount, @CurrentGrossTurnoverAmount, @UploadFileName); SELECT SCOPE_IDENTITY()", GlobalRepository.Execute.ExecuteScalar, parameters));
+            }
+            catch (Exception)
+            {
+                throw;
+            }
         }
         #endregion
     }

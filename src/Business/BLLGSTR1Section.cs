@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using VellaNo.Business.Entitites;
 using VellaNo.Global;
 
 namespace VellaNo.Business.Logic
 {
     /// <summary>
     /// What the GSTR-1 section BLL classes share: the rows of a section that are pending for a company,
-    /// branch and month (not yet accepted by the portal), read with parameters.
+    /// branch and month (not yet accepted by the portal), read with parameters, and the storing of the
+    /// rows that are uploaded under the GSTR-1 header.
     /// </summary>
     internal static class BLLGSTR1Section
     {
@@ -41,6 +44,54 @@ namespace VellaNo.Business.Logic
             {
                 throw;
             }
+        }
+    
+        /// <summary>
+        /// Stores the rows that are uploaded under the GSTR-1 <paramref name="header"/>: each row of <paramref name="table"/>
+        /// that <paramref name="keyCondition"/> finds for a row of <paramref name="rows"/> (its parameters given by
+        /// <paramref name="key"/>) gets the header's GSTR1Id and, as it goes to the portal anew, loses the reference and
+        /// the verdict of an earlier upload; <see cref="BLLGlobalFunction.GSTNReferenceNoUpdate"/> then gives it the new reference.
+        /// </summary>
+        internal static void Store(GSTR1 header, string table, IEnumerable<DataRow> rows, string keyCondition, Func<DataRow, Dictionary<string, object>> key)
+        {
+            try
+            {
+                string query = "UPDATE " + table + " SET GSTR1Id = @GSTR1Id, GSTNReferenceNo = NULL, OperationalFlag = 0, ValidationMassage = NULL"
+                    + " WHERE " + keyCondition + " AND OperationalFlag <> 1";
+                foreach (DataRow row in rows)
+                {
+                    Dictionary<string, object> parameters = key(row);
+                    parameters["@GSTR1Id"] = Convert.ToInt64(header.GSTR1Id);
+                    BLLGlobalFunction.ExecuteQuery(query, GlobalRepository.Execute.ExecuteNonQuery, parameters);
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Stores the documents of the selected rows of an invoice or note section (each row one document, TableName + ReferenceId).
+        /// </summary>
+        internal static void StoreDocuments(GSTR1 header, string table, DataTable selectedRows)
+        {
+            Store(header, table, selectedRows.AsEnumerable(), "TableName = @TableName AND ReferenceId = @ReferenceId", row => new Dictionary<string, object>
+            {
+                { "@TableName", Convert.ToString(row["TableName"]) },
+                { "@ReferenceId", Convert.ToInt64(row["ReferenceId"]) }
+            });
+        }
+
+        /// <summary>
+        /// Stores the rows summed into the selected rows of a summed section: the detail rows whose ReferenceUniqueId is the
+        /// UniqueId of a selected row, each found by its id column <paramref name="idColumn"/>.
+        /// </summary>
+        internal static void StoreSummed(GSTR1 header, string table, string idColumn, DataTable selectedRows, DataTable details)
+        {
+            HashSet<long> selected = new HashSet<long>(selectedRows.AsEnumerable().Select(r => Convert.ToInt64(r["UniqueId"])));
+            Store(header, table, details.AsEnumerable().Where(d => selected.Contains(Convert.ToInt64(d["ReferenceUniqueId"]))), idColumn + " = @Id",
+                row => new Dictionary<string, object> { { "@Id", Convert.ToInt64(row[idColumn]) } });
         }
     }
 }

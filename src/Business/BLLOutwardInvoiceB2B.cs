@@ -37,11 +37,18 @@ namespace VellaNo.Business.Logic
 
         #region Save
         /// <summary>
-        /// Stores the selected rows (and their details) under the GSTR-1 header. Not written yet: the upload comes with issue 7.
+        /// Stores the selected invoices under the GSTR-1 header, as they are uploaded (their tax lines go with them).
         /// </summary>
         public static void InsertOrUpdate(GSTR1 header, DataTable selectedRows, DataTable details)
         {
-            throw new NotImplementedException("Storing an uploaded GSTR-1 section is not written yet (issue 7).");
+            try
+            {
+                BLLGSTR1Section.StoreDocuments(header, "OutwardInvoiceB2B", selectedRows);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
         }
         #endregion
     }

@@ -45,11 +45,18 @@ namespace VellaNo.Business.Logic
 
         #region Save
         /// <summary>
-        /// Stores the selected rows (and their details) under the GSTR-1 header. Not written yet: the upload comes with issue 7.
+        /// Stores the invoices summed into the selected rows under the GSTR-1 header, as the sums are uploaded.
         /// </summary>
         public static void InsertOrUpdate(GSTR1 header, DataTable selectedRows, DataTable details)
         {
-            throw new NotImplementedException("Storing an uploaded GSTR-1 section is not written yet (issue 7).");
+            try
+            {
+                BLLGSTR1Section.StoreSummed(header, "OutwardInvoiceB2CS", "OutwardInvoiceB2CSId", selectedRows, details);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
         }
         #endregion
     }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using VellaNo.Business.Entitites;
+using VellaNo.Business.Logic;
 using VellaNo.Global;
 
 namespace VellaNo.Presentation.Windows.Controls
@@ -61,12 +62,21 @@ namespace VellaNo.Presentation.Windows.Controls
 
         #region Portal
         /// <summary>
-        /// Authenticates with the portal for the GSTIN of <paramref name="header"/> and uploads the section's rows.
-        /// Not written yet: the upload to the portal comes with issue 7.
+        /// Authenticates with the portal for the GSTIN of <paramref name="header"/> (<see cref="IsFileAuthenticated"/>: an OTP
+        /// when there is no valid token) and uploads the section's rows (<paramref name="selectedRows"/>, with their tax lines
+        /// <paramref name="details"/> or null) in the portal's format.
         /// </summary>
+        /// <param name="referenceId">The portal's reference of the upload, empty when it failed.</param>
+        /// <returns>true when the portal took the upload.</returns>
         protected bool IsFileAuthenticatedNUploaded(GlobalRepository.GSTNFileFormatType fileFormatType, GSTR1 header, DataTable selectedRows, DataTable details, out string referenceId)
         {
-            throw new NotImplementedException("The upload to the GST portal is not written yet (issue 7).");
+            referenceId = string.Empty;
+            if (!IsFileAuthenticated(header.TaxPayerGSTNo))
+            {
+                return false;
+            }
+            referenceId = BLLGlobalFunction.GSTNFileUpload(fileFormatType, header, selectedRows, details) ?? string.Empty;
+            return referenceId.Length > 0;
         }
         #endregion
     }

@@ -300,4 +300,18 @@ INSERT INTO GridSchemaDetails (FormId, TableName, FieldName, Caption, DataType, 
     (302, 'OutwardNilDataDetails', 'NonGSTAmount', 'Non-GST', 'System.Decimal', 9, 1, 1, 100, NULL),
     (302, 'OutwardNilDataDetails', 'ValidationMassage', 'Validation Message', 'System.String', 10, 0, 1, 300, NULL);
 
+-- The GSTR-1 header each header grid's rows are uploaded under (set by Upload).
+INSERT INTO GridSchemaDetails (FormId, TableName, FieldName, Caption, DataType, DisplayOrder, IsVisible, IsReadOnly, ColumnWidth, VerifiedData) VALUES
+    (302, 'OutwardInvoiceB2BHeader', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardInvoiceB2CLHeader', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardInvoiceB2CSHeader', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'ExportInvoiceHeader', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardAdvanceTaxHeder', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardInvoiceAdvanceTaxAdjusted', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardHSNSummary', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardInvoiceCreditNoteRegistered', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardInvoiceCreditNoteUnRegistered', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardInvoiceDocumentIssued', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL),
+    (302, 'OutwardNilData', 'GSTR1Id', 'GSTR-1 Id', 'System.Decimal', 99, 0, 1, 50, NULL);
+
 INSERT INTO ControlListMaster (FormId, ControlName, Caption, IsMandatory) VALUES (302, 'cbomonth', 'Month', 1);

@@ -170,7 +170,8 @@ namespace GstPortal
         /// <summary>The reason the portal refuses the document, or null when it accepts it.</summary>
         private static string CheckDocument(string gstin, string period, string section, JObject d, List<JObject> kept)
         {
-            string number = (string)d["inum"] ?? (string)d["nt_num"];
+            // A note is known by its own number and date (a CDNR note also names its invoice).
+            string number = (string)d["nt_num"] ?? (string)d["inum"];
             if (section == "b2b" || section == "cdnr")
             {
                 string ctin = (string)d["ctin"];
@@ -180,8 +181,8 @@ namespace GstPortal
             if (number != null)
             {
                 if (number.Length > 16 || !System.Text.RegularExpressions.Regex.IsMatch(number, "^[a-zA-Z0-9/-]+$")) return "Invalid document number " + number;
-                if (kept.Any(k => string.Equals((string)k["inum"] ?? (string)k["nt_num"], number, StringComparison.OrdinalIgnoreCase))) return "Duplicate document number " + number;
-                string date = (string)d["idt"] ?? (string)d["nt_dt"];
+                if (kept.Any(k => string.Equals((string)k["nt_num"] ?? (string)k["inum"], number, StringComparison.OrdinalIgnoreCase))) return "Duplicate document number " + number;
+                string date = (string)d["nt_dt"] ?? (string)d["idt"];
                 if (!DateTime.TryParseExact(date, "dd-MM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var when)
                     || when > new DateTime(int.Parse(period.Substring(2)), int.Parse(period.Substring(0, 2)), 1).AddMonths(1).AddDays(-1))
                     return "Invalid document date " + date;
@@ -196,7 +197,8 @@ namespace GstPortal
                     if ((int)doc["totnum"] - (int)doc["cancel"] != (int)doc["net_issue"]) return "Net issued is not total less cancelled for " + doc["from"] + "-" + doc["to"];
                 return null;
             }
-            bool interState = pos != null ? pos != gstin.Substring(0, 2) : (string)d["sply_ty"] == "INTER";
+            // Exports are inter-state supplies.
+            bool interState = section == "exp" || (pos != null ? pos != gstin.Substring(0, 2) : (string)d["sply_ty"] == "INTER");
             var items = d["itms"] != null ? d["itms"].Children<JObject>().Select(i => (JObject)i["itm_det"] ?? i) : new[] { d };
             foreach (var item in items.Where(i => i["rt"] != null))
             {

@@ -14,18 +14,18 @@ namespace GSTIndia.Tests
     /// </summary>
     public class GSTR1Tests
     {
-        private const string CompanyGstNo = "27AAPFU0939F1ZV";
-        private const string BuyerGstNo = "29AAGCB7383J1Z4";
+        internal const string CompanyGstNo = "27AAPFU0939F1ZV";
+        internal const string BuyerGstNo = "29AAGCB7383J1Z4";
         private const string UnknownBuyerGstNo = "24AAACC1206D1ZM";
         private const string BadCheckDigitGstNo = "33AAACH7409R1ZZ";
 
-        private static readonly DateTime Period = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-1);
+        internal static readonly DateTime Period = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-1);
 
         #region Helpers
         /// <summary>
         /// A fresh database with the GST setup (company GSTIN considered), a company and its branch, and two buyers.
         /// </summary>
-        private static void Masters()
+        internal static void Masters()
         {
             TestEnvironment.FreshDatabase();
             TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, Password, ConsiderCompanyGST) VALUES ('gspuser', 'gsp-secret', 1)");
@@ -37,20 +37,20 @@ namespace GSTIndia.Tests
         }
 
         /// <summary>A date of the period, as SQL text.</summary>
-        private static string Day(int day)
+        internal static string Day(int day)
         {
             return "'" + Period.AddDays(day - 1).ToString("yyyy-MM-dd") + "'";
         }
 
         /// <summary>The columns every section row starts with: company 1, branch 1, the GSTIN and the period.</summary>
-        private static string Head => "1, 1, '" + CompanyGstNo + "', " + Period.Year + ", " + Period.Month;
+        internal static string Head => "1, 1, '" + CompanyGstNo + "', " + Period.Year + ", " + Period.Month;
 
-        private const string HeadColumns = "CompanyMasterId, BranchGodownMasterId, TaxPayerGSTNo, Year, Month";
+        internal const string HeadColumns = "CompanyMasterId, BranchGodownMasterId, TaxPayerGSTNo, Year, Month";
 
         /// <summary>
         /// Opens the main window and GSTR-1 from its GST menu, and picks the company and the branch through their searches.
         /// </summary>
-        private static winfGST1 Open(out mdipVellaNo main, bool pickCompany = true)
+        internal static winfGST1 Open(out mdipVellaNo main, bool pickCompany = true)
         {
             main = new mdipVellaNo();
             main.Show();
@@ -82,7 +82,7 @@ namespace GSTIndia.Tests
         }
 
         /// <summary>Shows the tab <paramref name="page"/> and presses <paramref name="button"/>, answering the message boxes with OK.</summary>
-        private static string Press(winfGST1 form, string page, string button, int messages)
+        internal static string Press(winfGST1 form, string page, string button, int messages)
         {
             UiDriver.Find<CMTabControl>(form, "tcGSTR1").SelectedTab = UiDriver.Find<TabPage>(form, page);
             Application.DoEvents();
@@ -96,17 +96,17 @@ namespace GSTIndia.Tests
             }
         }
 
-        private static DataTable Table(Form form, string grid)
+        internal static DataTable Table(Form form, string grid)
         {
             return (DataTable)UiDriver.Find<CMDataGridViewDescriptive>(form, grid).DataGridView.DataSource;
         }
 
-        private static bool Enabled(Form form, string button)
+        internal static bool Enabled(Form form, string button)
         {
             return UiDriver.Find<CMButton>(form, button).Enabled;
         }
 
-        private static void SelectAll(DataTable table)
+        internal static void SelectAll(DataTable table)
         {
             foreach (DataRow row in table.Rows)
             {
