@@ -2,7 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.GSTIndia;
@@ -299,6 +302,40 @@ namespace GSTIndia.Tests
                 Assert.False(form.IsDisposed);
                 Assert.Equal("0,1", state());
                 Assert.Null(SessionInformation.oAuthorizeTokenResponse);
+                Assert.Empty(TestEnvironment.Portal.Gstr1Accepted(GSTR1Tests.CompanyGstNo, PortalPeriod, "b2b"));
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AnUploadThePortalRefusesIsRolledBack()
+        {
+            // The month's GSTR-1 is already submitted at the portal: it takes no more sections.
+            Func<string, JObject, string, JObject> post = (path, body, token) =>
+            {
+                using (var client = new HttpClient())
+                {
+                    if (token != null) client.DefaultRequestHeaders.Add("auth-token", token);
+                    return JObject.Parse(client.PostAsync(TestEnvironment.Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+                }
+            };
+            post("gst/authenticate", new JObject { ["action"] = "OTPREQUEST", ["gstin"] = GSTR1Tests.CompanyGstNo }, null);
+            string portalToken = (string)post("gst/authenticate", new JObject { ["action"] = "AUTHTOKEN", ["gstin"] = GSTR1Tests.CompanyGstNo, ["otp"] = TestEnvironment.Portal.LastOtp(GSTR1Tests.CompanyGstNo) }, null)["auth_token"];
+            var nil = new JObject { ["inv"] = new JArray(new JObject { ["sply_ty"] = "INTRAB2C", ["expt_amt"] = 0, ["nil_amt"] = 10, ["ngsup_amt"] = 0 }) };
+            post("gst/returns/gstr1", new JObject { ["gstin"] = GSTR1Tests.CompanyGstNo, ["ret_period"] = PortalPeriod, ["data"] = new JObject { ["nil"] = nil } }, portalToken);
+            Assert.Equal("1", (string)post("gst/gstr1/submit", new JObject { ["gstin"] = GSTR1Tests.CompanyGstNo, ["ret_period"] = PortalPeriod }, portalToken)["status_cd"]);
+
+            TestEnvironment.Sql("INSERT INTO OutwardInvoiceB2B (" + HeadColumns + ", TableName, ReferenceId, InvoiceNo, InvoiceDate, InvoiceType, AccountMasterId, GSTNo, PlaceOfSupply, InvoiceValue) VALUES "
+                + "(" + Head + ", 'SalesInvoice', 1, 'INV/401', " + Day(3) + ", 'R', 1, '" + GSTR1Tests.BuyerGstNo + "', '29', 1180)");
+            TestEnvironment.Sql("INSERT INTO OutwardInvoiceB2BDetail (TableName, ReferenceId, TaxPercentage, TaxableAmount, IGSTAmount) VALUES ('SalesInvoice', 1, 18, 1000, 180)");
+            using (mdipVellaNo main = OpenMain())
+            {
+                winfGST1 form = Current(main, false);
+                GetAndValidate(form, B2B, 1);
+                Assert.Contains("Error occured in file upload, Record could not be saved !", Click(form, B2B, B2B.Upload, Otp, UiDriver.Press("OK")));
+                Assert.False(form.IsDisposed);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(1) FROM GSTR1")));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(1) FROM OutwardInvoiceB2B WHERE GSTR1Id IS NULL AND GSTNReferenceNo IS NULL AND AlreadyUploaded = 0")));
                 Assert.Empty(TestEnvironment.Portal.Gstr1Accepted(GSTR1Tests.CompanyGstNo, PortalPeriod, "b2b"));
                 form.Dispose();
             }
