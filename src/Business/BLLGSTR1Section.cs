@@ -45,7 +45,7 @@ namespace VellaNo.Business.Logic
                 throw;
             }
         }
-    
+
         /// <summary>
         /// Stores the rows that are uploaded under the GSTR-1 <paramref name="header"/>: each row of <paramref name="table"/>
         /// that <paramref name="keyCondition"/> finds for a row of <paramref name="rows"/> (its parameters given by
