@@ -33,6 +33,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         /// </summary>
         public const short GSTR1FormId = 302;
         public const short GSTR1SubmitFormId = 303;
+        public const short GSTR2FormId = 304;
         public const short GSTR3BFormId = 305;
         #endregion
 
@@ -46,6 +47,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             menu.Items.Add(pvmnuGST);
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&1", null, (sender, e) => new winfGST1(GSTR1FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-1 &Submit and File", null, (sender, e) => new winfGST1Submit(GSTR1SubmitFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1Submit" });
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&2", null, (sender, e) => new winfGST2(GSTR2FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR2" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&3B", null, (sender, e) => new winfGSTR3(GSTR3BFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR3B" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GST &Setup", null, (sender, e) => new winfGSTSetup(GSTSetupFormId) { MdiParent = this }.Show()) { Name = "mnuGSTSetup" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));

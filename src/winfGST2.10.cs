@@ -2,21 +2,11 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using VellaNo.Global;
-using VellaNo.Controls;
-using VellaNo.Entities.Models;
-using VellaNo.Business.Managers;
-using VellaNo.Resources.Language;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.Main;
-using VellaNo.Presentation.Windows.BasicForms;
-using VellaNo.Business.Managers.Utils;
-using VellaNo.Presentation.Windows.Common;
-using VellaNo.DataAccess.Repositories;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Security.Policy;
 using System.Security.Claims;
-using VellaNo.Resources;
 using System.Drawing.Printing;
 
 namespace VellaNo.Presentation.Windows.GSTIndia

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using VellaNo.Global;
 using VellaNo.Business.Logic;
-using VellaNo.DataAccess;
 using VellaNo.Presentation.Windows.Controls;
 using System.Reflection;
 using System.Data.Common;
@@ -24,7 +23,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 // The setup query runs on every load, unlike the tables below, which are kept
                 // between loads. If it throws, the catch below logs the error and none of the
                 // tables after it are created.
-                dtGSTSetup = (DataTable)BLLGlobalFunction.ExecuteQuery(@"SELECT GSTSetupId,InwardIGST,InwardCGST,InwardSGST,InwardCESS FROM GSTSetup", GlobalRepository.Execute.ExecuteDataSet);
+                dtGSTSetup = (DataTable)BLLGlobalFunction.ExecuteQuery(@"SELECT GSTSetupId,InwardIGST,InwardCGST,InwardSGST,InwardCESS FROM GSTSetup", GlobalRepository.Execute.ExecuteDataTable);
 
                 #region Create Temp Table
                 // Each table is rebuilt only when it is missing or carries a different TableName,
@@ -420,9 +419,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // three are empty the keypress does nothing.
                     if(this.StandardColour.Count > 0 || this.SpecificColour.Count > 0 || this.ConditionalColor.Count > 0)
                     {
-                        // Only SpecificColour is passed to the legend, even though a non-empty
-                        // StandardColour or ConditionalColor alone also lets it open.
-                        winfColorDescription oWin = new winfColorDescription(this.SpecificColour);
+                        winfColorDescription oWin = new winfColorDescription(this.StandardColour, this.SpecificColour, this.ConditionalColor);
                         // The legend opens as a modal dialog, so this form waits until it is
                         // closed.
                         oWin.ShowDialog();

@@ -7,14 +7,10 @@ using System.Net.Http.Headers;
 using System.Text;
 
 using VellaNo.Presentation.Windows.Resources;
-using VellaNo.Entities;
 using VellaNo.Business.Logic;
 using VellaNo.Business.Entitites;
-using VellaNo.Global.DatabaseManagement.SQLServerManager;
 using VellaNo.Presentation.Windows.GSTIndia;
-using VellaNo.Global.Messages;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.Entitites;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -131,8 +127,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             sqlString = Regex.Replace(sqlString, "<ToDate>", "'" + (new DateTime((Convert.ToInt32(year)), month, 1, 0, 0, 0).AddMonths(1).AddSeconds(-1)).ToString("yyyy-MM-dd") + "'", RegexOptions.IgnoreCase);
                         }
                         // The DataTable passed to GSTR2BSystemDataGet receives the same date range
-                        // that was validated above. Load merges the rows into
-                        // dtGSTR2BFormWiseData, and it is not cleared here.
+                        // that was validated above. The tables of an earlier fetch are emptied first.
+                        foreach (DataTable dt in new[] { dtGSTR2BFormWiseData, dtGSTR2BITCData, dtGSTR2BSupplierData, dtGSTR2BB2B, dtGSTR2BCDNR, dtGSTR2BISD, dtGSTR2BIMPG, dtGSTR2BIMPGSEZ, dtGSTR2BITCREV }) dt.Clear(); lstGSTR2BDetails.Clear();
                         dtGSTR2BFormWiseData.Load(BLLGSTR2B.GSTR2BSystemDataGet(oCompanyMaster.CompanyMasterId, oGodownMaster.GodownMasterId, (new DateTime(Convert.ToInt32(nudSystemEntryFromYear.Value), Convert.ToInt32(cboSystemEntryFromMonth.SelectedIndex + 1), 1, 0, 0, 0)), (new DateTime((Convert.ToInt32(year)), month, 1, 0, 0, 0).AddMonths(1).AddSeconds(-1)), sqlString).CreateDataReader());
 
                         // Every page that returns data is kept in lstGSTR2BDetails and also passed
@@ -374,7 +370,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             catch (Exception ex)
             {
                 // Any failure is logged and shown, and then the form is reset with RefreshForm.
-                ErrorHandler.LogError(ex, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, showInMessageBox: true, parent: this);
+                ErrorHandler.LogError(ex, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, true, this);
                 RefreshForm();
             }
         }

@@ -1,14 +1,6 @@
 using VellaNo.Business.Logic;
-using VellaNo.DataAccess.DataModel;
-using VellaNo.Entities;
 using VellaNo.Global;
-using VellaNo.Global.Enums;
-using VellaNo.Presentation.Windows.Common;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.Controls.Forms;
-using VellaNo.Presentation.Windows.Controls.Grid;
-using VellaNo.Presentation.Windows.GSTIndia.GSTR2Classes;
-using VellaNo.Presentation.Windows.GSTIndia.Models;
 using VellaNo.Presentation.Windows.Resources;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -41,6 +33,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 // section has no qualifying rows.
                 DataTable dtTemp = null;
 
+                // Before any Get Data there is no saved-data table and nothing to save.
+                if (dtGSTR2BSavedData == null) { ShowMessage(ResourceAccessor.GetString("NoDataGetValidation")); return; }
                 // Clone copies only the column layout of the saved-data table, not its rows, so
                 // dtsave starts empty. It is rebuilt on every click.
                 var dtsave = dtGSTR2BSavedData.Clone();
@@ -74,9 +68,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         {
                             foreach (DataRow dr in dtTemp.Rows)
                             {
-                                // This per-row try means a bad source row is silently left out of
-                                // the save. The row is added only at the end of the block, so a
-                                // half-filled row never reaches dtsave.
+                                // A bad source row stops the whole save before anything is stored;
+                                // the row is added only at the end of the block, so a half-filled
+                                // row never reaches dtsave.
                                 try
                                 {
                                     var drfinal = dtsave.NewRow();
@@ -106,9 +100,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     // bookkeeping entry.
                                     drfinal["ReferenceId"] = dr["ERPReferenceID"];
                                     drfinal["Remarks"] = dr["Remarks"];
-                                    // A DBNull invoice date cannot be converted and throws. The
-                                    // empty catch at the end of the loop then drops that one row
-                                    // and carries on with the next.
+                                    // A DBNull invoice date cannot be converted and throws, which
+                                    // ends the save with the error shown.
                                     drfinal["SupplierReferenceDate"] = Convert.ToDateTime(dr["InvoiceDate"]);
                                     drfinal["SupplierDocumentType"] = dr["InvoiceType"];
                                     drfinal["TaxableValue"] = dr["TaxableValue"];
@@ -172,7 +165,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     drfinal["MatchStatus"] = dr["MatchStatus"];
                                     dtsave.Rows.Add(drfinal);
                                 }
-                                catch (Exception) { }
+                                catch (Exception) { throw; }
                             }
                         }
                     }
@@ -261,7 +254,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     drfinal["MatchStatus"] = dr["MatchStatus"];
                                     dtsave.Rows.Add(drfinal);
                                 }
-                                catch (Exception) { }
+                                catch (Exception) { throw; }
                             }
                         }
                     }
@@ -353,7 +346,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     drfinal["MatchStatus"] = dr["MatchStatus"];
                                     dtsave.Rows.Add(drfinal);
                                 }
-                                catch (Exception) { }
+                                catch (Exception) { throw; }
                             }
                         }
                     }
@@ -438,7 +431,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     drfinal["MatchStatus"] = dr["MatchStatus"];
                                     dtsave.Rows.Add(drfinal);
                                 }
-                                catch (Exception) { }
+                                catch (Exception) { throw; }
                             }
                         }
                     }
@@ -515,7 +508,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     drfinal["MatchStatus"] = dr["MatchStatus"];
                                     dtsave.Rows.Add(drfinal);
                                 }
-                                catch (Exception) { }
+                                catch (Exception) { throw; }
                             }
                         }
                     }
@@ -603,7 +596,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     drfinal["MatchStatus"] = dr["MatchStatus"];
                                     dtsave.Rows.Add(drfinal);
                                 }
-                                catch (Exception) { }
+                                catch (Exception) { throw; }
                             }
                         }
                     }

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Linq;
-using Entities = VellaNo.Entities;
 using Logic = VellaNo.Business.Logic;
 using VellaNo.Business.Entitites;
 using VellaNo.Presentation.Windows.Controls;
@@ -70,7 +69,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // gives 1, so any range of two or more months asks for confirmation. The
                     // default button is No, so pressing Enter cancels the fetch.
                     if ((Math.Abs(((dtToDateTime.Year - dtFromDateTime.Year) * 12) + (dtToDateTime.Month - dtFromDateTime.Month)) >= 1) &&
-                        (base.ShowMessage(ResourceAccessor.GetString("GSTR2BFromDateToDateMoreThan2MonthsMessage").Replace("System ", "").Replace("2", "1"),
+                        (base.ShowMessage(ResourceAccessor.GetString("GSTR2BFromDateToDateMoreThan2MonthsMessage").Replace("System ", "").Replace("2 month", "1 month"),
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, false) == DialogResult.No))
                     {
                         EnableDisablGSTR2AControls(true);
@@ -145,7 +144,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         //Single Month - Year
                         strFilingPeriod = Convert.ToInt32(cboGSTR2AFromMonth.SelectedIndex + 1).ToString("00") + Convert.ToInt32(nudGSTR2AFromYear.Value).ToString("0000");
                         // A single month assigns the result directly, replacing the rows of any
-                        // earlier search. The multi-month path appends instead.
+                        // earlier search, as the multi-month path starts empty.
                         dtGSTR2ADocuments = Logic.BLLGSTR2A.GetData(strSection, gstNo, strFilingPeriod, strSupplier,strInvoiceDate , oCompanyMaster.CompanyMasterId,
                             oGodownMaster.GodownMasterId, dtFromDateTime, dtToDateTime, lstMatchStatusGSTR2A, ref dtGSTR2AFormWiseData);
 
@@ -191,6 +190,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         //Getting Data From Form GSTR2 - Portal
                         DataTable dtTemp = null;
                         DataTable dtSys = null;
+                        // The months are collected afresh, not onto an earlier search's rows.
+                        dtGSTR2ADocuments = new DataTable(); pvdtGSTR2ADetails = new DataTable();
 
                         if (dtCounterToDate <= dtToDateTime)
                         {
@@ -208,8 +209,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 // rows are not loaded either.
                                 if (dtTemp != null && dtTemp.Rows.Count > 0)
                                 {
-                                    // Each month's rows are appended to the rows already
-                                    // collected.
+                                    // Each month's rows are appended to the months before.
                                     dtGSTR2ADocuments.Load(dtTemp.CreateDataReader());
 
                                     // Compare With System Entries

@@ -1,5 +1,3 @@
-using VellaNo.Controls;
-using VellaNo.Entities;
 using VellaNo.Business;
 using System;
 using System.Drawing;
@@ -77,7 +75,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         /// <summary>
         /// Called from each section radio button's CheckedChanged, which also fires on the button
         /// being unchecked, so it runs with that button as well. The switch relies on the button
-        /// captions being exactly IMPG, IMPGSE, B2BA or CDNA, compared without regard to case.
+        /// captions being exactly IMPG, IMPGSEZ, B2BA or CDNA, compared without regard to case.
         /// </summary>
         private void GSTR2ASectionWiseFilterEnableDisable(CMRadioButton oCMRadioButton)
         {
@@ -87,7 +85,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 // Import sections have no supplier, so the supplier filter is cleared and locked.
                 // Every other section re-enables it through the line above.
                 case "IMPG":
-                case "IMPGSE":
+                case "IMPGSEZ":
                     if (chkSupplier.Checked)
                     {
                         // Unchecking first raises chkSupplier_CheckedChanged, which clears the

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
-using VellaNo.Entities;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.GSTIndia;
 using VellaNo.Presentation.Windows.Resources;

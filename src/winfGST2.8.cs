@@ -293,7 +293,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 BLLGlobalFunction.WriteLog("EmailSchedular EmailTracking Insert Row, EmailTrackingId=" + b, "");
                                 dtRow["EmailTrackingId"] = b;
 
-                                DataTable dt1 = BLLGlobalFunction.GetFieldValue("EmailTracking", "EmailTrackingId,AttachmentFileName,DigitalSignatureAttachmentFileName,ReferenceId,EmailMode,TableName", "EmailTrackingId=" + b);
+                                DataTable dt1 = (DataTable)BLLGlobalFunction.GetFieldValue("EmailTrackingId,AttachmentFileName,DigitalSignatureAttachmentFileName,ReferenceId,EmailMode,TableName", "EmailTracking", "EmailTrackingId=" + b, true);
                                 if (dt1 != null && dt1.Rows.Count > 0)
                                 {
                                     foreach (DataRow dRowGet in dt1.Rows)

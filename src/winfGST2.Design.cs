@@ -100,7 +100,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 			cmSearch1.IsOpenSearch = true;
 			cmSearch1.SearchOnlyLastNode = true;
 			cmSearch1.ShiftSetupId = 0m;
-			cmSearch1.Source = VellaNo.Presentation.Windows.Controls.PresentationRepository.SearchFor.Company;
+			cmSearch1.Source = VellaNo.Presentation.Windows.Controls.PresentationRepository.SearchFor.Branch;
 			this.txtGSTR2ABranch.Search = cmSearch1;
 			this.txtGSTR2ABranch.SearchByEquipment = "";
 			this.txtGSTR2ABranch.SearchCriteria = "";

@@ -6,16 +6,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
     using System.Drawing;
     using System.Windows.Forms;
     using VellaNo.Business.Entitites;
-    using VellaNo.Business.Utilities;
-    using VellaNo.DataAccess;
     using VellaNo.Global;
     using VellaNo.Presentation.Windows.Controls;
-    using VellaNo.Presentation.Windows.Controls.Blis;
-    using VellaNo.Presentation.Windows.Controls.CommercialDocument;
-    using VellaNo.Presentation.Windows.Controls.CRM;
-    using VellaNo.Presentation.Windows.Controls.PDC;
-    using VellaNo.Resources;
-    using DataGridViewTextBoxColumn = VellaNo.Presentation.Windows.Controls.DataGridViewTextBoxColumn;
 
     public partial class winfGST2
     {
@@ -276,8 +268,6 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             this.dgvrSavedData.DataGridView.ValidateColumnName = "";
             this.dgvrSavedData.DataGridView.ValidateColumnTypeValue = VellaNo.Presentation.Windows.Controls.CMDataGridView.ValidateColumnType.Number;
             this.dgvrSavedData.DataGridView.ValidateUnitOrAlternateUnitQuantity = true;
-            this.dgvrSavedData.DataGridView.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvDocDataB2B_DataGridView_CellBeginEdit);
-            this.dgvrSavedData.DataGridView.Paint += new System.Windows.Forms.PaintEventHandler(this.dgvDocDataB2B_DataGridView_Paint);            
             this.dgvrSavedData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvrSavedData.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
             this.dgvrSavedData.GridTitleAlignment = System.Drawing.ContentAlignment.MiddleLeft;

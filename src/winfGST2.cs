@@ -12,15 +12,10 @@ using System.IO.Compression;
 
 using VellaNo.Global;
 using VellaNo.Business;
-using VellaNo.Business.Controls;
 using VellaNo.Business.Entitites;
-using VellaNo.DataAccess;
 
-using VellaNo.Presentation.Windows.Theme;
 using VellaNo.Presentation.Windows.Controls;
 
-using VellaNo.Resources.Cultures;
-using VellaNo.Resources.Reports;
 
 namespace VellaNo.Presentation.Windows.GSTIndia
 {

@@ -2,14 +2,12 @@ using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
-using CrystalDecisions.Shared;
 using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using VellaNo.Presentation.Windows.Resources;
-using VellaNo.DataAccess;
 using System.Reflection;
 using System.Linq;
 using System.Security;
@@ -78,6 +76,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         {
             try
             {
+                gstNo = string.Empty; oGodownMaster = new GodownMaster();
                 if (tcGSTR2.SelectedTab == tbpdGSTR2B)
                 {
                     if (txtGSTR2BCompany.Tag != null)
@@ -122,9 +121,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         {
                             oGodownMaster = (GodownMaster)txtGSTR2BBranch.Tag;
                             branchmasterId = oGodownMaster.GodownMasterId;
-                            // GSTNo.ToString() throws if the branch GSTNo is null, and the
-                            // exception is rethrown to the caller.
-                            if (oGodownMaster.GSTNo.ToString() != String.Empty)
+                            // A branch without a GSTNo leaves the company's.
+                            if (Convert.ToString(oGodownMaster.GSTNo) != String.Empty)
                             {
                                 gstNo = oGodownMaster.GSTNo;
                             }
@@ -178,7 +176,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         {
                             oGodownMaster = (GodownMaster)txtGSTR2ABranch.Tag;
                             branchmasterId = oGodownMaster.GodownMasterId;
-                            if (oGodownMaster.GSTNo.ToString() != String.Empty)
+                            if (Convert.ToString(oGodownMaster.GSTNo) != String.Empty)
                             {
                                 gstNo = oGodownMaster.GSTNo;
                             }
@@ -195,8 +193,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 }
                 // This check runs after both the company and branch blocks, so it sees whichever
                 // of them last set gstNo. A branch with a non-empty GST No overrides the company's
-                // number. A field value left from an earlier call is still seen here, because
-                // gstNo is never cleared in this method.
+                // number. Both start empty on every call, so no earlier call's value is seen here.
                 if (string.IsNullOrEmpty(gstNo))
                 {
                     ShowMessage("Either company or branch must contain GST No.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

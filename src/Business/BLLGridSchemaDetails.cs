@@ -26,5 +26,21 @@ namespace VellaNo.Business.Logic
                 throw;
             }
         }
+
+        /// <summary>
+        /// The SQL each grid of the form lists its rows with (GridCriteria: GridName, Criteria).
+        /// </summary>
+        public static DataTable GetCriteria(short formId)
+        {
+            try
+            {
+                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT GridName, Criteria FROM GridCriteria WHERE FormId = @FormId ORDER BY GridCriteriaId",
+                    GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@FormId", formId } });
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
     }
 }

@@ -8,6 +8,9 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public class CMCheckBox : CheckBox
     {
+        public bool GotoNextControlWithEnterKey { get; set; }
+        public CMStatusStripHelp StatusStripHelp { get; set; }
+        public bool UserWiseDisabled { get; set; }
     }
 
     /// <summary>
@@ -15,6 +18,9 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public class CMRadioButton : RadioButton
     {
+        public bool GotoNextControlWithEnterKey { get; set; }
+        public CMStatusStripHelp StatusStripHelp { get; set; }
+        public bool UserWiseDisabled { get; set; }
     }
 
     /// <summary>

@@ -25,7 +25,10 @@ namespace VellaNo.Presentation.Windows.Controls
             OnlyItemStock,
             Normal,
             Both,
-            MaterialOut
+            MaterialOut,
+            InwardStock,
+            Other,
+            None = CurrentStock
         }
 
         /// <summary>
@@ -39,12 +42,16 @@ namespace VellaNo.Presentation.Windows.Controls
             Long,
             String,
             Text,
-            _DateColumn
+            _DateColumn,
+            Number,
+            Numeric = Number,
+            LEDGER
         }
         #endregion
 
         #region Properties set by the designer
         public bool AllowIssueItemWithZero { get; set; }
+        public bool AllowPelnovelStyleReadOnly { get; set; }
         public short ApplicableFormId { get; set; }
         public string AvailableStockColumnName { get; set; }
         public object BatchDetailGrid { get; set; }
@@ -67,6 +74,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public object SelectedBatchInViewMode { get; set; }
         public Hashtable SelectedBatchTableList { get; set; }
         public TypeofStock StockType { get; set; }
+        public bool ShowContextMenuStrip { get; set; }
         public object SubParentGrid { get; set; }
         public string ValidateColumnName { get; set; }
         public ValidateColumnType ValidateColumnTypeValue { get; set; }
@@ -83,6 +91,11 @@ namespace VellaNo.Presentation.Windows.Controls
         /// The grid these columns belong to.
         /// </summary>
         public GlobalRepository.GridNames GridType { get; set; }
+
+        /// <summary>
+        /// The grid's context menu.
+        /// </summary>
+        public CMDataGridViewCMContextMenuStrip cmDataGridViewCMContextMenuStrip { get; } = new CMDataGridViewCMContextMenuStrip();
 
         private bool pvAllowUserToSortColumn = true;
 

@@ -8,5 +8,29 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public class CMDateTimePicker : DateTimePicker
     {
+        private bool pvIsEmpty;
+
+        public bool DateOnlyFormate { get; set; }
+        public bool GotoNextControlWithEnterKey { get; set; }
+        public bool ReCalculateBasedOnDefaultValue { get; set; }
+        public CMStatusStripHelp StatusStripHelp { get; set; }
+        public bool UserWiseDisabled { get; set; }
+        public bool ValueChangedOfControl { get; set; }
+
+        /// <summary>
+        /// The date, or null when it was cleared.
+        /// </summary>
+        public new DateTime? Value
+        {
+            get { return pvIsEmpty ? (DateTime?)null : base.Value; }
+            set
+            {
+                pvIsEmpty = !value.HasValue;
+                if (value.HasValue)
+                {
+                    base.Value = value.Value;
+                }
+            }
+        }
     }
 }

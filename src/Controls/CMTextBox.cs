@@ -60,6 +60,14 @@ namespace VellaNo.Presentation.Windows.Controls
             provider?.SetError(this, ErrorText);
         }
 
+        /// <summary>
+        /// Clears the box's error.
+        /// </summary>
+        public void ResetError()
+        {
+            SetError(string.Empty);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);

@@ -60,6 +60,7 @@ namespace VellaNo.Presentation.Windows.Controls
         {
             NotSet,
             None = NotSet,
+            Undefined = NotSet,
             NotInUse = NotSet,
             SearchQuery,
             Company,
@@ -71,7 +72,8 @@ namespace VellaNo.Presentation.Windows.Controls
             Sales,
             Items,
             Default,
-            CostCategory
+            CostCategory,
+            Customer
         }
 
         /// <summary>

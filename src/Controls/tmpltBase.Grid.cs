@@ -53,7 +53,7 @@ namespace VellaNo.Presentation.Windows.Controls
         /// <summary>
         /// Brings the main window (the dashboard) forward after a form closes.
         /// </summary>
-        public void ShowDashBordReport()
+        public static void ShowDashBordReport()
         {
             Application.OpenForms["mdipVellaNo"]?.Activate();
         }

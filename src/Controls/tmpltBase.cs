@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using VellaNo.Business.Logic;
 using VellaNo.Global;
 
 namespace VellaNo.Presentation.Windows.Controls
@@ -30,6 +31,7 @@ namespace VellaNo.Presentation.Windows.Controls
             : this()
         {
             this.FormId = FormId;
+            pvdtGridCriteria = BLLGridSchemaDetails.GetCriteria(FormId);
         }
 
         #region Properties
@@ -64,7 +66,7 @@ namespace VellaNo.Presentation.Windows.Controls
         /// Shows a message box owned by this form, with the program's name as caption.
         /// </summary>
         /// <param name="playSound">Whether the system sound goes with the message.</param>
-        public DialogResult ShowMessage(string message, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1, bool playSound = false)
+        public DialogResult ShowMessage(string message, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.Information, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1, bool playSound = false)
         {
             if (playSound)
             {

@@ -26,6 +26,7 @@ namespace VellaNo.Global
         /// </summary>
         public enum FormAction
         {
+            Saving = 1,
             Refresh = 3,
             Forms_Printed = 4
         }
@@ -180,7 +181,11 @@ namespace VellaNo.Global
             OutwardNilData,
             NildataHeader = OutwardNilData,
             OutwardNilDataDetails,
-            NilDataDetails = OutwardNilDataDetails
+            NilDataDetails = OutwardNilDataDetails,
+            txnInvoices = 100,
+            SalesInvoiceDetails,
+            GSTR2EntryVsSystemEntry,
+            General = NotAGrid
         }
         #endregion
 

@@ -33,6 +33,7 @@ namespace VellaNo.Global
             DocumentIssued = 5,
             DocumentsIssue = DocumentIssued,
             Inward = 6,
+            B2B = Inward,
             Purchase = Inward,
             InwardSupply = Inward,
             InwardCDNote = 7,

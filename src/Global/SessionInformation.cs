@@ -18,5 +18,12 @@ namespace VellaNo.Global
         public static string GSTUserID { get; set; }
         public static string GSTUserType { get; set; }
         #endregion
+
+        #region Company
+        /// <summary>
+        /// The name of the company's database (it names the folder of mail attachments).
+        /// </summary>
+        public static string CompanyDatabaseName { get; set; } = "GSTIndia";
+        #endregion
     }
 }
