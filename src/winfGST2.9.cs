@@ -234,9 +234,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 					}
 				}
 
-				// ErrorInExport is set only when the path step returns an empty name. Exceptions
-				// thrown by ExportHtml skip both messages and go to the catch block.
-				if (ErrorInExport == false)
+				// ErrorInExport is set when the path step returns an empty name; a tab with no
+				// export branch leaves FileName empty. Exceptions thrown by ExportHtml skip both
+				// messages and go to the catch block.
+				if (ErrorInExport == false && FileName != string.Empty)
 					ShowMessage(ResourceAccessor.GetString("ExportToExcelSucess"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
 				else
 					ShowMessage(ResourceAccessor.GetString("ExportToExcelFailed"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);

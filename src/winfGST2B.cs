@@ -220,6 +220,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         return false;
                     }
                     gstDate = new DateTime(Convert.ToInt32(nudGSTR2AToYear.Value), Convert.ToInt32(cboGSTR2AToMonth.SelectedIndex + 1), 1);
+                    // The earlier of the To and From periods is the one checked against the limits below.
+                    gstDate = new[] { gstDate, new DateTime(Convert.ToInt32(nudGSTR2AFromYear.Value), Convert.ToInt32(cboGSTR2AFromMonth.SelectedIndex + 1), 1) }.Min();
                 }
                 // restrictedDate is the lower bound on periods. The message text ties it to July
                 // 2017.
@@ -392,6 +394,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             chkSupplier.Enabled = IsEnableControl;
             chkFromDate.Enabled = IsEnableControl;
             btnGSTR2AGetData.Enabled = IsEnableControl;
+            if (IsEnableControl) { EnableDisableGSTR2ADateFillter(); GSTR2ASectionWiseFilterEnableDisable(pnlGSTR2AReportSection.Controls.OfType<CMRadioButton>().First(r => r.Checked)); }
         }
         #endregion
         #region GSTR2BFunctions

@@ -14,7 +14,7 @@ namespace VellaNo.Presentation.Windows.Controls
         #region Search
         /// <summary>
         /// Opens the search of <c>Search.Source</c>; on OK the picked row's name becomes the text and its
-        /// CompanyMaster / GodownMaster the Tag. Nothing happens for a box without a search.
+        /// CompanyMaster / GodownMaster / AccountMaster the Tag. Nothing happens for a box without a search.
         /// </summary>
         public void OpenSearch()
         {
@@ -27,6 +27,9 @@ namespace VellaNo.Presentation.Windows.Controls
                 case PresentationRepository.SearchFor.BranchDivision:
                     rows = BLLGodownMaster.Get();
                     break;
+                case PresentationRepository.SearchFor.Customer:
+                    rows = BLLAccountMaster.Get();
+                    break;
                 default:
                     return;
             }
@@ -38,7 +41,8 @@ namespace VellaNo.Presentation.Windows.Controls
                 }
                 decimal id = Convert.ToDecimal(search.SelectedRow[0]);
                 Text = search.SelectedRow[1].ToString();
-                Tag = Search.Source == PresentationRepository.SearchFor.Company ? (object)BLLCompanyMaster.GetObject(id) : BLLGodownMaster.GetObject(id);
+                Tag = Search.Source == PresentationRepository.SearchFor.Company ? (object)BLLCompanyMaster.GetObject(id)
+                    : Search.Source == PresentationRepository.SearchFor.Customer ? (object)BLLAccountMaster.GetObject(id) : BLLGodownMaster.GetObject(id);
             }
         }
 

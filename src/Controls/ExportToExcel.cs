@@ -13,8 +13,8 @@ namespace VellaNo.Presentation.Windows.Controls
     public static class ExportToExcel
     {
         /// <summary>
-        /// Makes <paramref name="fileName"/> a full path of an .xls file in the export folder
-        /// (AppSettings "ExportPath", else the user's documents); empty when the folder cannot be made.
+        /// Makes <paramref name="fileName"/> a full path of an .xls file in the export folder (AppSettings "ExportPath",
+        /// relative to the program's folder, else the user's documents); empty when the folder cannot be made.
         /// </summary>
         public static void GenerateExportFilePath(ref string fileName)
         {
@@ -25,6 +25,7 @@ namespace VellaNo.Presentation.Windows.Controls
                 {
                     folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
                 }
+                folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder);
                 Directory.CreateDirectory(folder);
                 foreach (char c in Path.GetInvalidFileNameChars())
                 {

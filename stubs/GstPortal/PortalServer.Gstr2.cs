@@ -1,6 +1,8 @@
-// Stand-in for the GST portal's GSTR-2B, used for development and tests: for a recipient GSTIN and period it
-// gives, in pages, the documents its suppliers uploaded in their GSTR-1 naming it as buyer (b2b, cdnr), with the
-// ITC available and not available per section and a summary per supplier; an error when the period has none.
+// Stand-in for the GST portal's GSTR-2A and GSTR-2B, used for development and tests. GSTR-2B: for a recipient
+// GSTIN and period it gives, in pages, the documents its suppliers uploaded in their GSTR-1 naming it as buyer
+// (b2b, cdnr), with the ITC available and not available per section and a summary per supplier; an error when the
+// period has none. GSTR-2A: a section's documents of the period naming the GSTIN, optionally of one supplier and
+// dated from a day on; imports (IMPG, IMPGSEZ) come from ICEGATE, which the stand-in does not hold.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -14,14 +16,48 @@ namespace GstPortal
         /// <summary>The documents of one GSTR-2B page.</summary>
         public const int Gstr2bPageSize = 3;
 
-        /// <summary>GET gst/returns/gstr2b?gstin=…&amp;rtnprd=MMYYYY&amp;file_num=N: page N (0 first) of the GSTIN's GSTR-2B.</summary>
-        private Tuple<int, string> HandleGstr2b(NameValueCollection query, NameValueCollection headers)
+        /// <summary>
+        /// GET gst/returns/gstr2b?gstin=…&amp;rtnprd=MMYYYY&amp;file_num=N: page N (0 first) of the GSTIN's GSTR-2B;
+        /// GET gst/returns/gstr2a?action=SECTION&amp;gstin=…&amp;ret_period=MMYYYY[&amp;ctin=…][&amp;from_time=dd-MM-yyyy]: its GSTR-2A section.
+        /// </summary>
+        private Tuple<int, string> HandleGstr2(string path, NameValueCollection query, NameValueCollection headers)
         {
-            string gstin = query["gstin"], period = query["rtnprd"];
+            string gstin = query["gstin"], period = query["rtnprd"] ?? query["ret_period"];
             if (!Authenticated(headers["auth-token"], gstin)) return Answer(200, Error("AUTH4037", "Not authenticated for GSTIN " + gstin));
             if (period == null || period.Length != 6) return Answer(200, Error("RET191", "Invalid return period " + period));
+            if (path.EndsWith("/returns/gstr2a")) return Answer(200, Gstr2a(gstin, period, (query["action"] ?? "").ToUpperInvariant(), query["ctin"], query["from_time"]));
             int.TryParse(query["file_num"], out int page);
             return Answer(200, Gstr2b(gstin, period, page));
+        }
+
+        /// <summary>
+        /// A GSTR-2A section (B2B, B2BA, CDN, CDNA, IMPG, IMPGSEZ) of the period: the documents of the suppliers' GSTR-1
+        /// section (b2b, b2ba, cdnr, cdnra) naming the GSTIN, grouped by supplier as the portal gives them.
+        /// </summary>
+        private JObject Gstr2a(string gstin, string period, string action, string ctin, string fromTime)
+        {
+            string section = action == "B2B" ? "b2b" : action == "B2BA" ? "b2ba" : action == "CDN" ? "cdnr" : action == "CDNA" ? "cdnra" : null;
+            string list = section != null && section.StartsWith("cdn") ? "nt" : "inv", date = list == "nt" ? "nt_dt" : "idt";
+            DateTime from = DateTime.MinValue;
+            if (!string.IsNullOrEmpty(fromTime) && !DateTime.TryParseExact(fromTime, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out from))
+                return Error("RET2A1001", "Invalid from_time " + fromTime);
+            var suppliers = new JArray();
+            if (section != null)
+                lock (sync)
+                    foreach (var r in gstr1.Where(r => r.Key.EndsWith(period, StringComparison.OrdinalIgnoreCase) && r.Value.Sections.ContainsKey(section)).OrderBy(r => r.Key))
+                    {
+                        string supplier = r.Key.Substring(0, r.Key.Length - period.Length);
+                        if (!string.IsNullOrEmpty(ctin) && !string.Equals(ctin, supplier, StringComparison.OrdinalIgnoreCase)) continue;
+                        // Sections kept per document carry their party; an amendment section may be kept per party.
+                        var documents = r.Value.Sections[section].SelectMany(d => d[list] is JArray a ? a.Children<JObject>().Select(x => { var c = (JObject)x.DeepClone(); c["ctin"] = d["ctin"]; return c; }) : new[] { d })
+                            .Where(d => string.Equals((string)d["ctin"], gstin, StringComparison.OrdinalIgnoreCase))
+                            .Where(d => from == DateTime.MinValue || DateTime.ParseExact((string)d[date], "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture) >= from)
+                            .Select(d => { var c = (JObject)d.DeepClone(); c.Remove("ctin"); return c; }).ToList();
+                        if (documents.Count > 0)
+                            suppliers.Add(new JObject { ["ctin"] = supplier, ["cfs"] = r.Value.AckNum != null ? "Y" : "N", [list] = new JArray(documents) });
+                    }
+            if (suppliers.Count == 0) return Error("RET11416", "No document found for GSTIN " + gstin + ", " + action + " and period " + period);
+            return new JObject { ["status_cd"] = "1", [action == "CDN" ? "cdn" : action.ToLowerInvariant()] = suppliers };
         }
 
         /// <summary>One page of GSTR-2B: its documents grouped by supplier; page 0 also carries the ITC and supplier summaries.</summary>

@@ -293,5 +293,124 @@ namespace GSTIndia.Tests
                 Assert.DoesNotContain(main.MdiChildren.OfType<winfGST2>(), f => !f.IsDisposed);
             }
         }
+        #region GSTR-2A
+        private static void FromTo(Form form, DateTime from, DateTime to)
+        {
+            UiDriver.Find<CMNumericUpDown>(form, "nudGSTR2AFromYear").Value = from.Year;
+            UiDriver.Find<CMComboBox>(form, "cboGSTR2AFromMonth").SelectedIndex = from.Month - 1;
+            UiDriver.Find<CMNumericUpDown>(form, "nudGSTR2AToYear").Value = to.Year;
+            UiDriver.Find<CMComboBox>(form, "cboGSTR2AToMonth").SelectedIndex = to.Month - 1;
+        }
+
+        private static DataRow Row2A(Form form, string dataFrom, string number) =>
+            Table(form, "dgvrGSTR2A").Rows.Cast<DataRow>().Single(r => (string)r["DataFrom"] == dataFrom && (string)r["InvoiceNo"] == number);
+
+        [Fact]
+        public void Gstr2aGetDataReconcilesASectionForAMonthRangeWithAndWithoutASupplier()
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, ConsiderCompanyGST, InwardIGST, InwardCGST, InwardSGST, InwardCESS) VALUES ('gspuser', 1, 1, 2, 3, 4)");
+            SuppliersUploaded();
+            PurchasesBooked();
+            TestEnvironment.Sql("INSERT INTO AccountMaster (AccountName, GSTNo) VALUES ('Coastal Traders', '33AAACC1206D1ZM')");
+            Gstr1Accepted("33AAACC1206D1ZM", new JObject { ["b2b"] = new JArray(new JObject { ["ctin"] = GstNo, ["inv"] = new JArray(Invoice("C-7", 400m, 72m, 0m)) }) });
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                UiDriver.Find<CMTabControl>(form, "tcGSTR2").SelectedTab = UiDriver.Find<TabPage>(form, "tbpdGSTR2A");
+                GSTR1Tests.Pick(form, "txtGSTR2ACompany", "Vella Traders");
+                FromTo(form, LastMonth.AddMonths(-1), LastMonth);
+                Assert.Contains("1 month(s) or more apart", Click(form, "btnGSTR2AGetData", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo))));
+
+                // S-1 and S-4 match, S-2's IGST differs, S-3 and C-7 are not booked, P-9 not uploaded; each linked document is followed by its entry.
+                Assert.Equal("B2B Data", UiDriver.Find<CMDataGridViewReport>(form, "dgvrGSTR2A").GridTitleText);
+                Assert.Equal("Data Matched", Row2A(form, "GSTR2A", "S-1")["MatchStatus"]);
+                Assert.Equal("PI-1", Row2A(form, "GSTR2A", "S-1")["DocumentNo"]);
+                Assert.Equal("GSTR2A Mismatch With SystemEntry", Row2A(form, "GSTR2A", "S-2")["RowColorFor"]);
+                Assert.Equal("IGSTAmount", Row2A(form, "GSTR2A", "S-2")["ForeColorColumnNames"]);
+                Assert.Equal(300m, Row2A(form, "SystemEntry", "S-2")["IGSTAmount"]);
+                Assert.Equal("GSTR2A Not Found In SystemEntry", Row2A(form, "GSTR2A", "S-3")["MatchStatus"]);
+                Assert.Equal("GSTR2A Not Found In SystemEntry", Row2A(form, "GSTR2A", "C-7")["MatchStatus"]);
+                Assert.Equal("SystemEntry Not Found In GSTR2A", Row2A(form, "SystemEntry", "P-9")["MatchStatus"]);
+                Assert.Equal(9, Table(form, "dgvrGSTR2A").Rows.Count);
+                var grid = Grid(form, "dgvrGSTR2A");
+                grid.Refresh();
+                Application.DoEvents();
+                int s2 = Table(form, "dgvrGSTR2A").Rows.IndexOf(Row2A(form, "GSTR2A", "S-2"));
+                Assert.Equal(ColorTranslator.FromHtml("#FAEBD7"), grid.Rows[s2].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.Red, grid.Rows[s2].Cells["IGSTAmount"].Style.ForeColor);
+                // The filters keep their rules after the fetch: no date filter over two months.
+                Assert.False(UiDriver.Find<CMCheckBox>(form, "chkFromDate").Enabled);
+
+                // One supplier only, last month, after Refresh (a fetch leaves the controls locked).
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfGST2>().Single(f => !f.IsDisposed);
+                GSTR1Tests.Pick(form, "txtGSTR2ACompany", "Vella Traders");
+                FromTo(form, LastMonth, LastMonth);
+                UiDriver.Find<CMCheckBox>(form, "chkSupplier").Checked = true;
+                GSTR1Tests.Pick(form, "txtSupplier", "Coastal Traders");
+                Click(form, "btnGSTR2AGetData");
+                Assert.Equal(new[] { "C-7" }, Table(form, "dgvrGSTR2A").Rows.Cast<DataRow>().Select(r => (string)r["InvoiceNo"]));
+
+                // The notes section of a month no supplier uploaded anything for.
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfGST2>().Single(f => !f.IsDisposed);
+                GSTR1Tests.Pick(form, "txtGSTR2ACompany", "Vella Traders");
+                UiDriver.Find<CMRadioButton>(form, "rbtnGSTR2ACDN").Checked = true;
+                FromTo(form, LastMonth.AddMonths(-1), LastMonth.AddMonths(-1));
+                Assert.Contains("CDN data not found.", Click(form, "btnGSTR2AGetData", UiDriver.Press("OK")));
+            }
+        }
+
+        [Fact]
+        public void Gstr2aFromPeriodBeforeJuly2017OrBeyondTheWindowAndNoCompanyAreRefused()
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, ConsiderCompanyGST) VALUES ('gspuser', 1)");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                UiDriver.Find<CMTabControl>(form, "tcGSTR2").SelectedTab = UiDriver.Find<TabPage>(form, "tbpdGSTR2A");
+                FromTo(form, LastMonth, LastMonth);
+                Click(form, "btnGSTR2AGetData");
+                Assert.Equal("Select Company first.", UiDriver.Find<CMTextBox>(form, "txtGSTR2ACompany").ErrorText);
+
+                GSTR1Tests.Pick(form, "txtGSTR2ACompany", "Vella Traders");
+                FromTo(form, new DateTime(2017, 3, 1), LastMonth);
+                Assert.Contains("Date less than July 2017 is not allowed.", Click(form, "btnGSTR2AGetData", UiDriver.Press("OK")));
+                FromTo(form, DateTime.Now.AddMonths(-20), LastMonth);
+                Assert.Contains("18 months older date selection not allowed", Click(form, "btnGSTR2AGetData", UiDriver.Press("OK")));
+                Assert.Null(TestEnvironment.Portal.LastOtp(GstNo));
+                Assert.True(UiDriver.Find<CMButton>(form, "btnGSTR2AGetData").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ExcelExportWritesTheGridOfTheCurrentTab()
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, ConsiderCompanyGST, InwardIGST, InwardCGST, InwardSGST, InwardCESS) VALUES ('gspuser', 1, 1, 2, 3, 4)");
+            SuppliersUploaded();
+            PurchasesBooked();
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Exports");
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Assert.Contains("No data to export In Current Grid", Click(form, "btnExcelExport", UiDriver.Press("OK")));
+                GetLastMonth(form);
+                Assert.Contains("The grid is exported to Excel.", Click(form, "btnExcelExport", UiDriver.Press("OK")));
+                string file = System.IO.Path.Combine(folder, "GSTR2B_" + LastMonth.Year + LastMonth.Month + "_B2B_Invoice(s).xls");
+                Assert.True(System.IO.File.Exists(file), string.Join(", ", System.IO.Directory.GetFiles(folder)));
+                string html = System.IO.File.ReadAllText(file);
+                Assert.Contains("<td>S-2</td>", html);
+                Assert.Contains("<td>PI-1</td>", html);
+
+                UiDriver.Find<CMTabControl>(form, "tcGSTR2B").SelectedTab = UiDriver.Find<TabPage>(form, "tbpgSuplierData");
+                Click(form, "btnExcelExport", UiDriver.Press("OK"));
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "GSTR2B_" + LastMonth.Year + LastMonth.Month + "_Supplier_Summary.xls")));
+            }
+        }
+        #endregion
     }
 }

@@ -1,0 +1,111 @@
+-- GSTR-2A (winfGST2, tab GSTR2A): each saved fetch (a company, branch, GSTIN, month range and section) and its
+-- documents per section, as the portal gave them (dates as the portal's text), with the purchase entry each is
+-- linked to (TableName + ReferenceId), the user's tick, remark and mail choice, and the earlier saved row it
+-- follows (ParentReferenceId).
+CREATE TABLE GSTR2A (
+    GSTR2AId INTEGER PRIMARY KEY AUTOINCREMENT,
+    CompanyMasterId DECIMAL(18,0) NOT NULL,
+    BranchGodownMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    GSTNo NVARCHAR(15) NOT NULL COLLATE NOCASE,
+    FromYear SMALLINT NOT NULL,
+    FromMonth TINYINT NOT NULL,
+    ToYear SMALLINT NOT NULL,
+    ToMonth TINYINT NOT NULL,
+    FromTime NVARCHAR(10),
+    SearchDateTime DATETIME,
+    Section NVARCHAR(10) NOT NULL
+);
+
+CREATE TABLE GSTR2AB2B (
+    GSTR2AB2BId INTEGER PRIMARY KEY AUTOINCREMENT,
+    GSTR2AId DECIMAL(18,0) NOT NULL,
+    FilingPeriod NVARCHAR(10) NOT NULL,
+    B2BType NVARCHAR(10) NOT NULL,
+    SupplierGSTNo NVARCHAR(15) COLLATE NOCASE,
+    InvoiceNo NVARCHAR(50),
+    InvoiceDate NVARCHAR(10),
+    InvoiceValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+    OriginalInvoiceNo NVARCHAR(50),
+    OriginalInvoiceDate NVARCHAR(10),
+    TaxableAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    IGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    SGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CESSAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    TableName NVARCHAR(100),
+    ReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    IsMatch BIT NOT NULL DEFAULT 0,
+    SendMail BIT NOT NULL DEFAULT 0,
+    Remarks NVARCHAR(500),
+    MatchStatus NVARCHAR(200),
+    ParentReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE GSTR2ACDN (
+    GSTR2ACDNId INTEGER PRIMARY KEY AUTOINCREMENT,
+    GSTR2AId DECIMAL(18,0) NOT NULL,
+    FilingPeriod NVARCHAR(10) NOT NULL,
+    CDNType NVARCHAR(10) NOT NULL,
+    SupplierGSTNo NVARCHAR(15) COLLATE NOCASE,
+    NoteType NVARCHAR(5),
+    NoteNo NVARCHAR(50),
+    NoteDate NVARCHAR(10),
+    NoteValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+    OriginalNoteNo NVARCHAR(50),
+    OriginalNoteDate NVARCHAR(10),
+    TaxableAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    IGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    SGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CESSAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    TableName NVARCHAR(100),
+    ReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    IsMatch BIT NOT NULL DEFAULT 0,
+    SendMail BIT NOT NULL DEFAULT 0,
+    Remarks NVARCHAR(500),
+    MatchStatus NVARCHAR(200),
+    ParentReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE GSTR2AIMPG (
+    GSTR2AIMPGId INTEGER PRIMARY KEY AUTOINCREMENT,
+    GSTR2AId DECIMAL(18,0) NOT NULL,
+    FilingPeriod NVARCHAR(10) NOT NULL,
+    PortCode NVARCHAR(10),
+    BillEntryNumber NVARCHAR(50),
+    BillEntryDate NVARCHAR(10),
+    TaxableAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    IGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    SGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CESSAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    TableName NVARCHAR(100),
+    ReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    IsMatch BIT NOT NULL DEFAULT 0,
+    SendMail BIT NOT NULL DEFAULT 0,
+    Remarks NVARCHAR(500),
+    MatchStatus NVARCHAR(200),
+    ParentReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE GSTR2AIMPGSEZ (
+    GSTR2AIMPGSEZId INTEGER PRIMARY KEY AUTOINCREMENT,
+    GSTR2AId DECIMAL(18,0) NOT NULL,
+    FilingPeriod NVARCHAR(10) NOT NULL,
+    SupplierGSTNo NVARCHAR(15) COLLATE NOCASE,
+    PortCode NVARCHAR(10),
+    BillEntryNumber NVARCHAR(50),
+    BillEntryDate NVARCHAR(10),
+    TaxableAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    IGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    SGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    CESSAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    TableName NVARCHAR(100),
+    ReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    IsMatch BIT NOT NULL DEFAULT 0,
+    SendMail BIT NOT NULL DEFAULT 0,
+    Remarks NVARCHAR(500),
+    MatchStatus NVARCHAR(200),
+    ParentReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0
+);
