@@ -28,32 +28,14 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         {
             try
             {
-                // CopyToDataTable throws InvalidOperationException when no row has DataFrom
-                // "GSTR2A", so an empty grid ends in the catch block and the save message is not
-                // shown. The null check below only guards the count.
+                // With no row from GSTR2A (nothing fetched) there is nothing to save.
+                if (!dtGSTR2ADocuments.AsEnumerable().Any(a => Convert.ToString(a["DataFrom"]) == "GSTR2A")) { ShowMessage(ResourceAccessor.GetString("NoDataGetValidation")); return; }
                 DataTable dtGSTR2AEntries = dtGSTR2ADocuments.AsEnumerable().Where(a => Convert.ToString(a["DataFrom"]) == "GSTR2A").CopyToDataTable();
                 if(dtGSTR2AEntries != null && dtGSTR2AEntries.Rows.Count > 0)
                 {
-                    // These display-only columns are dropped before the table is handed to
-                    // BLLGSTR2A.InsertOrUpdate. Columns.Remove throws if any of them is missing
-                    // from dtGSTR2ADocuments.
-                    var dtColumn = dtGSTR2AEntries.Columns["DocumentNo"];
-                    dtGSTR2AEntries.Columns.Remove(dtColumn);
-
-                    dtColumn = dtGSTR2AEntries.Columns["DocumentDate"];
-                    dtGSTR2AEntries.Columns.Remove(dtColumn);
-
-                    dtColumn = dtGSTR2AEntries.Columns["CategoryName"];
-                    dtGSTR2AEntries.Columns.Remove(dtColumn);
-
-                    dtColumn = dtGSTR2AEntries.Columns["TransactionName"];
-                    dtGSTR2AEntries.Columns.Remove(dtColumn);
-
-                    dtColumn = dtGSTR2AEntries.Columns["RowColorFor"];
-                    dtGSTR2AEntries.Columns.Remove(dtColumn);
-
-                    dtColumn = dtGSTR2AEntries.Columns["ForeColorColumnNames"];
-                    dtGSTR2AEntries.Columns.Remove(dtColumn);
+                    // These display-only columns, those present, are dropped before the table is
+                    // handed to BLLGSTR2A.InsertOrUpdate.
+                    foreach (string column in new[] { "DocumentNo", "DocumentDate", "CategoryName", "TransactionName", "RowColorFor", "ForeColorColumnNames" }) if (dtGSTR2AEntries.Columns.Contains(column)) dtGSTR2AEntries.Columns.Remove(column);
 
                     // Zero is set on every save and passed to InsertOrUpdate, so the header is
                     // never sent with an id kept from an earlier save.
@@ -201,7 +183,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                                                             // The document number and date columns depend on the
                                                             // section. B2B and B2BA use invoice fields, CDN and
-                                                            // CDNA use note fields, and IMPGSEZ uses
+                                                            // CDNA use note fields, and IMPG and IMPGSEZ use
                                                             // bill-of-entry fields. Any other section, or a
                                                             // missing column, leaves both values empty.
                                                             if ((oGSTR2A.Section == "B2B" || oGSTR2A.Section == "B2BA") && dtGSTR2AEntries.Columns.Contains("InvoiceNo"))
@@ -214,7 +196,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                                 dr["DocumentNo"] = drGSTR2ADocument["NoteNo"];
                                                                 dr["DocumentDate"] = drGSTR2ADocument["NoteDate"];
                                                             }
-                                                            else if (oGSTR2A.Section == "IMPGSEZ" && dtGSTR2AEntries.Columns.Contains("BillEntryNumber"))
+                                                            else if ((oGSTR2A.Section == "IMPG" || oGSTR2A.Section == "IMPGSEZ") && dtGSTR2AEntries.Columns.Contains("BillEntryNumber"))
                                                             {
                                                                 dr["DocumentNo"] = drGSTR2ADocument["BillEntryNumber"];
                                                                 dr["DocumentDate"] = drGSTR2ADocument["BillEntryDate"];
@@ -265,7 +247,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                                 dr["CESSAmount"] = 0;
                                                             }
 
-                                                            // IMPGSEZ has no net-value branch, so its NetAmount
+                                                            // IMPG and IMPGSEZ have no net-value branch, so their NetAmount
                                                             // is always 0 here.
                                                             if ((oGSTR2A.Section == "B2B" || oGSTR2A.Section == "B2BA") && dtGSTR2AEntries.Columns.Contains("InvoiceValue"))
                                                             {
@@ -316,7 +298,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                                     dr["DocumentNo"] = drSystemDocument["NoteNo"];
                                                                     dr["DocumentDate"] = drSystemDocument["NoteDate"];
                                                                 }
-                                                                else if (oGSTR2A.Section == "IMPGSEZ" && dtSysteEntryFiltered.Columns.Contains("BillEntryNumber"))
+                                                                else if ((oGSTR2A.Section == "IMPG" || oGSTR2A.Section == "IMPGSEZ") && dtSysteEntryFiltered.Columns.Contains("BillEntryNumber"))
                                                                 {
                                                                     dr["DocumentNo"] = drSystemDocument["BillEntryNumber"];
                                                                     dr["DocumentDate"] = drSystemDocument["BillEntryDate"];

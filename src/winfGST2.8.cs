@@ -72,11 +72,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
 
                 BLLGlobalFunction.WriteLog("Fillter EmailScheduler only for Email.", "");
-                // Only schedules with an email profile are kept. AsDataView().ToTable() copies the
-                // filtered rows into a new table. With no matches it gives an empty table with the
-                // same columns, so the count check below still works.
-                dtEmailScheduler = dtEmailScheduler.AsEnumerable()
-                    .Where(o => o.Field<decimal>("EmailProfilerId") > 0).AsDataView().ToTable();
+                // Only schedules with an email profile are kept. The filtered view's ToTable() copies
+                // the rows into a new table (Mono has no AsDataView of a LINQ query). With no matches
+                // it gives an empty table with the same columns, so the count check below still works.
+                dtEmailScheduler = new DataView(dtEmailScheduler, "EmailProfilerId > 0", string.Empty, DataViewRowState.CurrentRows).ToTable();
 
 
                 if (dtEmailScheduler.Rows.Count > 0)
@@ -350,7 +349,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     EmailSchedulerPath = Convert.ToString(Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\VB and VBA Program Settings\Pelnovel",
                     "PelnovelConfiguration", string.Empty));
 
-                if (EmailSchedulerPath == string.Empty && VellaNo.Global.CommonParams.PelnovelConfigurationPath != "")
+                if (EmailSchedulerPath == string.Empty && !string.IsNullOrEmpty(VellaNo.Global.CommonParams.PelnovelConfigurationPath))
                 {
                     EmailSchedulerPath = VellaNo.Global.CommonParams.PelnovelConfigurationPath;
                 }
@@ -401,9 +400,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 try
                 {
 
-                    // The document is disposed only after a successful export, so an exception
-                    // skips the Dispose call.
-                    ReportDocument objReportDocument = new ReportDocument();
+                    // The document is disposed when the block is left, by a return or an exception too.
+                    using (ReportDocument objReportDocument = new ReportDocument())
+                    {
                     BLLGlobalFunction.WriteLog("Load Report.", "");
                     if (File.Exists(EmailFileAttachedPath))
                     {
@@ -433,7 +432,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         objSection.SectionCode = objRepDefController.ReportDefinition.PageFooterArea.Sections[intSectionCount - 1].SectionCode + 1;
                         objSection.Width = objRepDefController.ReportDefinition.PageFooterArea.Sections[0].Width;
                         objSection.ReportObjects = new CrystalDecisions.ReportAppServer.ReportDefModel.ReportObjects();
-                        objRepDefController.ReportSectionController.Add(objSection, objRepDefController.ReportDefinition.PageFooterArea, objReportDocument.ReportDefinition.Sections.Count);
+                        objRepDefController.ReportSectionController.Add(objSection, objRepDefController.ReportDefinition.PageFooterArea, intSectionCount);
 
                         // Refresh runs between adding the section and reading the section list
                         // again. The text object is then placed in the last page-footer section,
@@ -493,6 +492,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
 
                     objReportDocument.Dispose();
+                    }
 
 
                 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
@@ -328,17 +329,84 @@ namespace VellaNo.Business.Logic
         }
     }
 
-    /// <summary>The mail schedules of a form (issue 14).</summary>
+    /// <summary>
+    /// The mail schedules of the forms (EmailScheduler) with their profiles (EmailProfiler).
+    /// </summary>
     public static class BLLEmailScheduler
     {
-        public static DataTable Get(short formId) { throw new NotImplementedException("Issue 14."); }
+        /// <summary>
+        /// The schedules of form <paramref name="formId"/>: EmailSchedulerId, EmailProfilerId and whether the profile is DeActivated.
+        /// </summary>
+        public static DataTable Get(short formId)
+        {
+            try
+            {
+                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT S.EmailSchedulerId, S.EmailProfilerId, IFNULL(P.DeActivated, 1) AS DeActivated FROM EmailScheduler S"
+                    + " LEFT JOIN EmailProfiler P ON P.EmailProfilerId = S.EmailProfilerId WHERE S.FormId = @FormId ORDER BY S.EmailSchedulerId",
+                    GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@FormId", formId } });
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
     }
 
-    /// <summary>Queued mails (issue 14).</summary>
+    /// <summary>
+    /// The queued mails (EmailTracking).
+    /// </summary>
     public static class BLLEmailTracking
     {
-        public static DataTable GetEmailSchedulerByFormId(short formId) { throw new NotImplementedException("Issue 14."); }
+        /// <summary>
+        /// The schedules of form <paramref name="formId"/> whose profile is active, with the profile's sending details.
+        /// </summary>
+        public static DataTable GetEmailSchedulerByFormId(short formId)
+        {
+            try
+            {
+                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT S.EmailSchedulerId, S.EmailProfilerId, S.AddMode, S.EditMode, S.AllCompany, S.AllCategory, S.IsSMSScheduler,"
+                    + " S.EMailAddressesTo, S.EMailCCAddresses, S.EmailSubject, S.EmailBodyText, S.ReportFormat, S.ReportFileName, S.EmailFileAttachedPath, S.EmailToResultQuery,"
+                    + " P.EMailSMTPName, P.EMailUserName, P.EMailDisplayName, P.EMailPassword, P.EMailSMTPPort, P.EnableSSL, P.EmailUserAccount"
+                    + " FROM EmailScheduler S INNER JOIN EmailProfiler P ON P.EmailProfilerId = S.EmailProfilerId WHERE S.FormId = @FormId AND P.DeActivated = 0 ORDER BY S.EmailSchedulerId",
+                    GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@FormId", formId } });
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
 
-        public static decimal InsertOrUpdate(EmailTracking emailTracking, GlobalRepository.Mode mode) { throw new NotImplementedException("Issue 14."); }
+        /// <summary>
+        /// Queues <paramref name="emailTracking"/>; its attachment is the PDF named after the report and the new id
+        /// (e.g. GSTR2AMismatch_7.pdf), written into the mail attachments folder by the caller. Gives the new id.
+        /// </summary>
+        public static decimal InsertOrUpdate(EmailTracking emailTracking, GlobalRepository.Mode mode)
+        {
+            try
+            {
+                string[] columns = typeof(EmailTracking).GetProperties().Select(p => p.Name).Where(n => n != "EmailTrackingId").ToArray();
+                Dictionary<string, object> parameters = columns.ToDictionary(c => "@" + c, c => typeof(EmailTracking).GetProperty(c).GetValue(emailTracking));
+                DALDatabaseFunctions.BeginTransaction();
+                try
+                {
+                    emailTracking.EmailTrackingId = Convert.ToDecimal(BLLGlobalFunction.ExecuteQuery("INSERT INTO EmailTracking (" + string.Join(", ", columns) + ") VALUES (@"
+                        + string.Join(", @", columns) + "); SELECT SCOPE_IDENTITY()", GlobalRepository.Execute.ExecuteScalar, parameters));
+                    emailTracking.AttachmentFileName = Path.GetFileNameWithoutExtension(emailTracking.AttachmentFileName ?? string.Empty) + "_" + emailTracking.EmailTrackingId + ".pdf";
+                    BLLGlobalFunction.ExecuteQuery("UPDATE EmailTracking SET AttachmentFileName = @AttachmentFileName WHERE EmailTrackingId = @EmailTrackingId", GlobalRepository.Execute.ExecuteNonQuery,
+                        new Dictionary<string, object> { { "@AttachmentFileName", emailTracking.AttachmentFileName }, { "@EmailTrackingId", emailTracking.EmailTrackingId } });
+                    DALDatabaseFunctions.CommitTransaction();
+                    return emailTracking.EmailTrackingId;
+                }
+                catch (Exception)
+                {
+                    DALDatabaseFunctions.RollbackTransaction();
+                    throw;
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
     }
 }

@@ -109,3 +109,65 @@ CREATE TABLE GSTR2AIMPGSEZ (
     MatchStatus NVARCHAR(200),
     ParentReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0
 );
+
+-- Mail: the profiles mails are sent with, the schedules of a form (which mode queues a mail, to whom, with which
+-- report), and the queued mails (EmailTracking), each with its attachment's file name. Nothing here sends mail.
+CREATE TABLE EmailProfiler (
+    EmailProfilerId INTEGER PRIMARY KEY AUTOINCREMENT,
+    ProfileName NVARCHAR(100),
+    DeActivated BIT NOT NULL DEFAULT 0,
+    EMailSMTPName NVARCHAR(100),
+    EMailUserName NVARCHAR(100),
+    EMailDisplayName NVARCHAR(100),
+    EMailPassword NVARCHAR(100),
+    EMailSMTPPort INT NOT NULL DEFAULT 25,
+    EnableSSL BIT NOT NULL DEFAULT 0,
+    EmailUserAccount NVARCHAR(100)
+);
+
+CREATE TABLE EmailScheduler (
+    EmailSchedulerId INTEGER PRIMARY KEY AUTOINCREMENT,
+    FormId SMALLINT NOT NULL,
+    EmailProfilerId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    AddMode BIT NOT NULL DEFAULT 0,
+    EditMode BIT NOT NULL DEFAULT 0,
+    AllCompany BIT NOT NULL DEFAULT 1,
+    AllCategory BIT NOT NULL DEFAULT 1,
+    IsSMSScheduler BIT NOT NULL DEFAULT 0,
+    EMailAddressesTo NVARCHAR(500),
+    EMailCCAddresses NVARCHAR(500),
+    EmailSubject NVARCHAR(200),
+    EmailBodyText NVARCHAR(2000),
+    ReportFormat NVARCHAR(10),
+    ReportFileName NVARCHAR(500),
+    EmailFileAttachedPath NVARCHAR(500),
+    EmailToResultQuery NVARCHAR(2000)
+);
+
+CREATE TABLE EmailTracking (
+    EmailTrackingId INTEGER PRIMARY KEY AUTOINCREMENT,
+    EmailSchedulerId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    ReferenceId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    TableName NVARCHAR(100),
+    EmailMode NVARCHAR(20),
+    EMailSMTPName NVARCHAR(100),
+    EMailUserName NVARCHAR(100),
+    EMailPassword NVARCHAR(100),
+    EMailSMTPPort INT NOT NULL DEFAULT 25,
+    EmailSubject NVARCHAR(200),
+    EmailBodyText NVARCHAR(2000),
+    EMailAddressesTo NVARCHAR(1000),
+    EMailAddressesCC NVARCHAR(500),
+    ReportFormat NVARCHAR(10),
+    EntryDateTime DATETIME,
+    AttachmentFileName NVARCHAR(500),
+    EmailUserAccount NVARCHAR(100),
+    LoginDetailsTransactionId DECIMAL(18,0) NOT NULL DEFAULT 0,
+    EnableSSL BIT NOT NULL DEFAULT 0,
+    EmailDisplayName NVARCHAR(100),
+    DigitalSignatureAttachmentFileName NVARCHAR(500),
+    EmailFileAttachedPath NVARCHAR(500),
+    EmailToResultQuery NVARCHAR(2000),
+    EmailSubjectQuery NVARCHAR(2000),
+    IsSent BIT NOT NULL DEFAULT 0
+);

@@ -114,11 +114,9 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal readonly Dictionary<string, ReportObject> Items = new Dictionary<string, ReportObject>(StringComparer.OrdinalIgnoreCase);
         public ReportObject this[string name] => Items.TryGetValue(name, out var o) ? o : null;
     }
-    public class Sections { internal int Count0 = 3; public int Count => Count0; }
     public class ReportDefinition
     {
         public ReportObjects ReportObjects { get; } = new ReportObjects();
-        public Sections Sections { get; } = new Sections();
     }
 
     /// <summary>A report: a template file, a data source and the objects added to it.</summary>

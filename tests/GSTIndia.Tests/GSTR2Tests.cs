@@ -411,6 +411,63 @@ namespace GSTIndia.Tests
                 Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "GSTR2B_" + LastMonth.Year + LastMonth.Month + "_Supplier_Summary.xls")));
             }
         }
+        [Fact]
+        public void Gstr2aSaveStoresTheFetchAndQueuesAMailWithItsPdfPerSupplierTicked()
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, ConsiderCompanyGST, InwardIGST, InwardCGST, InwardSGST, InwardCESS) VALUES ('gspuser', 1, 1, 2, 3, 4)");
+            SuppliersUploaded();
+            PurchasesBooked();
+            string template = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GSTR2AMismatch.rpt");
+            System.IO.File.WriteAllText(template, "report");
+            TestEnvironment.Sql("INSERT INTO EmailProfiler (ProfileName, EMailSMTPName, EMailUserName, EMailDisplayName, EMailSMTPPort) VALUES ('Accounts', 'smtp.vella.example', 'accounts', 'Vella Accounts', 587)");
+            TestEnvironment.Sql("INSERT INTO EmailScheduler (FormId, EmailProfilerId, AddMode, EMailAddressesTo, EmailSubject, ReportFormat, ReportFileName) VALUES ("
+                + mdipVellaNo.GSTR2FormId + ", 1, 1, 'supplier@bharat.example', 'GSTR-2A differences', 'PDF', '" + template + "')");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                UiDriver.Find<CMTabControl>(form, "tcGSTR2").SelectedTab = UiDriver.Find<TabPage>(form, "tbpdGSTR2A");
+                Assert.Contains("No data found", Click(form, "btnGSTR2ASave", UiDriver.Press("OK")));
+                GSTR1Tests.Pick(form, "txtGSTR2ACompany", "Vella Traders");
+                FromTo(form, LastMonth, LastMonth);
+                Click(form, "btnGSTR2AGetData", UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)));
+
+                // The user asks the supplier about S-2 and notes why.
+                Row2A(form, "GSTR2A", "S-2")["SendMail"] = true;
+                Row2A(form, "GSTR2A", "S-2")["Remarks"] = "IGST differs";
+                Assert.Contains("Data Saved", Click(form, "btnGSTR2ASave", UiDriver.Press("OK")));
+                Assert.True(form.IsDisposed);
+
+                Assert.Equal("B2B", TestEnvironment.Sql("SELECT Section FROM GSTR2A", GlobalRepository.Execute.ExecuteScalar));
+                DataTable saved = (DataTable)TestEnvironment.Sql("SELECT * FROM GSTR2AB2B ORDER BY GSTR2AB2BId", GlobalRepository.Execute.ExecuteDataTable);
+                Assert.Equal(new[] { "S-1", "S-2", "S-3", "S-4" }, saved.Rows.Cast<DataRow>().Select(r => (string)r["InvoiceNo"]));
+                DataRow s2 = saved.Rows[1];
+                Assert.Equal("IGST differs", s2["Remarks"]);
+                Assert.Equal(LastMonth.ToString("MMM-yy"), s2["FilingPeriod"]);
+                Assert.True(Convert.ToDecimal(s2["ReferenceId"]) > 0);
+
+                DataTable mails = (DataTable)TestEnvironment.Sql("SELECT * FROM EmailTracking", GlobalRepository.Execute.ExecuteDataTable);
+                DataRow mail = mails.Rows.Cast<DataRow>().Single();
+                Assert.Equal("supplier@bharat.example", mail["EMailAddressesTo"]);
+                Assert.Equal("AddMode", mail["EmailMode"]);
+                Assert.Equal("GSTR2AMismatch_1.pdf", mail["AttachmentFileName"]);
+                string pdf = CommonParams.PelnovelConfigurationPath + @"\Intimation\ReportIntimation\Attachments\" + SessionInformation.CompanyDatabaseName + @"\GSTR2AMismatch_1.pdf";
+                Assert.True(System.IO.File.Exists(pdf), pdf);
+                string text = System.IO.File.ReadAllText(pdf);
+                Assert.StartsWith("%PDF", text);
+                Assert.Contains("S-2", text);
+                Assert.Contains("| SystemEntry | " + SupplierA + " | S-2 |", text);
+                Assert.Contains("Powered by VellaNo", text);
+
+                // The next fetch of the month carries the saved remark on.
+                form = main.MdiChildren.OfType<winfGST2>().Single(f => !f.IsDisposed);
+                GSTR1Tests.Pick(form, "txtGSTR2ACompany", "Vella Traders");
+                FromTo(form, LastMonth, LastMonth);
+                Click(form, "btnGSTR2AGetData");
+                Assert.Equal("IGST differs", Row2A(form, "GSTR2A", "S-2")["Remarks"]);
+                Assert.Equal(Convert.ToDecimal(s2["GSTR2AB2BId"]), Row2A(form, "GSTR2A", "S-2")["ParentReferenceId"]);
+            }
+        }
         #endregion
     }
 }
