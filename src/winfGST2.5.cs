@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Linq;
-using Entities = VellaNo.Entities;
 using Logic = VellaNo.Business.Logic;
 using VellaNo.Business.Entitites;
 using VellaNo.Presentation.Windows.Controls;
@@ -13,6 +12,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 {
 	public sealed partial class winfGST2 : VellaNo.Presentation.Windows.Controls.tmpltBase
 	{
+        /// <summary>
+        /// The saved fetches of the chosen company and GSTIN, as a condition on GSTR2AId.
+        /// </summary>
+        private string ScopeOfSavedFetch => " AND GSTR2AId IN (SELECT GSTR2AId FROM GSTR2A WHERE CompanyMasterId = " + companymasterId + " AND GSTNo = '" + gstNo + "')";
+
         #region "Events"
         private void btnGSTR2AGetData_Click(object sender, EventArgs e)
         {
@@ -70,7 +74,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // gives 1, so any range of two or more months asks for confirmation. The
                     // default button is No, so pressing Enter cancels the fetch.
                     if ((Math.Abs(((dtToDateTime.Year - dtFromDateTime.Year) * 12) + (dtToDateTime.Month - dtFromDateTime.Month)) >= 1) &&
-                        (base.ShowMessage(ResourceAccessor.GetString("GSTR2BFromDateToDateMoreThan2MonthsMessage").Replace("System ", "").Replace("2", "1"),
+                        (base.ShowMessage(ResourceAccessor.GetString("GSTR2BFromDateToDateMoreThan2MonthsMessage").Replace("System ", "").Replace("2 month", "1 month"),
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, false) == DialogResult.No))
                     {
                         EnableDisablGSTR2AControls(true);
@@ -145,7 +149,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         //Single Month - Year
                         strFilingPeriod = Convert.ToInt32(cboGSTR2AFromMonth.SelectedIndex + 1).ToString("00") + Convert.ToInt32(nudGSTR2AFromYear.Value).ToString("0000");
                         // A single month assigns the result directly, replacing the rows of any
-                        // earlier search. The multi-month path appends instead.
+                        // earlier search, as the multi-month path starts empty.
                         dtGSTR2ADocuments = Logic.BLLGSTR2A.GetData(strSection, gstNo, strFilingPeriod, strSupplier,strInvoiceDate , oCompanyMaster.CompanyMasterId,
                             oGodownMaster.GodownMasterId, dtFromDateTime, dtToDateTime, lstMatchStatusGSTR2A, ref dtGSTR2AFormWiseData);
 
@@ -159,23 +163,23 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         {
                             // The saved filing period is stored as "MMM-yy", for example "Mar-24".
                             // The MAX(GSTR2AId) subquery keeps only the latest saved fetch for
-                            // that period and section type.
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "')");
+                            // that period and section type of this company and GSTIN.
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
                         }
                         else if ((strSection == "CDN") || (strSection == "CDNA"))
                         {
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "')");
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
                         }
                         else if (strSection == "IMPG")
                         {
                             // Imports have no filing period column, so saved rows are picked by a
                             // BillEntryDate ending in "MM-yyyy", for example "03-2024". Again,
                             // only the latest saved fetch is kept.
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "')");
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
                         }
                         else if (strSection == "IMPGSEZ")
                         {
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "')");
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
                         }
                         //End
                     }
@@ -191,6 +195,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         //Getting Data From Form GSTR2 - Portal
                         DataTable dtTemp = null;
                         DataTable dtSys = null;
+                        // The months are collected afresh, not onto an earlier search's rows.
+                        dtGSTR2ADocuments = new DataTable(); pvdtGSTR2ADetails = new DataTable();
 
                         if (dtCounterToDate <= dtToDateTime)
                         {
@@ -208,27 +214,26 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 // rows are not loaded either.
                                 if (dtTemp != null && dtTemp.Rows.Count > 0)
                                 {
-                                    // Each month's rows are appended to the rows already
-                                    // collected.
+                                    // Each month's rows are appended to the months before.
                                     dtGSTR2ADocuments.Load(dtTemp.CreateDataReader());
 
                                     // Compare With System Entries
                                     dtSys = null;
                                     if ((strSection == "B2B") || (strSection == "B2BA"))
                                     {
-                                        dtSys = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "')");
+                                        dtSys = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
                                     }
                                     else if ((strSection == "CDN") || (strSection == "CDNA"))
                                     {
-                                        dtSys = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "')");
+                                        dtSys = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
                                     }
                                     else if (strSection == "IMPG")
                                     {
-                                        dtSys = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "')");
+                                        dtSys = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
                                     }
                                     else if (strSection == "IMPGSEZ")
                                     {
-                                        dtSys = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "')");
+                                        dtSys = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
                                     }
                                     if (dtSys != null && dtSys.Rows.Count > 0)
                                     {
