@@ -29,13 +29,18 @@ namespace VellaNo.Business.Logic
 
         #region GSTIN session
         /// <summary>
-        /// Sets aside the saved portal session of <paramref name="gstNo"/> (the file GSTNo.dll in the configuration folder),
-        /// renaming it GSTNo.dll.old, so that the next call for that GSTIN asks the portal for a new OTP.
+        /// Sets aside the portal session of <paramref name="gstNo"/>: the one this program holds (see tmpltBase.IsFileAuthenticated)
+        /// and a saved one (the file GSTNo.dll in the configuration folder, renamed GSTNo.dll.old), so that the next call
+        /// for that GSTIN asks the portal for a new OTP.
         /// </summary>
         public static void RenameGSTNoDll(string gstNo)
         {
             try
             {
+                if (string.Equals(SessionInformation.oAuthorizeTokenResponse?.gstin, gstNo, StringComparison.OrdinalIgnoreCase))
+                {
+                    SessionInformation.oAuthorizeTokenResponse = null;
+                }
                 string file = Path.Combine(CommonParams.PelnovelConfigurationPath, gstNo + ".dll");
                 if (File.Exists(file))
                 {

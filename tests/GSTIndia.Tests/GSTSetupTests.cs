@@ -340,10 +340,12 @@ namespace GSTIndia.Tests
             System.IO.File.WriteAllText(session, "session");
             string log = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log.txt");
             System.IO.File.Delete(log);
+            VellaNo.Global.SessionInformation.oAuthorizeTokenResponse = new VellaNo.Global.AuthorizeTokenResponse { gstin = "29AAGCB7383J1Z4", auth_token = "t", expiry = 360, IssuedAt = DateTime.Now };
             winfGSTSetup form = OpenFromMenu();
 
             Click(form, "btnResendOtp");
 
+            Assert.Null(VellaNo.Global.SessionInformation.oAuthorizeTokenResponse);
             Assert.False(System.IO.File.Exists(session));
             Assert.Equal("session", System.IO.File.ReadAllText(session + ".old"));
             string[] lines = System.IO.File.ReadAllLines(log);
