@@ -26,7 +26,9 @@ namespace VellaNo.Presentation.Windows.Controls
             Normal,
             Both,
             MaterialOut,
-            None
+            InwardStock,
+            Other,
+            None = CurrentStock
         }
 
         /// <summary>
@@ -41,12 +43,16 @@ namespace VellaNo.Presentation.Windows.Controls
             String,
             Text,
             _DateColumn,
+            Number,
+            Numeric = Number,
+            LEDGER,
             Decimal
         }
         #endregion
 
         #region Properties set by the designer
         public bool AllowIssueItemWithZero { get; set; }
+        public bool AllowPelnovelStyleReadOnly { get; set; }
         public short ApplicableFormId { get; set; }
         public string AvailableStockColumnName { get; set; }
         public object BatchDetailGrid { get; set; }
@@ -69,6 +75,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public object SelectedBatchInViewMode { get; set; }
         public Hashtable SelectedBatchTableList { get; set; }
         public TypeofStock StockType { get; set; }
+        public bool ShowContextMenuStrip { get; set; }
         public object SubParentGrid { get; set; }
         public string ValidateColumnName { get; set; }
         public ValidateColumnType ValidateColumnTypeValue { get; set; }
@@ -85,6 +92,11 @@ namespace VellaNo.Presentation.Windows.Controls
         /// The grid these columns belong to.
         /// </summary>
         public GlobalRepository.GridNames GridType { get; set; }
+
+        /// <summary>
+        /// The grid's context menu.
+        /// </summary>
+        public CMDataGridViewCMContextMenuStrip cmDataGridViewCMContextMenuStrip { get; } = new CMDataGridViewCMContextMenuStrip();
 
         private bool pvAllowUserToSortColumn = true;
 

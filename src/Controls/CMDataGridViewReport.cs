@@ -1,7 +1,7 @@
 namespace VellaNo.Presentation.Windows.Controls
 {
     /// <summary>
-    /// A report grid: the titled grid of <see cref="CMDataGridViewDescriptive"/>, shown read-mostly.
+    /// A report grid: a titled grid, as <see cref="CMDataGridViewDescriptive"/>.
     /// </summary>
     public class CMDataGridViewReport : CMDataGridViewDescriptive
     {

@@ -27,6 +27,7 @@ namespace VellaNo.Global
         /// </summary>
         public enum FormAction
         {
+            Saving = 1,
             Refresh = 3,
             Forms_Printed = 4
         }
@@ -182,8 +183,12 @@ namespace VellaNo.Global
             NildataHeader = OutwardNilData,
             OutwardNilDataDetails,
             NilDataDetails = OutwardNilDataDetails,
+            txnInvoices = 100,
+            SalesInvoiceDetails,
+            GSTR2EntryVsSystemEntry,
             IMS,
-            IMSSystemData
+            IMSSystemData,
+            General = NotAGrid
         }
         #endregion
 

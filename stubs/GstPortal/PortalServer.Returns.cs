@@ -67,13 +67,15 @@ namespace GstPortal
                 if (path.EndsWith("/returns/gstr3b")) return Answer(200, new JObject { ["status_cd"] = "1", ["data"] = Gstr3b(gstin, period) });
                 return Answer(200, new JObject { ["status_cd"] = "1", ["ack_num"] = NextNumber("AB" + gstin.Substring(0, 2)) });
             }
-            if (path.EndsWith("/returns/gstr1") || path.EndsWith("/returns/gstr1/status") || path.EndsWith("/gstr1/submit")
+            // A saved batch's status is asked by its reference number, which only the uploader holds: no token is needed,
+            // so Verify Upload works in a later session too.
+            if (path.EndsWith("/returns/gstr1/status")) return Answer(200, Gstr1Status(query["ref_id"]));
+            if (path.EndsWith("/returns/gstr1") || path.EndsWith("/gstr1/submit")
                 || path.EndsWith("/gstr1/data") || path.EndsWith("/gstr1/file"))
             {
                 if (!Authenticated(headers["auth-token"], gstin)) return Answer(200, Error("AUTH4037", "Not authenticated for GSTIN " + gstin));
                 string period = query["ret_period"] ?? (string)request["ret_period"];
                 if (path.EndsWith("/returns/gstr1")) return Answer(200, Gstr1Save(gstin, period, (JObject)request["data"] ?? request));
-                if (path.EndsWith("/returns/gstr1/status")) return Answer(200, Gstr1Status(query["ref_id"]));
                 if (path.EndsWith("/gstr1/submit")) return Answer(200, Gstr1Submit(gstin, period));
                 if (path.EndsWith("/gstr1/data")) return Answer(200, new JObject { ["status_cd"] = "1", ["data"] = Gstr1Summary(gstin, period) });
                 return Answer(200, Gstr1File(request));
@@ -171,7 +173,8 @@ namespace GstPortal
         /// <summary>The reason the portal refuses the document, or null when it accepts it.</summary>
         private static string CheckDocument(string gstin, string period, string section, JObject d, List<JObject> kept)
         {
-            string number = (string)d["inum"] ?? (string)d["nt_num"];
+            // A note is known by its own number and date (a CDNR note also names its invoice).
+            string number = (string)d["nt_num"] ?? (string)d["inum"];
             if (section == "b2b" || section == "cdnr")
             {
                 string ctin = (string)d["ctin"];
@@ -181,8 +184,8 @@ namespace GstPortal
             if (number != null)
             {
                 if (number.Length > 16 || !System.Text.RegularExpressions.Regex.IsMatch(number, "^[a-zA-Z0-9/-]+$")) return "Invalid document number " + number;
-                if (kept.Any(k => string.Equals((string)k["inum"] ?? (string)k["nt_num"], number, StringComparison.OrdinalIgnoreCase))) return "Duplicate document number " + number;
-                string date = (string)d["idt"] ?? (string)d["nt_dt"];
+                if (kept.Any(k => string.Equals((string)k["nt_num"] ?? (string)k["inum"], number, StringComparison.OrdinalIgnoreCase))) return "Duplicate document number " + number;
+                string date = (string)d["nt_dt"] ?? (string)d["idt"];
                 if (!DateTime.TryParseExact(date, "dd-MM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var when)
                     || when > new DateTime(int.Parse(period.Substring(2)), int.Parse(period.Substring(0, 2)), 1).AddMonths(1).AddDays(-1))
                     return "Invalid document date " + date;
@@ -197,7 +200,8 @@ namespace GstPortal
                     if ((int)doc["totnum"] - (int)doc["cancel"] != (int)doc["net_issue"]) return "Net issued is not total less cancelled for " + doc["from"] + "-" + doc["to"];
                 return null;
             }
-            bool interState = pos != null ? pos != gstin.Substring(0, 2) : (string)d["sply_ty"] == "INTER";
+            // Exports are inter-state supplies.
+            bool interState = section == "exp" || (pos != null ? pos != gstin.Substring(0, 2) : (string)d["sply_ty"] == "INTER");
             var items = d["itms"] != null ? d["itms"].Children<JObject>().Select(i => (JObject)i["itm_det"] ?? i) : new[] { d };
             foreach (var item in items.Where(i => i["rt"] != null))
             {
