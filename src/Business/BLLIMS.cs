@@ -120,35 +120,26 @@ namespace VellaNo.Business.Logic
 
         #region Books
         /// <summary>
-        /// The purchase documents of the company (and branch, when not 0) that may match the portal's document
-        /// <paramref name="documentNo"/> of <paramref name="section"/>: purchase bills by the supplier's invoice number (B2B, B2BA),
-        /// debit or credit notes by the supplier's note number (DN, DNA, CN, CNA), bills of entry by their number (IMPG…).
-        /// GSTSetupOption is PurchaseBill when the GST setup lists the document's form among the inward forms.
+        /// The purchase entries of the books (InwardInvoice: invoices, credit/debit notes and bills of entry) of the company
+        /// (and branch, when not 0) that may match the portal's document <paramref name="documentNo"/> of <paramref name="section"/>:
+        /// by the supplier's document number (ReferenceNo), or for imports (IMPG…) by the bill of entry number (BL_IR_No).
         /// </summary>
         public static DataTable IMSGetSpecificRecord(decimal companyMasterId, decimal branchMasterId, string documentNo, string section)
         {
             try
             {
-                string upper = (section ?? string.Empty).ToUpper();
-                bool notes = upper.StartsWith("DN") || upper.StartsWith("CN");
-                string alias = notes ? "PurchaseNote" : "PurchaseBill";
-                string query = "SELECT CASE WHEN EXISTS (SELECT 1 FROM GSTSetupApplicableForms a WHERE a.FormId = p.FormId AND a.SetupOption IN (@Inward, @InwardCDNote))"
-                    + " THEN @PurchaseBill ELSE 0 END AS GSTSetupOption, am.GSTNo, am.AccountName, ra.GSTNo AS ReferenceGSTNo, ra.AccountName AS ReferenceAccountName,"
-                    + " p.ReferenceNo, p.ReferenceDate, p.DocumentNo, p.DocumentDate, p.NetAmount, p.TaxableAmount, p.IGSTAmount, p.CGSTAmount, p.SGSTAmount, p.CESSAmount,"
-                    + " cm.CompanyName, gm.GodownName, cat.CategoryName, tm.TransactionName, p." + alias + "Id AS ReferenceId, '" + alias + "' AS TableName, "
-                    + (notes ? "NULL AS BL_IR_No, NULL AS BL_IR_Date" : "p.BL_IR_No, p.BL_IR_Date")
-                    + " FROM " + alias + " p INNER JOIN AccountMaster am ON am.AccountMasterId = p.AccountMasterId"
-                    + " LEFT JOIN AccountMaster ra ON ra.AccountMasterId = p.ReferenceAccountMasterId"
-                    + " LEFT JOIN CompanyMaster cm ON cm.CompanyMasterId = p.CompanyMasterId LEFT JOIN GodownMaster gm ON gm.GodownMasterId = p.BranchGodownMasterId"
-                    + " LEFT JOIN CategoryMaster cat ON cat.CategoryMasterId = p.CategoryMasterId LEFT JOIN TaxMaster tm ON tm.TaxMasterId = p.TaxMasterId"
-                    + " WHERE p.CompanyMasterId = @CompanyMasterId AND (@BranchGodownMasterId = 0 OR p.BranchGodownMasterId = @BranchGodownMasterId)"
-                    + (upper.StartsWith("IMPG") ? " AND p.BL_IR_No = @DocumentNo" : " AND p.ReferenceNo = @DocumentNo")
-                    + (notes ? " AND p.NoteType = @NoteType" : string.Empty);
+                string query = "SELECT I.GSTSetupOption, A.GSTNo, A.AccountName, NULL AS ReferenceGSTNo, NULL AS ReferenceAccountName, I.ReferenceNo, I.ReferenceDate,"
+                    + " I.DocumentNo, I.DocumentDate, I.NetAmount, I.TaxableAmount, I.IGSTAmount, I.CGSTAmount, I.SGSTAmount, I.CESSAmount, C.CompanyName, G.GodownName,"
+                    + " CM.CategoryName, T.TransactionName, I.InwardInvoiceId AS ReferenceId, 'InwardInvoice' AS TableName, I.BL_IR_No, I.BL_IR_Date"
+                    + " FROM InwardInvoice I INNER JOIN AccountMaster A ON A.AccountMasterId = I.PartyAccountMasterId"
+                    + " LEFT JOIN CompanyMaster C ON C.CompanyMasterId = I.CompanyMasterId LEFT JOIN GodownMaster G ON G.GodownMasterId = I.BranchGodownMasterId"
+                    + " LEFT JOIN CategoryMaster CM ON CM.CategoryMasterId = I.CategoryMasterId LEFT JOIN TaxMaster T ON T.TaxMasterId = I.TaxMasterId"
+                    + " WHERE I.CompanyMasterId = @CompanyMasterId AND (@BranchGodownMasterId = 0 OR I.BranchGodownMasterId = @BranchGodownMasterId)"
+                    + ((section ?? string.Empty).ToUpper().StartsWith("IMPG") ? " AND I.BL_IR_No = @DocumentNo" : " AND I.ReferenceNo = @DocumentNo")
+                    + " ORDER BY I.InwardInvoiceId";
                 DataTable found = (DataTable)BLLGlobalFunction.ExecuteQuery(query, GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object>
                 {
-                    { "@Inward", (int)GlobalRepository.GSTSetupAppllicableForms.Inward }, { "@InwardCDNote", (int)GlobalRepository.GSTSetupAppllicableForms.InwardCDNote },
-                    { "@PurchaseBill", (int)GlobalRepository.GSTSetupAppllicableForms.PurchaseBill }, { "@CompanyMasterId", companyMasterId },
-                    { "@BranchGodownMasterId", branchMasterId }, { "@DocumentNo", documentNo }, { "@NoteType", upper.StartsWith("DN") ? "D" : "C" }
+                    { "@CompanyMasterId", companyMasterId }, { "@BranchGodownMasterId", branchMasterId }, { "@DocumentNo", documentNo }
                 });
                 return DatesAsText(found, "ReferenceDate", "DocumentDate", "BL_IR_Date");
             }

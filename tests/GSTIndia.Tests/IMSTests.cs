@@ -32,8 +32,6 @@ namespace GSTIndia.Tests
             TestEnvironment.Sql("INSERT INTO CompanyMaster (CompanyName, GSTNo) VALUES ('Vella Traders', '" + GstNo + "')");
             TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, ConsiderCompanyGST) VALUES ('gspuser', 1)");
             TestEnvironment.Sql("INSERT INTO AccountMaster (AccountName, GSTNo) VALUES ('Bharat Supplies', '" + SupplierGstNo + "')");
-            // The purchase form 501 is an inward form of the GST setup.
-            TestEnvironment.Sql("INSERT INTO GSTSetupApplicableForms (GSTSetupId, FormId, SetupOption) VALUES (1, 501, 6)");
         }
 
         #region Helpers
@@ -58,11 +56,11 @@ namespace GSTIndia.Tests
             Assert.Equal("1", (string)Post("gst/returns/gstr1", new JObject { ["gstin"] = SupplierGstNo, ["ret_period"] = LastMonth.ToString("MMyyyy"), ["data"] = data }, token)["status_cd"]);
         }
 
-        /// <summary>A purchase bill of the books for the supplier's invoice <paramref name="invoiceNo"/>.</summary>
+        /// <summary>A purchase bill of the books (a purchase entry of the inward group) for the supplier's invoice <paramref name="invoiceNo"/>.</summary>
         private static void PurchaseBill(string documentNo, string invoiceNo, decimal value)
         {
-            TestEnvironment.Sql("INSERT INTO PurchaseBill (FormId, CompanyMasterId, AccountMasterId, DocumentNo, DocumentDate, ReferenceNo, ReferenceDate, TaxableAmount, IGSTAmount, NetAmount)"
-                + " VALUES (501, 1, 1, '" + documentNo + "', '" + LastMonth.ToString("yyyy-MM-dd") + "', '" + invoiceNo + "', '" + LastMonth.ToString("yyyy-MM-dd") + "', "
+            TestEnvironment.Sql("INSERT INTO InwardInvoice (CompanyMasterId, PartyAccountMasterId, GSTSetupOption, DocumentNo, DocumentDate, ReferenceNo, ReferenceDate, TaxableAmount, IGSTAmount, NetAmount)"
+                + " VALUES (1, 1, 6, '" + documentNo + "', '" + LastMonth.ToString("yyyy-MM-dd") + "', '" + invoiceNo + "', '" + LastMonth.ToString("yyyy-MM-dd") + "', "
                 + value + ", " + (value * 0.18m) + ", " + (value * 1.18m) + ")");
         }
 
@@ -170,7 +168,7 @@ namespace GSTIndia.Tests
                 Assert.Equal(1, Grid(form, "dgvSystemData").Rows.Count);
                 Assert.Equal("PB-1", Grid(form, "dgvSystemData")["DocumentNo", 0].Value);
                 Assert.Equal(1m, rows.Rows[p1]["ReferenceId"]);
-                Assert.Equal("PurchaseBill", rows.Rows[p1]["TableName"]);
+                Assert.Equal("InwardInvoice", rows.Rows[p1]["TableName"]);
 
                 // Two candidates: none linked until one is considered as the match.
                 Enter(form, p2);
@@ -216,7 +214,7 @@ namespace GSTIndia.Tests
                 Assert.StartsWith("IMS", reference);
                 StringAssert(TestEnvironment.Sql("SELECT UploadFileName FROM IMS", GlobalRepository.Execute.ExecuteScalar), GstNo + "_B2B_" + DateTime.Now.ToString("yyyyMMddHH"));
                 DataTable stored = (DataTable)TestEnvironment.Sql("SELECT InvoiceNumber, CurrentStatus, ReferenceId, TableName FROM IMSDetails ORDER BY InvoiceNumber", GlobalRepository.Execute.ExecuteDataTable);
-                Assert.Equal(new[] { "P-1|A|1|PurchaseBill", "P-2|R||" }, stored.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(Convert.ToString))));
+                Assert.Equal(new[] { "P-1|A|1|InwardInvoice", "P-2|R||" }, stored.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(Convert.ToString))));
 
                 form = main.MdiChildren.OfType<winfIMS>().Single(f => !f.IsDisposed);
                 GSTR1Tests.Pick(form, "txtCompany", "Vella Traders");

@@ -1,5 +1,5 @@
--- IMS (winfIMS, form id 306): the actions uploaded to the portal's Invoice Management System, the purchase
--- documents of the books that the portal's documents are matched with, and the columns of the form's two grids.
+-- IMS (winfIMS, form id 306): the actions uploaded to the portal's Invoice Management System and the columns of the
+-- form's two grids. The portal's documents are matched with the books' purchase entries (InwardInvoice, 30-GSTR2.sql).
 -- Dates in the IMS grids are texts dd-MM-yyyy, as the portal gives them, so that book and portal dates compare.
 
 -- A grid column's kind when it is not a text or check box column: ComboBox (a value to pick) or Button (a cell to click).
@@ -34,55 +34,6 @@ CREATE TABLE IMSDetails (
     ReferenceId DECIMAL(18,0),
     TableName NVARCHAR(50),
     IsMatchRemoved BIT NOT NULL DEFAULT 0
-);
-
--- The books' purchase bills (ReferenceNo/ReferenceDate: the supplier's invoice; BL_IR_No/BL_IR_Date: the bill of entry
--- of imported goods) and purchase debit/credit notes (NoteType D/C; ReferenceNo: the supplier's note). The supplier is
--- AccountMasterId; under reverse charge the party the tax is paid for is ReferenceAccountMasterId. A document is taken
--- into IMS matching when the GST setup lists its form (FormId) among the inward forms.
-CREATE TABLE PurchaseBill (
-    PurchaseBillId INTEGER PRIMARY KEY AUTOINCREMENT,
-    FormId SMALLINT NOT NULL,
-    CompanyMasterId DECIMAL(18,0) NOT NULL,
-    BranchGodownMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    CategoryMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    TaxMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    AccountMasterId DECIMAL(18,0) NOT NULL,
-    ReferenceAccountMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    DocumentNo NVARCHAR(50) NOT NULL,
-    DocumentDate DATETIME NOT NULL,
-    ReferenceNo NVARCHAR(50) COLLATE NOCASE,
-    ReferenceDate DATETIME,
-    BL_IR_No NVARCHAR(50) COLLATE NOCASE,
-    BL_IR_Date DATETIME,
-    TaxableAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    IGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    CGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    SGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    CESSAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    NetAmount DECIMAL(18,2) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PurchaseNote (
-    PurchaseNoteId INTEGER PRIMARY KEY AUTOINCREMENT,
-    FormId SMALLINT NOT NULL,
-    NoteType NVARCHAR(1) NOT NULL,
-    CompanyMasterId DECIMAL(18,0) NOT NULL,
-    BranchGodownMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    CategoryMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    TaxMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    AccountMasterId DECIMAL(18,0) NOT NULL,
-    ReferenceAccountMasterId DECIMAL(18,0) NOT NULL DEFAULT 0,
-    DocumentNo NVARCHAR(50) NOT NULL,
-    DocumentDate DATETIME NOT NULL,
-    ReferenceNo NVARCHAR(50) COLLATE NOCASE,
-    ReferenceDate DATETIME,
-    TaxableAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    IGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    CGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    SGSTAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    CESSAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-    NetAmount DECIMAL(18,2) NOT NULL DEFAULT 0
 );
 
 -- The IMS grid (the portal's documents and the action chosen) and the System Data grid (the book documents that may match).
