@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using VellaNo.Global;
@@ -31,34 +29,22 @@ namespace GSTIndia.Tests
         }
 
         #region Helpers
-        private static JObject Post(string path, JObject body, string authToken = null)
-        {
-            using (var client = new HttpClient())
-            {
-                if (authToken != null) client.DefaultRequestHeaders.Add("auth-token", authToken);
-                var reply = client.PostAsync(TestEnvironment.Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result;
-                return JObject.Parse(reply.Content.ReadAsStringAsync().Result);
-            }
-        }
-
         /// <summary>What a GSTR-1 upload leaves at the portal: one B2B invoice of the period saved for the GSTIN.</summary>
         private static void PortalHoldsTheGstr1()
         {
-            Post("gst/authenticate", new JObject { ["action"] = "OTPREQUEST", ["gstin"] = GstNo });
-            string token = (string)Post("gst/authenticate", new JObject { ["action"] = "AUTHTOKEN", ["gstin"] = GstNo, ["otp"] = TestEnvironment.Portal.LastOtp(GstNo) })["auth_token"];
             var invoice = JObject.Parse("{'inum':'INV-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "','idt':'" + DateTime.Now.ToString("dd-MM-yyyy")
                 + "','val':1180,'pos':'29','rchrg':'N','inv_typ':'R','itms':[{'num':1,'itm_det':{'txval':1000,'rt':18,'iamt':180,'camt':0,'samt':0,'csamt':0}}]}");
             var data = new JObject { ["b2b"] = new JArray(new JObject { ["ctin"] = "29AAGCB7383J1Z4", ["inv"] = new JArray(invoice) }) };
-            Assert.Equal("1", (string)Post("gst/returns/gstr1", new JObject { ["gstin"] = GstNo, ["ret_period"] = Period, ["data"] = data }, token)["status_cd"]);
+            TestEnvironment.PortalSavesGstr1(GstNo, Period, data);
         }
 
         /// <summary>The company's DSC, registered at the portal for its PAN.</summary>
         private static void DscRegistered()
         {
             DSCRegistrationTests.InstallOwnerCertificate();
-            Post("gst/otp/request", new JObject { ["gstno"] = GstNo });
-            Post("gst/otp/validate", new JObject { ["gstno"] = GstNo, ["otp"] = TestEnvironment.Portal.LastOtp(GstNo) });
-            Assert.Equal("SUCCESS", (string)Post("gst/dsc/register", new JObject { ["pan"] = Pan, ["gstno"] = GstNo, ["sign"] = new winfDSCRegistration().Sign(Pan, Owner) })["status"]);
+            TestEnvironment.PortalPost("gst/otp/request", new JObject { ["gstno"] = GstNo });
+            TestEnvironment.PortalPost("gst/otp/validate", new JObject { ["gstno"] = GstNo, ["otp"] = TestEnvironment.Portal.LastOtp(GstNo) });
+            Assert.Equal("SUCCESS", (string)TestEnvironment.PortalPost("gst/dsc/register", new JObject { ["pan"] = Pan, ["gstno"] = GstNo, ["sign"] = new winfDSCRegistration().Sign(Pan, Owner) })["status"]);
         }
 
         /// <summary>Opens the form from the main window's GST menu, with the company picked through its search.</summary>

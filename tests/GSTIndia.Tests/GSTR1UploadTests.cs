@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using VellaNo.Global;
@@ -311,19 +309,10 @@ namespace GSTIndia.Tests
         public void AnUploadThePortalRefusesIsRolledBack()
         {
             // The month's GSTR-1 is already submitted at the portal: it takes no more sections.
-            Func<string, JObject, string, JObject> post = (path, body, token) =>
-            {
-                using (var client = new HttpClient())
-                {
-                    if (token != null) client.DefaultRequestHeaders.Add("auth-token", token);
-                    return JObject.Parse(client.PostAsync(TestEnvironment.Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
-                }
-            };
-            post("gst/authenticate", new JObject { ["action"] = "OTPREQUEST", ["gstin"] = GSTR1Tests.CompanyGstNo }, null);
-            string portalToken = (string)post("gst/authenticate", new JObject { ["action"] = "AUTHTOKEN", ["gstin"] = GSTR1Tests.CompanyGstNo, ["otp"] = TestEnvironment.Portal.LastOtp(GSTR1Tests.CompanyGstNo) }, null)["auth_token"];
+            string portalToken = TestEnvironment.PortalToken(GSTR1Tests.CompanyGstNo);
             var nil = new JObject { ["inv"] = new JArray(new JObject { ["sply_ty"] = "INTRAB2C", ["expt_amt"] = 0, ["nil_amt"] = 10, ["ngsup_amt"] = 0 }) };
-            post("gst/returns/gstr1", new JObject { ["gstin"] = GSTR1Tests.CompanyGstNo, ["ret_period"] = PortalPeriod, ["data"] = new JObject { ["nil"] = nil } }, portalToken);
-            Assert.Equal("1", (string)post("gst/gstr1/submit", new JObject { ["gstin"] = GSTR1Tests.CompanyGstNo, ["ret_period"] = PortalPeriod }, portalToken)["status_cd"]);
+            TestEnvironment.PortalPost("gst/returns/gstr1", new JObject { ["gstin"] = GSTR1Tests.CompanyGstNo, ["ret_period"] = PortalPeriod, ["data"] = new JObject { ["nil"] = nil } }, portalToken);
+            Assert.Equal("1", (string)TestEnvironment.PortalPost("gst/gstr1/submit", new JObject { ["gstin"] = GSTR1Tests.CompanyGstNo, ["ret_period"] = PortalPeriod }, portalToken)["status_cd"]);
 
             TestEnvironment.Sql("INSERT INTO OutwardInvoiceB2B (" + HeadColumns + ", TableName, ReferenceId, InvoiceNo, InvoiceDate, InvoiceType, AccountMasterId, GSTNo, PlaceOfSupply, InvoiceValue) VALUES "
                 + "(" + Head + ", 'SalesInvoice', 1, 'INV/401', " + Day(3) + ", 'R', 1, '" + GSTR1Tests.BuyerGstNo + "', '29', 1180)");

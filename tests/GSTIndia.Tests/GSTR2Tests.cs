@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using VellaNo.Global;
@@ -35,22 +33,10 @@ namespace GSTIndia.Tests
         }
 
         #region Helpers
-        private static JObject Post(string path, JObject body, string authToken = null)
-        {
-            using (var client = new HttpClient())
-            {
-                if (authToken != null) client.DefaultRequestHeaders.Add("auth-token", authToken);
-                var reply = client.PostAsync(TestEnvironment.Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result;
-                return JObject.Parse(reply.Content.ReadAsStringAsync().Result);
-            }
-        }
-
         /// <summary>Saves GSTR-1 sections of the supplier <paramref name="gstin"/> for last month at the portal, as its GSTR-1 upload does.</summary>
         private static void Gstr1Accepted(string gstin, JObject data)
         {
-            Post("gst/authenticate", new JObject { ["action"] = "OTPREQUEST", ["gstin"] = gstin });
-            string token = (string)Post("gst/authenticate", new JObject { ["action"] = "AUTHTOKEN", ["gstin"] = gstin, ["otp"] = TestEnvironment.Portal.LastOtp(gstin) })["auth_token"];
-            Assert.Equal("1", (string)Post("gst/returns/gstr1", new JObject { ["gstin"] = gstin, ["ret_period"] = LastMonth.ToString("MMyyyy"), ["data"] = data }, token)["status_cd"]);
+            TestEnvironment.PortalSavesGstr1(gstin, LastMonth.ToString("MMyyyy"), data);
         }
 
         private static JObject Invoice(string number, decimal value, decimal igst, decimal cgst) => JObject.Parse("{'inum':'" + number + "','pos':'27','idt':'"

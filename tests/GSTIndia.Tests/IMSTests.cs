@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Net.Http;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using VellaNo.Global;
@@ -35,25 +33,13 @@ namespace GSTIndia.Tests
         }
 
         #region Helpers
-        private static JObject Post(string path, JObject body, string authToken = null)
-        {
-            using (var client = new HttpClient())
-            {
-                if (authToken != null) client.DefaultRequestHeaders.Add("auth-token", authToken);
-                var reply = client.PostAsync(TestEnvironment.Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result;
-                return JObject.Parse(reply.Content.ReadAsStringAsync().Result);
-            }
-        }
-
         /// <summary>The supplier's GSTR-1 for last month at the portal, as its GSTR-1 upload leaves it: invoices P-1 and P-2 to the company.</summary>
         private static void SupplierUploadedGstr1()
         {
-            Post("gst/authenticate", new JObject { ["action"] = "OTPREQUEST", ["gstin"] = SupplierGstNo });
-            string token = (string)Post("gst/authenticate", new JObject { ["action"] = "AUTHTOKEN", ["gstin"] = SupplierGstNo, ["otp"] = TestEnvironment.Portal.LastOtp(SupplierGstNo) })["auth_token"];
             Func<string, decimal, JObject> invoice = (number, value) => JObject.Parse("{'inum':'" + number + "','idt':'" + Date + "','val':" + (value * 1.18m)
                 + ",'pos':'27','rchrg':'N','inv_typ':'R','itms':[{'num':1,'itm_det':{'txval':" + value + ",'rt':18,'iamt':" + (value * 0.18m) + ",'camt':0,'samt':0,'csamt':0}}]}");
             var data = new JObject { ["b2b"] = new JArray(new JObject { ["ctin"] = GstNo, ["inv"] = new JArray(invoice("P-1", 1000m), invoice("P-2", 500m)) }) };
-            Assert.Equal("1", (string)Post("gst/returns/gstr1", new JObject { ["gstin"] = SupplierGstNo, ["ret_period"] = LastMonth.ToString("MMyyyy"), ["data"] = data }, token)["status_cd"]);
+            TestEnvironment.PortalSavesGstr1(SupplierGstNo, LastMonth.ToString("MMyyyy"), data);
         }
 
         /// <summary>A purchase bill of the books (a purchase entry of the inward group) for the supplier's invoice <paramref name="invoiceNo"/>.</summary>

@@ -1,7 +1,10 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Net.Http;
+using System.Text;
 using GstPortal;
+using Newtonsoft.Json.Linq;
 using VellaNo.Business.Logic;
 using VellaNo.Business.Logic.DataAccess;
 using VellaNo.Global;
@@ -49,6 +52,36 @@ namespace GSTIndia.Tests
             pvPortal?.Dispose();
             pvPortal = null;
             return Portal;
+        }
+
+        /// <summary>
+        /// Posts <paramref name="body"/> to the portal stand-in, with a taxpayer's auth token when given; gives its answer.
+        /// </summary>
+        public static JObject PortalPost(string path, JObject body, string authToken = null)
+        {
+            using (var client = new HttpClient())
+            {
+                if (authToken != null) client.DefaultRequestHeaders.Add("auth-token", authToken);
+                var reply = client.PostAsync(Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result;
+                return JObject.Parse(reply.Content.ReadAsStringAsync().Result);
+            }
+        }
+
+        /// <summary>
+        /// A portal auth token of the taxpayer <paramref name="gstin"/> (the OTP the stand-in made, read back from it).
+        /// </summary>
+        public static string PortalToken(string gstin)
+        {
+            PortalPost("gst/authenticate", new JObject { ["action"] = "OTPREQUEST", ["gstin"] = gstin });
+            return (string)PortalPost("gst/authenticate", new JObject { ["action"] = "AUTHTOKEN", ["gstin"] = gstin, ["otp"] = Portal.LastOtp(gstin) })["auth_token"];
+        }
+
+        /// <summary>
+        /// Saves GSTR-1 sections of <paramref name="gstin"/> for <paramref name="period"/> (MMYYYY) at the portal, as its GSTR-1 upload does.
+        /// </summary>
+        public static void PortalSavesGstr1(string gstin, string period, JObject data)
+        {
+            Assert.Equal("1", (string)PortalPost("gst/returns/gstr1", new JObject { ["gstin"] = gstin, ["ret_period"] = period, ["data"] = data }, PortalToken(gstin))["status_cd"]);
         }
 
         /// <summary>
