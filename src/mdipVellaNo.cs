@@ -46,12 +46,12 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             WindowState = FormWindowState.Maximized;
             MenuStrip menu = new MenuStrip();
             menu.Items.Add(pvmnuGST);
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GST &Setup", null, (sender, e) => new winfGSTSetup(GSTSetupFormId) { MdiParent = this }.Show()) { Name = "mnuGSTSetup" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&1", null, (sender, e) => new winfGST1(GSTR1FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-1 &Submit and File", null, (sender, e) => new winfGST1Submit(GSTR1SubmitFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1Submit" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&2", null, (sender, e) => new winfGST2(GSTR2FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR2" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&3B", null, (sender, e) => new winfGSTR3(GSTR3BFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR3B" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("&IMS", null, (sender, e) => new winfIMS(IMSFormId) { MdiParent = this }.Show()) { Name = "mnuIMS" });
-            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GST &Setup", null, (sender, e) => new winfGSTSetup(GSTSetupFormId) { MdiParent = this }.Show()) { Name = "mnuGSTSetup" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
             MainMenuStrip = menu;
             Controls.Add(menu);
