@@ -34,6 +34,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         public const short GSTR1FormId = 302;
         public const short GSTR1SubmitFormId = 303;
         public const short GSTR3BFormId = 305;
+        public const short EInvoiceFormId = 306;
         #endregion
 
         public mdipVellaNo()
@@ -47,6 +48,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&1", null, (sender, e) => new winfGST1(GSTR1FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-1 &Submit and File", null, (sender, e) => new winfGST1Submit(GSTR1SubmitFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR1Submit" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&3B", null, (sender, e) => new winfGSTR3(GSTR3BFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR3B" });
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E-&Invoice", null, (sender, e) => new winfEInvoice(EInvoiceFormId) { MdiParent = this }.Show()) { Name = "mnuEInvoice" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GST &Setup", null, (sender, e) => new winfGSTSetup(GSTSetupFormId) { MdiParent = this }.Show()) { Name = "mnuGSTSetup" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
             MainMenuStrip = menu;

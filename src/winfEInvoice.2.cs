@@ -13,7 +13,6 @@ namespace VellaNo.Presentation.Windows.GSTIndia
     using VellaNo.Global;
 
     using VellaNo.Presentation.Windows.Controls;
-    using VellaNo.Presentation.Windows.Controls.DataGridViewSearchHelper;
     using VellaNo.Presentation.Windows.Resources;
     using Newtonsoft.Json;
     #endregion
@@ -123,20 +122,21 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     {
                         DocumentType = Convert.ToString(item["DocumentType"]).ToUpper();
                     }
-                    // Text values are upper-cased before matching, so "Regular" and "REGULAR" map
-                    // to the same enum. Any value not listed falls back to 1.
+                    // Text values are upper-cased before matching the grid's items (the enum names),
+                    // so "Bill_To_Ship_To" and "BILL_TO_SHIP_TO" map to the same enum. Any value not
+                    // listed falls back to 1.
                     switch (Convert.ToString(item["TransactionType"]).ToUpper())
                     {
                         case "REGULAR":
                             TransactionType = Convert.ToInt32(GlobalRepository.TransactionTypes.Regular);
                             break;
-                        case "BILLTOSHIPTO":
+                        case "BILL_TO_SHIP_TO":
                             TransactionType = Convert.ToInt32(GlobalRepository.TransactionTypes.BillToShipTo);
                             break;
-                        case "BILLFROMDISPATCHFROM":
+                        case "BILL_FROM_DISPATCH_FROM":
                             TransactionType = Convert.ToInt32(GlobalRepository.TransactionTypes.BillFromDispatchFrom);
                             break;
-                        case "COMBINATIONOF2AND3":
+                        case "COMBINATION_OF_ALL":
                             TransactionType = Convert.ToInt32(GlobalRepository.TransactionTypes.CombinationBillToShipToANDBillFromDispatchFrom);
                             break;
                         default:
@@ -159,7 +159,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         case "AIR":
                             TrasnportMode = Convert.ToInt16(GlobalRepository.TransporterMode.Air).ToString();
                             break;
-                        case "SHIP_OR_SHIP_CUM_ROAD_RAIL":
+                        case "SHIP":
                             TrasnportMode = Convert.ToInt16(GlobalRepository.TransporterMode.Ship).ToString();
                             break;
                         default:

@@ -15,10 +15,8 @@ using System.Configuration;
 #region User NameSpaces
 
 using VellaNo.Business.Entitites;
-using VellaNo.Business.Helper;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
-using VellaNo.Naming;
 using VellaNo.Presentation.Windows.Controls;
 
 #endregion
@@ -249,15 +247,15 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         // Status "0" shows the joined errors, for example "2150 : Duplicate IRN".
                         // It does not return, so any data items in the response are still
                         // processed below.
-                        string errCode = string.Join(",", retIrnResponse.error.Select(x => x.error_cd.ToString() + " : " + x.error_msg.ToString()));
+                        string errCode = string.Join(",", (retIrnResponse.error ?? Enumerable.Empty<ErrorItem>()).Select(x => x.error_cd.ToString() + " : " + x.error_msg.ToString()));
                         MessageBox.Show(errCode.ToString(), System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     
                     GenerateEwayBillEInvoiceRequest ewrequest = new GenerateEwayBillEInvoiceRequest();                    
                     string valMessage = string.Empty;
                     // Here retIrnResponse is non-null or the CMPD branch has already filled the
-                    // table. Count() throws when data is null.
-                    if ((retIrnResponse != null) && (retIrnResponse.data.Count() > 0))
+                    // table. A response without data has nothing to copy.
+                    if ((retIrnResponse != null) && (retIrnResponse.data?.Count() > 0))
                     {
                         BLLGlobalFunction.WriteVersionUpdateLog("records found", false);
                         // Each returned item is matched back to its grid row by ReferenceId and a

@@ -1,16 +1,9 @@
 #region Imports Directives
 
-using CMBLL.Global;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
-using VellaNo.DataAccess;
 using VellaNo.Global;
-using VellaNo.Global.Co;
-using VellaNo.Presentation.Windows.Configuration.Controls;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Presentation.Windows.Data;
-using VellaNo.Presentation.Windows.GSTIndia.Class;
-using VellaNo.Presentation.Windows.HelpForm;
 using VellaNo.Presentation.Windows.Resources;
 using Newtonsoft.Json;
 using System;
@@ -25,10 +18,6 @@ using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static VellaNo.Business.Logic.BLLGlobal;
-using static VellaNo.Business.Logic.BLLGlobalResource;
-using static VellaNo.Presentation.Windows.GlobalFunction.GlobalMethods;
-using static VellaNo.Resources.GlobalResources;
 using FormMode = VellaNo.Global.GlobalRepository.FormMode;
 #endregion
 
@@ -267,17 +256,17 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                         BLLGlobalFunction.WriteLogforGSTN($" EwayBill IRN Cancel Json : {Environment.NewLine}" + JsonConvert.SerializeObject(lstEwayBillIrnCancel, Formatting.Indented), "EInvoiceCancellation");
                                         objEwayBillCancelIRNRetun = BLLEInvoiceGeneration.CancelEwayBillIRNRetunResponse(requestEWayBill);
 
-                                        BLLGlobalFunction.WriteVersionUpdateLog("Cancel EwayBill Status : " + objEwayBillCancelIRNRetun.status_cd);
+                                        BLLGlobalFunction.WriteVersionUpdateLog("Cancel EwayBill Status : " + objEwayBillCancelIRNRetun?.status_cd);
 
                                         // A failed e-way bill cancel is shown to the user but does
                                         // not stop the e-invoice cancel.
-                                        if (objEwayBillCancelIRNRetun.status_cd != "1")
+                                        if (objEwayBillCancelIRNRetun?.status_cd != "1")
                                         {
                                             BLLGlobalFunction.WriteVersionUpdateLog("Error in response Ewaybill cancel");
 
-                                            if (objEwayBillCancelIRNRetun.error != null && objEwayBillCancelIRNRetun.error.Count() > 0)
+                                            if (objEwayBillCancelIRNRetun?.error != null && objEwayBillCancelIRNRetun.error.Count() > 0)
                                             {
-                                                var ewayBillerrorMsg = string.Join(",", objEwayBillCancelIRNRetun.data.FirstOrDefault().errors.Select(x => $"{x.error_cd} : {x.error_msg}"));
+                                                var ewayBillerrorMsg = string.Join(",", (objEwayBillCancelIRNRetun.data?.FirstOrDefault()?.errors ?? Enumerable.Empty<ErrorItem>()).Select(x => $"{x.error_cd} : {x.error_msg}"));
 
                                                 ShowMessage("Eway Bill Not Canceled. Error : " + ewayBillerrorMsg + string.Join(",", objEwayBillCancelIRNRetun.error.Select(x => $"{x.error_cd} : {x.error_msg}")));
                                             }
@@ -299,9 +288,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                                         objCancelIRNRetunResponse = BLLEInvoiceGeneration.CancelIRNRetunResponse(request);
 
-                                        BLLGlobalFunction.WriteVersionUpdateLog("Cancel EwayBill Status : " + objCancelIRNRetunResponse.status_cd);
+                                        BLLGlobalFunction.WriteVersionUpdateLog("Cancel EwayBill Status : " + objCancelIRNRetunResponse?.status_cd);
 
-                                        if (objCancelIRNRetunResponse.status_cd == "1")
+                                        if (objCancelIRNRetunResponse?.status_cd == "1")
                                         {
                                             drEInvoiceRow["CancelDate"] = objCancelIRNRetunResponse.data.FirstOrDefault().cancelDetails.cancelDate;
                                         }
@@ -311,25 +300,24 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                                 // This tests the e-invoice response only, so the cancellation is
                                 // saved even if the e-way bill cancel above returned an error.
-                                if (objCancelIRNRetunResponse.status_cd == "1")
+                                if (objCancelIRNRetunResponse?.status_cd == "1")
                                 {
                                     try
                                     {
                                         BLLGlobalFunction.WriteVersionUpdateLog("Transfer Records to Amend Table & Generate New DocumentNumber ");
 
                                         // Uses the EwayBillNo held in the grid row, not the value
-                                        // just read from the database, to choose between the
-                                        // overloads with and without an e-way bill cancel date.
-                                        if (Convert.ToDecimal(drEInvoiceRow["EwayBillNo"]) <= 0)
+                                        // just read from the database, and whether the e-way bill
+                                        // cancel gave a date, to choose between the overloads with
+                                        // and without an e-way bill cancel date.
+                                        if (Convert.ToDecimal(drEInvoiceRow["EwayBillNo"]) <= 0 || Convert.ToString(drEInvoiceRow["EwayBillCancelDate"]) == string.Empty)
                                         {
                                             BLLEInvoiceGeneration.EInvoiceGenerationCancellationSave(Convert.ToDecimal(drEInvoiceRow["ReferenceId"].ToString()), drEInvoiceRow["TableName"].ToString(), drEInvoiceRow["CancelCode"].ToString(), drEInvoiceRow["CancelDescription"].ToString(), Convert.ToDateTime(drEInvoiceRow["CancelDate"]), drEInvoiceRow["EwayBillCancelCode"].ToString(), isDoNotGenerateNewDocumentNo: chkIsDoNotGenerateNewDocumentNo.Checked);
                                         }
                                         else
                                         {
-                                            // Needs an EwayBillCancelDate set above from a
-                                            // successful e-way bill response; Convert.ToDateTime
-                                            // on an empty cell throws and is logged and rethrown
-                                            // below.
+                                            // The EwayBillCancelDate was set above from a
+                                            // successful e-way bill response.
                                             BLLEInvoiceGeneration.EInvoiceGenerationCancellationSave(Convert.ToDecimal(drEInvoiceRow["ReferenceId"].ToString()), drEInvoiceRow["TableName"].ToString(), drEInvoiceRow["CancelCode"].ToString(), drEInvoiceRow["CancelDescription"].ToString(), Convert.ToDateTime(drEInvoiceRow["CancelDate"]), drEInvoiceRow["EwayBillCancelCode"].ToString(), Convert.ToDateTime(drEInvoiceRow["ewayBillCancelDate"]), chkIsDoNotGenerateNewDocumentNo.Checked);
                                         }
 
@@ -387,11 +375,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     BLLGlobalFunction.WriteVersionUpdateLog("Error in response ");
                                     // When status_cd is not "1" and no error list comes back,
                                     // nothing is shown and the loop continues.
-                                    if (objCancelIRNRetunResponse.error != null && objCancelIRNRetunResponse.error.Count() > 0)
+                                    if (objCancelIRNRetunResponse?.error != null && objCancelIRNRetunResponse.error.Count() > 0)
                                     {
                                         // Joins the per-item errors from the first data entry with
                                         // the top-level errors, each as "code : message".
-                                        var errorMsg = string.Join(",", objCancelIRNRetunResponse.data.FirstOrDefault().errors.Select(x => $"{x.error_cd} : {x.error_msg}"));
+                                        var errorMsg = string.Join(",", (objCancelIRNRetunResponse.data?.FirstOrDefault()?.errors ?? Enumerable.Empty<ErrorItem>()).Select(x => $"{x.error_cd} : {x.error_msg}"));
                                         ShowMessage("EInvoice Not Canceled. Error : " + errorMsg + string.Join(",", objCancelIRNRetunResponse.error.Select(x => $"{x.error_cd} : {x.error_msg}")));
                                         return;
                                     }

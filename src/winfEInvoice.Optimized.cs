@@ -6,10 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
 
-using VellaNo.Resources;
 using VellaNo.Global;
-using VellaNo.Entities;
-using VellaNo.Presentation;
 using VellaNo.Presentation.Windows.Resources;
 using VellaNo.Business.Logic;
 using VellaNo.Business.Entitites;

@@ -12,9 +12,7 @@ using System.Text;
 using System.Windows.Forms;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
-using VellaNo.DataAccess.Repository.GSTIndia;
 using VellaNo.Global;
-using VellaNo.Presentation.Windows.Accounts;
 using VellaNo.Presentation.Windows.Controls;
 using Newtonsoft.Json;
 
@@ -554,8 +552,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 txtFormName.Tag = null;
                 txtBranchName.Text = string.Empty;
                 txtBranchName.Tag = null;
-                dtpFromDate.Text = DateTime.Today.ToString("dd/MM/yyyyy");
-                dtpToDate.Text = DateTime.Today.ToString("dd/MM/yyyyy");
+                dtpFromDate.Value = DateTime.Today;
+                dtpToDate.Value = DateTime.Today;
             }
             catch (Exception)
             {

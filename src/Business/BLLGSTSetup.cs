@@ -126,5 +126,25 @@ namespace VellaNo.Business.Logic
             return pvColumns.ToDictionary(c => "@" + c, c => typeof(GSTSetup).GetProperty(c).GetValue(oGSTSetup));
         }
         #endregion
+
+        /// <summary>
+        /// The document's number after a cancellation (NewInvoiceNo): the number the document has now.
+        /// </summary>
+        public static DataTable GSTSetupInvoiceNoSettingWiseDocumentNoGet(string tableName, decimal referenceId)
+        {
+            try
+            {
+                if (!BLLEInvoiceGeneration.DocumentTables.Contains(tableName, StringComparer.OrdinalIgnoreCase))
+                {
+                    throw new ArgumentException("Not a sales document table: " + tableName);
+                }
+                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT InvoiceNo AS NewInvoiceNo FROM [" + tableName + "] WHERE [" + tableName + "Id] = @ReferenceId",
+                    GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@ReferenceId", referenceId } });
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
     }
 }

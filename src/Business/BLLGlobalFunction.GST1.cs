@@ -48,7 +48,8 @@ namespace VellaNo.Business.Logic
         /// Records <paramref name="formAction"/> of form <paramref name="formId"/> on its login transaction
         /// (a new LoginDetailsTransaction row when <paramref name="loginDetailsTransactionId"/> is 0).
         /// </summary>
-        public static void InsertorUpdateInLoginDetailsTransaction(short formId, decimal loginDetailsTransactionId, GlobalRepository.FormAction formAction)
+        /// <returns>The id of the login transaction row.</returns>
+        public static decimal InsertorUpdateInLoginDetailsTransaction(short formId, decimal loginDetailsTransactionId, GlobalRepository.FormAction formAction)
         {
             try
             {
@@ -64,6 +65,8 @@ namespace VellaNo.Business.Logic
                     ? "UPDATE LoginDetailsTransaction SET FormAction = @FormAction, ActionDate = @ActionDate WHERE LoginDetailsTransactionId = @LoginDetailsTransactionId"
                     : "INSERT INTO LoginDetailsTransaction (UserName, FormId, FormAction, ActionDate) VALUES (@UserName, @FormId, @FormAction, @ActionDate)";
                 ExecuteQuery(query, GlobalRepository.Execute.ExecuteNonQuery, parameters);
+                return loginDetailsTransactionId > 0 ? loginDetailsTransactionId
+                    : Convert.ToDecimal(ExecuteQuery("SELECT MAX(LoginDetailsTransactionId) FROM LoginDetailsTransaction WHERE FormId = @FormId", GlobalRepository.Execute.ExecuteScalar, parameters));
             }
             catch (Exception)
             {

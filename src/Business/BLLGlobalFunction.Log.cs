@@ -25,6 +25,22 @@ namespace VellaNo.Business.Logic
                 throw;
             }
         }
+
+        /// <summary>
+        /// Appends a step of a portal job to the version-update log (VersionUpdateLog.txt); <paramref name="isStep"/> marks the lines a job begins with.
+        /// </summary>
+        public static void WriteVersionUpdateLog(string message, bool isStep = true)
+        {
+            WriteLog((isStep ? "> " : "  ") + message, "VersionUpdateLog");
+        }
+
+        /// <summary>
+        /// Appends what was sent to or answered by the GST systems to the log of <paramref name="category"/> (GSTN_category.txt).
+        /// </summary>
+        public static void WriteLogforGSTN(string text, string category)
+        {
+            WriteLog(text, "GSTN_" + category);
+        }
         #endregion
 
         #region GSTIN session

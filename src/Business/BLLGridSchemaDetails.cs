@@ -17,7 +17,7 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT FieldName, Caption, DataType, IsVisible, IsReadOnly, ColumnWidth FROM GridSchemaDetails"
+                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT FieldName, Caption, DataType, IsVisible, IsReadOnly, ColumnWidth, ControlType FROM GridSchemaDetails"
                     + " WHERE FormId = @FormId AND TableName = @TableName ORDER BY DisplayOrder, GridSchemaDetailsId",
                     GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@FormId", formId }, { "@TableName", tableName } });
             }

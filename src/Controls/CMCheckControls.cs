@@ -8,6 +8,13 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public class CMCheckBox : CheckBox
     {
+        public bool GotoNextControlWithEnterKey { get; set; }
+        public CMStatusStripHelp StatusStripHelp { get; set; }
+
+        /// <summary>
+        /// Whether the user's rights lock the box.
+        /// </summary>
+        public bool UserWiseDisabled { get; set; }
     }
 
     /// <summary>
@@ -15,6 +22,10 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public class CMRadioButton : RadioButton
     {
+        /// <summary>
+        /// Whether the user's rights lock the button.
+        /// </summary>
+        public bool UserWiseDisabled { get; set; }
     }
 
     /// <summary>

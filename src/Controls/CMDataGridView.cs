@@ -21,6 +21,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public enum TypeofStock
         {
             CurrentStock,
+            None = CurrentStock,
             InHand = CurrentStock,
             OnlyItemStock,
             Normal,
@@ -34,6 +35,7 @@ namespace VellaNo.Presentation.Windows.Controls
         public enum ValidateColumnType
         {
             InvalidCell,
+            None = InvalidCell,
             COLUMN_NOT_TO_BE_VALIDATED,
             Quantity,
             Long,
@@ -109,6 +111,18 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         public void GenerateColumns(ref DataTable table, short formId, GlobalRepository.GridNames gridName)
         {
+            GenerateColumns(ref table, formId, gridName, string.Empty, false, string.Empty, 0, null);
+        }
+
+        /// <summary>
+        /// As above, with the options of the forms that name them (the id column, deletion, the group, the form); a row whose
+        /// ControlType is ComboBox gets a combo-box column whose items the form adds.
+        /// </summary>
+        public void GenerateColumns(ref DataTable DataTable, short FormId, GlobalRepository.GridNames GridName, string IdColumn, bool DeleteRecord, string DeleteProcedureName, int GroupId, Form Form)
+        {
+            DataTable table;
+            short formId = FormId;
+            GlobalRepository.GridNames gridName = GridName;
             try
             {
                 GridType = gridName;
@@ -130,7 +144,9 @@ namespace VellaNo.Presentation.Windows.Controls
                     {
                         dataColumn.DefaultValue = string.Empty;
                     }
-                    DataGridViewColumn column = type == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn column = type == typeof(bool) ? new DataGridViewCheckBoxColumn()
+                        : GridSchemaDetails.Columns.Contains("ControlType") && Convert.ToString(row["ControlType"]) == "ComboBox" ? new DataGridViewComboBoxColumn { FlatStyle = FlatStyle.Flat }
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     column.Name = fieldName;
                     column.DataPropertyName = fieldName;
                     column.HeaderText = row["Caption"].ToString();
@@ -141,11 +157,36 @@ namespace VellaNo.Presentation.Windows.Controls
                     Columns.Add(column);
                 }
                 DataSource = table;
+                DataTable = table;
             }
             catch (Exception)
             {
                 throw;
             }
+        }
+        #endregion
+
+        #region Error
+        /// <summary>
+        /// A cell value the column cannot show (e.g. a combo value not among its items) is shown as it is, without the default error dialog.
+        /// </summary>
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            base.OnDataError(false, e);
+        }
+
+        /// <summary>
+        /// The error shown on the grid; empty when there is none.
+        /// </summary>
+        public string ErrorText { get; private set; } = string.Empty;
+
+        /// <summary>
+        /// Shows <paramref name="message"/> beside the grid through its form's error provider; an empty message clears it.
+        /// </summary>
+        public void SetError(string message)
+        {
+            ErrorText = message ?? string.Empty;
+            (FindForm() as tmpltBase)?.errpErrorProvider.SetError(this, ErrorText);
         }
         #endregion
     }

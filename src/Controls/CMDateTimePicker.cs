@@ -8,5 +8,13 @@ namespace VellaNo.Presentation.Windows.Controls
     /// </summary>
     public class CMDateTimePicker : DateTimePicker
     {
+        #region Properties set by the designer
+        public bool DateOnlyFormate { get; set; }
+        public bool GotoNextControlWithEnterKey { get; set; }
+        public bool ReCalculateBasedOnDefaultValue { get; set; }
+        public CMStatusStripHelp StatusStripHelp { get; set; }
+        public bool UserWiseDisabled { get; set; }
+        public bool ValueChangedOfControl { get; set; }
+        #endregion
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using VellaNo.Business.Logic;
 
@@ -27,13 +28,33 @@ namespace VellaNo.Presentation.Windows.Controls
                 case PresentationRepository.SearchFor.BranchDivision:
                     rows = BLLGodownMaster.Get();
                     break;
+                case PresentationRepository.SearchFor.Division:
+                case PresentationRepository.SearchFor.FormName:
+                case PresentationRepository.SearchFor.Category:
+                    rows = BLLSearch.Get(Search.Source.ToString(), Search.Condition);
+                    break;
                 default:
                     return;
             }
-            using (winfSearch search = new winfSearch(rows))
+            using (winfSearch search = new winfSearch(rows, Search.IsMultiSelect))
             {
                 if (search.ShowDialog(FindForm()) != DialogResult.OK || search.SelectedRow == null)
                 {
+                    return;
+                }
+                if (Search.IsMultiSelect)
+                {
+                    // A multi-select search keeps the rows picked: UniqueMasterId, the name and, for branches, GSTNo.
+                    DataTable picked = new DataTable();
+                    picked.Columns.Add("UniqueMasterId", typeof(decimal));
+                    picked.Columns.Add("Name", typeof(string));
+                    picked.Columns.Add("GSTNo", typeof(string));
+                    foreach (DataRow row in search.SelectedRows)
+                    {
+                        picked.Rows.Add(Convert.ToDecimal(row[0]), row[1].ToString(), rows.Columns.Contains("GSTNo") ? Convert.ToString(row["GSTNo"]) : string.Empty);
+                    }
+                    Text = string.Join(", ", search.SelectedRows.Select(r => r[1].ToString()));
+                    Tag = picked;
                     return;
                 }
                 decimal id = Convert.ToDecimal(search.SelectedRow[0]);

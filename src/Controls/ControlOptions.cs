@@ -71,7 +71,10 @@ namespace VellaNo.Presentation.Windows.Controls
             Sales,
             Items,
             Default,
-            CostCategory
+            CostCategory,
+            Division,
+            FormName,
+            Category
         }
 
         /// <summary>

@@ -15,14 +15,14 @@ namespace VellaNo.Presentation.Windows.Controls
         public static string LogFile { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ErrorLog.txt");
 
         /// <summary>
-        /// Appends <paramref name="ex"/> to the log and, when <paramref name="showMessage"/>, shows its message over <paramref name="owner"/>.
+        /// Appends <paramref name="ex"/> to the log and, when <paramref name="ShowMessageAlso"/>, shows its message over <paramref name="Form"/>.
         /// </summary>
-        public static void LogError(Exception ex, string assemblyName, bool showMessage, Form owner)
+        public static void LogError(Exception ex, string assemblyName, bool ShowMessageAlso, Form Form)
         {
             File.AppendAllText(LogFile, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + assemblyName + "] " + ex + Environment.NewLine);
-            if (showMessage)
+            if (ShowMessageAlso)
             {
-                MessageBox.Show(owner, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Form, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

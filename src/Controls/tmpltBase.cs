@@ -49,6 +49,21 @@ namespace VellaNo.Presentation.Windows.Controls
         public GlobalRepository.FormMode CurrentMode { get; set; }
         #endregion
 
+        #region Layout
+        /// <summary>
+        /// A maximized MDI child fills the main window already; docking it too (as some forms' Load does) makes Mono's
+        /// MDI layout and the dock layout resize it in turn without end, so such a child keeps only its maximized state.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (MdiParent != null && WindowState == FormWindowState.Maximized && Dock != DockStyle.None)
+            {
+                Dock = DockStyle.None;
+            }
+        }
+        #endregion
+
         #region Validation
         /// <summary>
         /// The checks a form runs before it saves; true when the entry may be saved.
@@ -71,6 +86,14 @@ namespace VellaNo.Presentation.Windows.Controls
                 System.Media.SystemSounds.Beep.Play();
             }
             return MessageBox.Show(this, message, Application.ProductName, buttons, icon, defaultButton);
+        }
+
+        /// <summary>
+        /// Shows an information message owned by this form.
+        /// </summary>
+        public DialogResult ShowMessage(string message)
+        {
+            return ShowMessage(message, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
     }

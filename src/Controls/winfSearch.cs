@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VellaNo.Presentation.Windows.Controls
@@ -23,7 +24,16 @@ namespace VellaNo.Presentation.Windows.Controls
         #endregion
 
         public winfSearch(DataTable rows)
+            : this(rows, false)
         {
+        }
+
+        /// <summary>
+        /// The search list; with <paramref name="multiSelect"/> several rows may be picked (<see cref="SelectedRows"/>).
+        /// </summary>
+        public winfSearch(DataTable rows, bool multiSelect)
+        {
+            pvdgvRows.MultiSelect = multiSelect;
             Text = "Search";
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(500, 300);
@@ -47,9 +57,15 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         public DataRow SelectedRow { get; private set; }
 
+        /// <summary>
+        /// The rows picked (several in a multi-select search), in list order.
+        /// </summary>
+        public DataRow[] SelectedRows { get; private set; } = new DataRow[0];
+
         private void Pick()
         {
             SelectedRow = (pvdgvRows.CurrentRow?.DataBoundItem as DataRowView)?.Row;
+            SelectedRows = pvdgvRows.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => ((DataRowView)r.DataBoundItem).Row).ToArray();
             DialogResult = DialogResult.OK;
         }
     }

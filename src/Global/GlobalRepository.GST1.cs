@@ -18,7 +18,11 @@ namespace VellaNo.Global
             CATEGORY = 1,
             Cyan = CATEGORY,
             DarkBlue = 2,
-            White = 3
+            White = 3,
+            Red = 4,
+            DisabledBackColor = 5,
+            Gainsboro = 6,
+            Yellow = 7
         }
 
         /// <summary>
@@ -26,6 +30,8 @@ namespace VellaNo.Global
         /// </summary>
         public enum FormAction
         {
+            Create = 1,
+            Delete = 2,
             Refresh = 3,
             Forms_Printed = 4
         }
@@ -180,7 +186,9 @@ namespace VellaNo.Global
             OutwardNilData,
             NildataHeader = OutwardNilData,
             OutwardNilDataDetails,
-            NilDataDetails = OutwardNilDataDetails
+            NilDataDetails = OutwardNilDataDetails,
+            EInvoiceGeneration,
+            EInvoiceGenerationDetails
         }
         #endregion
 
@@ -198,6 +206,14 @@ namespace VellaNo.Global
                     return Color.DarkBlue;
                 case ControlColor.White:
                     return Color.White;
+                case ControlColor.Red:
+                    return Color.Firebrick;
+                case ControlColor.DisabledBackColor:
+                    return SystemColors.Control;
+                case ControlColor.Gainsboro:
+                    return Color.Gainsboro;
+                case ControlColor.Yellow:
+                    return Color.Yellow;
                 default:
                     return Color.LightCyan;
             }

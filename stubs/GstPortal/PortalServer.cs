@@ -148,6 +148,7 @@ namespace GstPortal
             if (path.EndsWith("/otp/request")) return Answer(200, OtpRequest(JObject.Parse(body)));
             if (path.EndsWith("/otp/validate")) return Answer(200, OtpValidate(JObject.Parse(body)));
             if (path.EndsWith("/dsc/register")) return Answer(200, DscRegister(JObject.Parse(body)));
+            if (path.Contains("/einvoice/")) return HandleEInvoice(path, headers, body);
             var returns = HandleReturns(path, query, headers, body);
             if (returns != null) return returns;
             return Answer(404, new { status = "FAILED", message = "No such endpoint: " + path });

@@ -12,5 +12,14 @@ namespace VellaNo.Business.Entitites
         public decimal CompanyMasterId { get; set; }
         public string GodownName { get; set; }
         public string GSTNo { get; set; }
+
+        /// <summary>
+        /// The branch's id, as the forms that filter by branch name it.
+        /// </summary>
+        public decimal BranchGodownMasterId
+        {
+            get { return GodownMasterId; }
+            set { GodownMasterId = value; }
+        }
     }
 }

@@ -1,0 +1,273 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using VellaNo.Global;
+using VellaNo.Presentation.Windows.Controls;
+using VellaNo.Presentation.Windows.GSTIndia;
+using Xunit;
+
+namespace GSTIndia.Tests
+{
+    /// <summary>
+    /// The e-invoice form (winfEInvoice) as the main window's menu opens it: pending sales invoices, IRN generation and cancellation at the portal stand-in.
+    /// </summary>
+    public class EInvoiceTests
+    {
+        private const string GstNo = "27AAPFU0939F1ZV";
+        private const string BuyerGstNo = "29AAGCB7383J1Z4";
+
+        public EInvoiceTests()
+        {
+            TestEnvironment.FreshDatabase();
+            TestEnvironment.FreshPortal();
+            TestEnvironment.Sql("INSERT INTO CompanyMaster (CompanyName, GSTNo) VALUES ('Vella Traders', '" + GstNo + "')");
+            TestEnvironment.Sql("INSERT INTO CityMaster (CityName, State, StateCode) VALUES ('Pune', 'Maharashtra', '27')");
+            TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo, Address1, PinCode, CityMasterId) VALUES (1, 'Pune Branch', '', 'MG Road', '411001', 1)");
+            TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo, Address1, PinCode, CityMasterId) VALUES (1, 'Nashik Branch', '', 'Link Road', '422001', 1)");
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, Password, ConsiderCompanyGST, GenerateEwaybillFromEinvoice) VALUES ('" + TestEnvironment.GatewayUser + "', '" + TestEnvironment.GatewayPassword + "', 1, 0)");
+            TestEnvironment.Sql("INSERT INTO FormSetup (FormId, MenuCaption, ApplicableFormTypeForGSTR1, BaseFormId) VALUES (401, 'Sales Invoice', 1, 266)");
+            TestEnvironment.Sql("INSERT INTO GSTSetupApplicableForms (GSTSetupId, FormId, SetupOption) VALUES (1, 401, 1)");
+        }
+
+        #region Helpers
+        /// <summary>A sales invoice of today (to the buyer in Karnataka: IGST 18%) with one line of <paramref name="value"/>.</summary>
+        private static void Invoice(string number, int branch, decimal value, int distance = 0, string vehicle = "")
+        {
+            decimal igst = Math.Round(value * 0.18m, 2);
+            TestEnvironment.Sql("INSERT INTO SalesInvoice (FormId, CompanyMasterId, BranchGodownMasterId, InvoiceNo, InvoiceDate, ToGSTNo, ToLegalName, ToAddress1, ToPlace, ToPincode, ToStateCode, Pos,"
+                + " TotalAmount, IGSTAmount, TotalInvoiceAmount, Distance, TrasnportMode, VehicleNo) VALUES (401, 1, " + branch + ", '" + number + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + BuyerGstNo
+                + "', 'Bengaluru Stores', 'Church Street', 'Bengaluru', '560001', '29', '29', " + value + ", " + igst + ", " + (value + igst) + ", " + distance + ", '" + (vehicle == "" ? "" : "Road") + "', '" + vehicle + "')");
+            TestEnvironment.Sql("INSERT INTO SalesInvoiceDetails (SalesInvoiceId, SerialNo, ItemName, HSNCode, Quantity, UnitRate, IGSTRate, IGSTAmount, TaxableAmount, ItemLevelAmount, ItemAmount)"
+                + " VALUES ((SELECT MAX(SalesInvoiceId) FROM SalesInvoice), 1, 'Cotton bale " + number + "', '5201', 10, " + value / 10 + ", 18, " + igst + ", " + value + ", " + value + ", " + (value + igst) + ")");
+        }
+
+        private static winfEInvoice Open(mdipVellaNo main)
+        {
+            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
+            using (var driver = new UiDriver())
+            {
+                gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuEInvoice").PerformClick();
+                Application.DoEvents();
+                Assert.True(driver.Seen.Count == 0, string.Join(" / ", driver.Seen));
+            }
+            return main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+        }
+
+        /// <summary>Picks the company and the form Sales Invoice.</summary>
+        private static void Criteria(Form form)
+        {
+            GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+            GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
+        }
+
+        private static string Click(Form form, string button, params Action<Form>[] steps)
+        {
+            var all = steps.Concat(Enumerable.Repeat<Action<Form>>(dialog => dialog.Close(), 3)).ToArray();
+            using (var driver = new UiDriver(all))
+            {
+                UiDriver.Find<Control>(form, button).GetType().GetMethod("PerformClick").Invoke(UiDriver.Find<Control>(form, button), null);
+                Application.DoEvents();
+                Assert.True(driver.Seen.Count == steps.Length, "dialogs: " + string.Join(" / ", driver.Seen));
+                return string.Join(" / ", driver.Seen);
+            }
+        }
+
+        private static CMDataGridView Grid(Form form, string name) => UiDriver.Find<CMDataGridViewDescriptive>(form, name).DataGridView;
+
+        private static DataTable Table(Form form, string name) => (DataTable)Grid(form, name).DataSource;
+
+        private static DataRow Row(Form form, string invoiceNo) => Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>().Single(r => (string)r["InvoiceNo"] == invoiceNo);
+
+        private static void Tick(Form form, string invoiceNo) => Row(form, invoiceNo)["Selection"] = true;
+        #endregion
+
+        [Fact]
+        public void GetDataListsThePendingInvoicesTheirLinesAndTheBranchFilterNarrowsThem()
+        {
+            Invoice("INV/001", 1, 1000m);
+            Invoice("INV/002", 2, 2000m);
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Assert.Equal(new[] { "INV/001", "INV/002" }, Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>().Select(r => (string)r["InvoiceNo"]).ToArray());
+                Assert.False(UiDriver.Find<CMButton>(form, "btnGetData").Enabled);
+
+                CMDataGridView grid = Grid(form, "dgvEInvoiceGeneration");
+                grid.CurrentCell = grid.Rows[1].Cells["InvoiceNo"];
+                Application.DoEvents();
+                DataView lines = Table(form, "dgvEInvoiceGenerationDetails").DefaultView;
+                Assert.Equal("Cotton bale INV/002", lines.Cast<DataRowView>().Single()["ItemName"]);
+
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                Criteria(form);
+                UiDriver.Find<CMCheckBox>(form, "chkBranch").Checked = true;
+                GSTR1Tests.Pick(form, "txtBranchName", "Nashik Branch");
+                Click(form, "btnGetData");
+                Assert.Equal("INV/002", (string)Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
+            }
+        }
+
+        [Fact]
+        public void GenerateRegistersTheIrnWithItsEwayBillAndASecondTryIsRefused()
+        {
+            TestEnvironment.Sql("UPDATE GSTSetup SET GenerateEwaybillFromEinvoice = 1");
+            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Tick(form, "INV/001");
+                Assert.Contains("EInvoice upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+
+                DataRow row = Row(form, "INV/001");
+                string irn = (string)row["EInvoiceNo"];
+                Assert.Equal(64, irn.Length);
+                Assert.Equal(irn, TestEnvironment.Sql("SELECT InvoiceReferenceNumber FROM SalesInvoice", GlobalRepository.Execute.ExecuteScalar));
+                DataRow saved = ((DataTable)TestEnvironment.Sql("SELECT * FROM EInvoiceGeneration", GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(irn, saved["InvoiceReferenceNumber"]);
+                Assert.Equal(3, saved["SignedInvoice"].ToString().Split('.').Length);
+                Assert.Equal(3, saved["QRCode"].ToString().Split('.').Length);
+                Assert.NotEqual(string.Empty, saved["AcknowledgementNo"].ToString());
+                Assert.True(Convert.ToDecimal(row["EwayBillNo"]) > 0);
+                Assert.Equal(Convert.ToDecimal(row["EwayBillNo"]), Convert.ToDecimal(TestEnvironment.Sql("SELECT EwayBillNo FROM EwayBillGeneration", GlobalRepository.Execute.ExecuteScalar)));
+                // 450 km: three days, to midnight of the last.
+                Assert.Equal(DateTime.Today.AddDays(3).AddSeconds(-1), Convert.ToDateTime(TestEnvironment.Sql("SELECT EwayBillValidTillDateTime FROM EwayBillGeneration", GlobalRepository.Execute.ExecuteScalar)));
+                Assert.Equal(System.Drawing.Color.LightSeaGreen, Grid(form, "dgvEInvoiceGeneration").Rows[0].DefaultCellStyle.BackColor);
+
+                // The same document again: the portal refuses it and the refusal is shown on the row.
+                TestEnvironment.Sql("UPDATE SalesInvoice SET InvoiceReferenceNumber = NULL");
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Tick(form, "INV/001");
+                Assert.Contains("2150 : Duplicate IRN", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Contains("2150", (string)Row(form, "INV/001")["Error"]);
+                Assert.Equal(System.Drawing.Color.LightPink, Grid(form, "dgvEInvoiceGeneration").Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal(1L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EInvoiceGeneration", GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void CancelModeCancelsTheIrnAndItsEwayBillAndRenumbersTheDocument()
+        {
+            TestEnvironment.Sql("UPDATE GSTSetup SET GenerateEwaybillFromEinvoice = 1");
+            Invoice("INV/001", 1, 1000m, 150, "MH12AB1234");
+            Invoice("INV/002", 1, 500m);
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Tick(form, "INV/001");
+                Tick(form, "INV/002");
+                // INV/002 has no distance: its IRN comes without an e-way bill, and the form says so.
+                Assert.Contains("Doc. No. = INV/002", Click(form, "btnSave", UiDriver.Press("OK"), UiDriver.Press("OK")));
+                decimal ewbNo = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
+
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                UiDriver.Find<CMCheckBox>(form, "chkIsEInvoiceCancel").Checked = true;
+                Criteria(form);
+                Click(form, "btnGetData");
+                Assert.Equal(2, Table(form, "dgvEInvoiceGeneration").Rows.Count);
+                Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEinvoice").Visible);
+
+                DataRow row = Row(form, "INV/001");
+                row["Selection"] = true;
+                row["CancelCode"] = EInvoiceCancelReason.Data_Entry_Mistake.ToString();
+                row["EwayBillCancelCode"] = EWayBillCancelReason.Data_Entry_Mistake.ToString();
+                row["CancelDescription"] = "Wrong rate";
+                string message = Click(form, "btnCancelEinvoice", UiDriver.Press("OK"));
+                Assert.Contains("EInvoice Canceled Successfully.", message);
+                Assert.Contains("New Invoice No. : INV/003", message);
+                DataRow cancellation = ((DataTable)TestEnvironment.Sql("SELECT * FROM EInvoiceGenerationCancellation", GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal("INV/001", cancellation["InvoiceNo"]);
+                Assert.Equal("2", cancellation["CancelCode"].ToString() == "Data_Entry_Mistake" ? "2" : "x");
+                Assert.NotEqual(DBNull.Value, cancellation["EwayBillCancelDate"]);
+                Assert.Equal(1L, Convert.ToInt64(TestEnvironment.Sql("SELECT IsCancelled FROM EwayBillGeneration WHERE EwayBillNo = " + ewbNo, GlobalRepository.Execute.ExecuteScalar)));
+                Assert.Equal("INV/003", TestEnvironment.Sql("SELECT InvoiceNo FROM SalesInvoice WHERE SalesInvoiceId = 1", GlobalRepository.Execute.ExecuteScalar));
+                Assert.Equal(DBNull.Value, TestEnvironment.Sql("SELECT InvoiceReferenceNumber FROM SalesInvoice WHERE SalesInvoiceId = 1", GlobalRepository.Execute.ExecuteScalar));
+
+                // Kept number: "do not generate new document no." ticked.
+                row = Row(form, "INV/002");
+                row["Selection"] = true;
+                Row(form, "INV/001")["Selection"] = false;
+                row["CancelCode"] = EInvoiceCancelReason.Duplicate.ToString();
+                row["CancelDescription"] = "Raised twice";
+                UiDriver.Find<CMCheckBox>(form, "chkIsDoNotGenerateNewDocumentNo").Checked = true;
+                message = Click(form, "btnCancelEinvoice", UiDriver.Press("OK"));
+                Assert.DoesNotContain("New Invoice No.", message);
+                Assert.Equal("INV/002", TestEnvironment.Sql("SELECT InvoiceNo FROM SalesInvoice WHERE SalesInvoiceId = 2", GlobalRepository.Execute.ExecuteScalar));
+            }
+        }
+
+        [Fact]
+        public void NoCompanyNoFormNoRowTickedAndNoCancelReasonAreRefused()
+        {
+            Invoice("INV/001", 1, 1000m);
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Click(form, "btnGetData");
+                Assert.Equal("Select Company Name first.", UiDriver.Find<CMTextBox>(form, "txtcompany").ErrorText);
+                GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+                Click(form, "btnGetData");
+                Assert.Equal("Select Form Name first.", UiDriver.Find<CMTextBox>(form, "txtFormName").ErrorText);
+                GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
+                Click(form, "btnGetData");
+                Assert.Single(Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>());
+
+                Click(form, "btnSave");
+                Assert.Equal("Select the records for EInvoice Generation.", Grid(form, "dgvEInvoiceGeneration").ErrorText);
+                Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EInvoiceGeneration", GlobalRepository.Execute.ExecuteScalar)));
+
+                Tick(form, "INV/001");
+                Click(form, "btnSave", UiDriver.Press("OK"));
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                UiDriver.Find<CMCheckBox>(form, "chkIsEInvoiceCancel").Checked = true;
+                Criteria(form);
+                Click(form, "btnGetData");
+                Click(form, "btnCancelEinvoice");
+                Assert.Contains("EInvoice Cancellation", Grid(form, "dgvEInvoiceGeneration").ErrorText);
+                Tick(form, "INV/001");
+                Click(form, "btnCancelEinvoice");
+                Assert.Contains("CancelCode", Grid(form, "dgvEInvoiceGeneration").ErrorText);
+                Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EInvoiceGenerationCancellation", GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void RefreshReopensCloseAsksFirstAndCtrlQShowsTheLegend()
+        {
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                string legend = null;
+                using (var driver = new UiDriver(dialog => { legend = UiDriver.TextOf(dialog); dialog.Close(); }))
+                {
+                    form.GetType().GetMethod("winfEInvoiceGeneration_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Q) });
+                    Assert.True(driver.Done);
+                }
+                Assert.Contains("EInvoice Generated with E-Way Bill", legend);
+                Click(form, "btnrefresh");
+                Assert.True(form.IsDisposed);
+                var reopened = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                Click(reopened, "btnclose", UiDriver.Press("Yes"));
+                Assert.True(reopened.IsDisposed);
+            }
+        }
+    }
+}
