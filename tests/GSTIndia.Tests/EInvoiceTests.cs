@@ -83,7 +83,7 @@ namespace GSTIndia.Tests
         #endregion
 
         [Fact]
-        public void GetDataListsThePendingInvoicesTheirLinesAndTheBranchFilterNarrowsThem()
+        public void GetDataListsThePendingInvoicesTheirLinesAndTheFiltersNarrowThem()
         {
             Invoice("INV/001", 1, 1000m);
             Invoice("INV/002", 2, 2000m);
@@ -109,6 +109,22 @@ namespace GSTIndia.Tests
                 GSTR1Tests.Pick(form, "txtBranchName", "Nashik Branch");
                 Click(form, "btnGetData");
                 Assert.Equal("INV/002", (string)Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
+
+                // Division and category: INV/001 is of the Yarn division and the Local category.
+                TestEnvironment.Sql("INSERT INTO DivisionMaster (DivisionName) VALUES ('Yarn')");
+                TestEnvironment.Sql("INSERT INTO CategoryMaster (FormId, CategoryName) VALUES (401, 'Local')");
+                TestEnvironment.Sql("UPDATE SalesInvoice SET DivisionMasterId = 1, CategoryMasterId = 1 WHERE InvoiceNo = 'INV/001'");
+                foreach (var filter in new[] { Tuple.Create("chkDivision", "txtDivisionName", "Yarn"), Tuple.Create("chkCategoryName", "txtCategoryName", "Local") })
+                {
+                    Click(form, "btnrefresh");
+                    form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                    Criteria(form);
+                    UiDriver.Find<CMCheckBox>(form, filter.Item1).Checked = true;
+                    UiDriver.Find<CMTextBox>(form, filter.Item2).Focus();
+                    GSTR1Tests.Pick(form, filter.Item2, filter.Item3);
+                    Click(form, "btnGetData");
+                    Assert.Equal("INV/001", (string)Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
+                }
             }
         }
 
