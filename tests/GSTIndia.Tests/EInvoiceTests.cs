@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
+using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
@@ -177,6 +180,7 @@ namespace GSTIndia.Tests
             TestEnvironment.Sql("UPDATE GSTSetup SET GenerateEwaybillFromEinvoice = 1");
             Invoice("INV/001", 1, 1000m, 150, "MH12AB1234");
             Invoice("INV/002", 1, 500m);
+            Invoice("EXP/1", 1, 800m, 100, "MH12CD5678");
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -185,6 +189,7 @@ namespace GSTIndia.Tests
                 Click(form, "btnGetData");
                 Tick(form, "INV/001");
                 Tick(form, "INV/002");
+                Tick(form, "EXP/1");
                 // INV/002 has no distance: its IRN comes without an e-way bill, and the form says so.
                 Assert.Contains("Doc. No. = INV/002", Click(form, "btnSave", UiDriver.Press("OK"), UiDriver.Press("OK")));
                 decimal ewbNo = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
@@ -194,7 +199,7 @@ namespace GSTIndia.Tests
                 UiDriver.Find<CMCheckBox>(form, "chkIsEInvoiceCancel").Checked = true;
                 Criteria(form);
                 Click(form, "btnGetData");
-                Assert.Equal(2, Table(form, "dgvEInvoiceGeneration").Rows.Count);
+                Assert.Equal(3, Table(form, "dgvEInvoiceGeneration").Rows.Count);
                 Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEinvoice").Visible);
 
                 DataRow row = Row(form, "INV/001");
@@ -223,6 +228,32 @@ namespace GSTIndia.Tests
                 message = Click(form, "btnCancelEinvoice", UiDriver.Press("OK"));
                 Assert.DoesNotContain("New Invoice No.", message);
                 Assert.Equal("INV/002", TestEnvironment.Sql("SELECT InvoiceNo FROM SalesInvoice WHERE SalesInvoiceId = 2", GlobalRepository.Execute.ExecuteScalar));
+
+                // An e-way bill already cancelled elsewhere: its cancel is refused and shown, the IRN is cancelled and kept all the same.
+                string exportEwb = Convert.ToDecimal(Row(form, "EXP/1")["EwayBillNo"]).ToString("0");
+                string token = (string)Post("einvoice/auth", new JObject { ["gstin"] = GstNo, ["username"] = TestEnvironment.GatewayUser, ["password"] = TestEnvironment.GatewayPassword }, null)["data"]["AuthToken"];
+                Assert.Equal("1", (string)Post("einvoice/ewaybill/cancel", JObject.Parse("{'gstin':'" + GstNo + "','ewaybills':[{'ewbNo':" + exportEwb + ",'cancelRsnCode':4,'cancelRmrk':'Elsewhere'}]}"), token)["status_cd"]);
+                Row(form, "INV/002")["Selection"] = false;
+                row = Row(form, "EXP/1");
+                row["Selection"] = true;
+                row["CancelCode"] = EInvoiceCancelReason.Duplicate.ToString();
+                row["EwayBillCancelCode"] = EWayBillCancelReason.Other.ToString();
+                row["CancelDescription"] = "Raised twice";
+                message = Click(form, "btnCancelEinvoice", UiDriver.Press("OK"), UiDriver.Press("OK"));
+                Assert.Contains("Eway Bill Not Canceled. Error : 313 : The e-way bill " + exportEwb + " is already cancelled", message);
+                Assert.Contains("EInvoice Canceled Successfully.", message);
+                DataRow export = ((DataTable)TestEnvironment.Sql("SELECT * FROM EInvoiceGenerationCancellation WHERE InvoiceNo = 'EXP/1'", GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(DBNull.Value, export["EwayBillCancelDate"]);
+            }
+        }
+
+        private static JObject Post(string path, JObject body, string token)
+        {
+            using (var client = new HttpClient())
+            {
+                if (token != null) client.DefaultRequestHeaders.Add("einv-token", token);
+                var reply = client.PostAsync(TestEnvironment.Portal.BaseUrl + path, new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result;
+                return JObject.Parse(reply.Content.ReadAsStringAsync().Result);
             }
         }
 
