@@ -36,6 +36,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         public const short GSTR2FormId = 304;
         public const short GSTR3BFormId = 305;
         public const short IMSFormId = 306;
+        public const short EInvoiceFormId = 307;
         #endregion
 
         public mdipVellaNo()
@@ -52,6 +53,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&2", null, (sender, e) => new winfGST2(GSTR2FormId) { MdiParent = this }.Show()) { Name = "mnuGSTR2" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&3B", null, (sender, e) => new winfGSTR3(GSTR3BFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR3B" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("&IMS", null, (sender, e) => new winfIMS(IMSFormId) { MdiParent = this }.Show()) { Name = "mnuIMS" });
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E-In&voice", null, (sender, e) => new winfEInvoice(EInvoiceFormId) { MdiParent = this }.Show()) { Name = "mnuEInvoice" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
             MainMenuStrip = menu;
             Controls.Add(menu);

@@ -355,7 +355,7 @@ namespace VellaNo.Business.Logic
     /// <summary>
     /// The queued mails (EmailTracking).
     /// </summary>
-    public static class BLLEmailTracking
+    public static partial class BLLEmailTracking
     {
         /// <summary>
         /// The schedules of form <paramref name="formId"/> whose profile is active, with the profile's sending details.

@@ -10,6 +10,10 @@ namespace VellaNo.Presentation.Windows.Controls
     {
         public bool GotoNextControlWithEnterKey { get; set; }
         public CMStatusStripHelp StatusStripHelp { get; set; }
+
+        /// <summary>
+        /// Whether the user's rights lock the box.
+        /// </summary>
         public bool UserWiseDisabled { get; set; }
     }
 
@@ -20,6 +24,9 @@ namespace VellaNo.Presentation.Windows.Controls
     {
         public bool GotoNextControlWithEnterKey { get; set; }
         public CMStatusStripHelp StatusStripHelp { get; set; }
+        /// <summary>
+        /// Whether the user's rights lock the button.
+        /// </summary>
         public bool UserWiseDisabled { get; set; }
     }
 

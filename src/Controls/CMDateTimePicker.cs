@@ -10,6 +10,7 @@ namespace VellaNo.Presentation.Windows.Controls
     {
         private bool pvIsEmpty;
 
+        #region Properties set by the designer
         public bool DateOnlyFormate { get; set; }
         public bool GotoNextControlWithEnterKey { get; set; }
         public bool ReCalculateBasedOnDefaultValue { get; set; }
@@ -32,5 +33,6 @@ namespace VellaNo.Presentation.Windows.Controls
                 }
             }
         }
+        #endregion
     }
 }

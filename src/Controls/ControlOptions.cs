@@ -74,7 +74,10 @@ namespace VellaNo.Presentation.Windows.Controls
             Items,
             Default,
             CostCategory,
-            Customer
+            Customer,
+            Division,
+            FormName,
+            Category
         }
 
         /// <summary>

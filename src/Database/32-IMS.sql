@@ -2,9 +2,6 @@
 -- form's two grids. The portal's documents are matched with the books' purchase entries (InwardInvoice, 30-GSTR2.sql).
 -- Dates in the IMS grids are texts dd-MM-yyyy, as the portal gives them, so that book and portal dates compare.
 
--- A grid column's kind when it is not a text or check box column: ComboBox (a value to pick) or Button (a cell to click).
-ALTER TABLE GridSchemaDetails ADD COLUMN ColumnType NVARCHAR(20);
-
 -- One upload of actions for a GSTIN and section, with the portal's reference number.
 CREATE TABLE IMS (
     IMSId INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -19,7 +19,11 @@ namespace VellaNo.Global
             CATEGORY = 1,
             Cyan = CATEGORY,
             DarkBlue = 2,
-            White = 3
+            White = 3,
+            Red = 4,
+            DisabledBackColor = 5,
+            Gainsboro = 6,
+            Yellow = 7
         }
 
         /// <summary>
@@ -27,7 +31,9 @@ namespace VellaNo.Global
         /// </summary>
         public enum FormAction
         {
-            Saving = 1,
+            Create = 1,
+            Saving = Create,
+            Delete = 2,
             Refresh = 3,
             Forms_Printed = 4
         }
@@ -180,14 +186,17 @@ namespace VellaNo.Global
             OutwardInvoiceDocumentIssued,
             OutwardInvoiceDocumentIssuedDetails,
             OutwardNilData,
-            NildataHeader = OutwardNilData,
             OutwardNilDataDetails,
-            NilDataDetails = OutwardNilDataDetails,
+            // The Nil grids' designer names; kept apart from the names above, whose text GenerateColumns looks up.
+            NildataHeader,
+            NilDataDetails,
             txnInvoices = 100,
             SalesInvoiceDetails,
             GSTR2EntryVsSystemEntry,
             IMS,
             IMSSystemData,
+            EInvoiceGeneration,
+            EInvoiceGenerationDetails,
             General = NotAGrid
         }
         #endregion
@@ -206,6 +215,14 @@ namespace VellaNo.Global
                     return Color.DarkBlue;
                 case ControlColor.White:
                     return Color.White;
+                case ControlColor.Red:
+                    return Color.Firebrick;
+                case ControlColor.DisabledBackColor:
+                    return SystemColors.Control;
+                case ControlColor.Gainsboro:
+                    return Color.Gainsboro;
+                case ControlColor.Yellow:
+                    return Color.Yellow;
                 default:
                     return Color.LightCyan;
             }
