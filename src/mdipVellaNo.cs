@@ -37,6 +37,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         public const short GSTR3BFormId = 305;
         public const short IMSFormId = 306;
         public const short EInvoiceFormId = 307;
+        public const short EwayBillFormId = 308;
         #endregion
 
         public mdipVellaNo()
@@ -54,6 +55,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("GSTR-&3B", null, (sender, e) => new winfGSTR3(GSTR3BFormId) { MdiParent = this }.Show()) { Name = "mnuGSTR3B" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("&IMS", null, (sender, e) => new winfIMS(IMSFormId) { MdiParent = this }.Show()) { Name = "mnuIMS" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E-In&voice", null, (sender, e) => new winfEInvoice(EInvoiceFormId) { MdiParent = this }.Show()) { Name = "mnuEInvoice" });
+            pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E-&Way Bill", null, (sender, e) => new winfEwayBillGeneration(EwayBillFormId) { MdiParent = this }.Show()) { Name = "mnuEwayBill" });
             pvmnuGST.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
             MainMenuStrip = menu;
             Controls.Add(menu);

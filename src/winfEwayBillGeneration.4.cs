@@ -11,13 +11,10 @@ using System.Net.Http;
 using VellaNo.Global;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
-using VellaNo.Entities;
-using VellaNo.DataAccess.Database;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
 using CrystalDecisions.CrystalReports.Engine;
 using Newtonsoft.Json;
-using static VellaNo.Presentation.Windows.Controls.CMDataGridViewEnhDropDownCheckedList;
 using System.Text.RegularExpressions;
 
 namespace VellaNo.Presentation.Windows.GSTIndia

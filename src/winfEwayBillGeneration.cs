@@ -1,9 +1,6 @@
 #region Namespaces
 
 using VellaNo.Business.Entitites;
-using VellaNo.Business.Entitites.Common;
-using VellaNo.Business.Entitites.Parameters;
-using VellaNo.DataAccess.Model;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;

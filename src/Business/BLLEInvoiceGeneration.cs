@@ -19,7 +19,7 @@ namespace VellaNo.Business.Logic
     /// (AppSettings EInvoiceAuthenticate, EInvoiceGenerate, EInvoiceCancel, EInvoiceEwayBillCancel) and what is kept of them.
     /// The sales documents are one table per kind (<see cref="DocumentTables"/>): <c>T</c> with id <c>TId</c> and lines <c>TDetails</c>.
     /// </summary>
-    public static class BLLEInvoiceGeneration
+    public static partial class BLLEInvoiceGeneration
     {
         #region Fields
         /// <summary>

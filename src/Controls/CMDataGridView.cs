@@ -28,7 +28,8 @@ namespace VellaNo.Presentation.Windows.Controls
             Both,
             MaterialOut,
             InwardStock,
-            Other
+            Other,
+            All
         }
 
         /// <summary>
@@ -47,7 +48,8 @@ namespace VellaNo.Presentation.Windows.Controls
             Number,
             Numeric = Number,
             LEDGER,
-            Decimal
+            Decimal,
+            ValidateAllColumns
         }
         #endregion
 

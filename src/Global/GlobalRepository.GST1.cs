@@ -23,7 +23,8 @@ namespace VellaNo.Global
             Red = 4,
             DisabledBackColor = 5,
             Gainsboro = 6,
-            Yellow = 7
+            Yellow = 7,
+            Highlight = 8
         }
 
         /// <summary>
@@ -197,6 +198,8 @@ namespace VellaNo.Global
             IMSSystemData,
             EInvoiceGeneration,
             EInvoiceGenerationDetails,
+            EwayBillGeneration,
+            EwayBillGenerationDetails,
             General = NotAGrid
         }
         #endregion
@@ -223,6 +226,8 @@ namespace VellaNo.Global
                     return Color.Gainsboro;
                 case ControlColor.Yellow:
                     return Color.Yellow;
+                case ControlColor.Highlight:
+                    return SystemColors.Highlight;
                 default:
                     return Color.LightCyan;
             }
