@@ -71,6 +71,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             }
                         }
                     }
+                    else if (txtBranchName.Tag is GodownMaster || txtBranchName.Tag is DataTable)
+                        uploderGstNo = txtBranchName.Tag is GodownMaster branch ? branch.GSTNo : Convert.ToString(((DataTable)txtBranchName.Tag).Rows[0]["GSTNo"]);
 
                     // Catches the case where the company fallback also gave an empty number, or
                     // where no GST setup row exists.

@@ -65,7 +65,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                     BLLGlobalFunction.WriteVersionUpdateLog("EWB> Generate Json for Upload");
                     FillEwayBillDetailsInList(dt, pvdtEwayBillGenerationDetails);
-                    BLLGlobalFunction.WriteVersionUpdateLog("EWB> Generated JSON : " + Environment.NewLine + lstheader.ToString());
+                    BLLGlobalFunction.WriteVersionUpdateLog("EWB> Generated JSON : " + Environment.NewLine + JsonConvert.SerializeObject(lstheader));
 
                     var data = new EWayBillData();
                     data.gstin = uploderGstNo;
@@ -346,6 +346,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             }
             catch (Exception ex)
             {
+                btnSave.Enabled = true;
                 ErrorHandler.LogError(ex, Assembly.GetExecutingAssembly().GetName().Name, true, this);
             }
         }

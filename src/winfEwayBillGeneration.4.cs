@@ -301,6 +301,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
 
 
+                        if (Convert.ToString(dr["CancelDate"]).Trim() == string.Empty)
+                            continue;
                         // Both ids are reset to 0 before the notification and e-mail calls, which
                         // receive them as the category and company.
                         TransactionProperties.CompanyMasterId = 0;

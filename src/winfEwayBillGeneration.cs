@@ -30,7 +30,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         /// </summary>
         private bool Validation()
         {
-            if (txtcompany.Tag == null)
+            if (!(txtcompany.Tag is CompanyMaster))
             {
                 txtcompany.SetError(ResourceAccessor.GetString("FirstSelection").Replace("<P1>", "Select Company Name"));
                 return false;

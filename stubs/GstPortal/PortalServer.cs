@@ -150,6 +150,7 @@ namespace GstPortal
             if (path.EndsWith("/dsc/register")) return Answer(200, DscRegister(JObject.Parse(body)));
             if (path.EndsWith("/returns/gstr2b") || path.EndsWith("/returns/gstr2a")) return HandleGstr2(path, query, headers);
             if (path.Contains("/einvoice/")) return HandleEInvoice(path, headers, body);
+            if (path.Contains("/ewaybill/")) return HandleEwayBill(path, headers, body);
             var returns = HandleReturns(path, query, headers, body);
             if (returns != null) return returns;
             return Answer(404, new { status = "FAILED", message = "No such endpoint: " + path });

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.GSTIndia;
 using Xunit;
+using GlobalRepositoryAlias = VellaNo.Global.GlobalRepository;
 
 namespace GSTIndia.Tests
 {
@@ -109,6 +110,144 @@ namespace GSTIndia.Tests
                 Click(form, "btnGetData");
                 Assert.Equal("INV/002", (string)Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
             }
+        }
+        [Fact]
+        public void GenerateStoresTheEwayBillsAndAPortalRefusalIsShownOnItsRow()
+        {
+            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            Invoice("INV/002", 1, 2000m, 5000, "MH12AB1234");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Row(form, "INV/001")["Selection"] = true;
+                Row(form, "INV/002")["Selection"] = true;
+                Assert.Contains("Eway bill upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+
+                DataRow row = Row(form, "INV/001");
+                decimal number = Convert.ToDecimal(row["EwayBillNo"]);
+                Assert.True(number > 0);
+                DataRow saved = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(number, Convert.ToDecimal(saved["EwayBillNo"]));
+                Assert.Equal("INV/001", saved["InvoiceNo"]);
+                // 450 km: three days, to midnight of the last.
+                Assert.Equal(DateTime.Today.AddDays(3).AddSeconds(-1), Convert.ToDateTime(saved["EwayBillValidTillDateTime"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(saved["EwayBillGenerationDate"]).Date);
+                Assert.Equal(System.Drawing.Color.LawnGreen, Grid(form).Rows[0].DefaultCellStyle.BackColor);
+
+                // 5000 km: refused by the portal, shown on its row.
+                Assert.Contains("221", (string)Row(form, "INV/002")["ErrorCode"]);
+                Assert.Contains("4000 km", (string)Row(form, "INV/002")["Error"]);
+                Assert.Equal(System.Drawing.Color.LightPink, Grid(form).Rows[1].DefaultCellStyle.BackColor);
+                Assert.True(UiDriver.Find<CMButton>(form, "btnSave").Enabled);
+            }
+        }
+
+        [Fact]
+        public void CancelModeListsTheGeneratedBillsAndCancelsOneWithAReason()
+        {
+            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Row(form, "INV/001")["Selection"] = true;
+                Click(form, "btnSave", UiDriver.Press("OK"));
+                decimal number = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
+
+                Click(form, "btnrefresh");
+                form = Current(main);
+                UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
+                Criteria(form);
+                Click(form, "btnGetData");
+                Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEwayBill").Visible);
+                DataRow row = Row(form, "INV/001");
+                Assert.Equal(number, Convert.ToDecimal(row["EwayBillNo"]));
+                row["Selection"] = true;
+                row["CancelCode"] = "DATAENTRYMISTAKE";
+                row["CancelDescription"] = "Wrong rate";
+                Click(form, "btnCancelEwayBill", UiDriver.Press("OK"));
+                Assert.NotEqual(string.Empty, Convert.ToString(row["CancelDate"]));
+                DataRow cancellation = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGenerationCancellation", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(number, Convert.ToDecimal(cancellation["EwayBillNo"]));
+                Assert.Equal("Wrong rate", cancellation["CancelDescription"]);
+                Assert.Equal(1L, Convert.ToInt64(TestEnvironment.Sql("SELECT IsCancelled FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void NoCompanyNoFormNoRowTickedAndNoCancelReasonAreRefused()
+        {
+            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Click(form, "btnGetData");
+                Assert.Equal("Select Company Name first.", UiDriver.Find<CMTextBox>(form, "txtcompany").ErrorText);
+                GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+                Click(form, "btnGetData");
+                Assert.Equal("Select Form Name first.", UiDriver.Find<CMTextBox>(form, "txtFormName").ErrorText);
+                GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
+                Click(form, "btnGetData");
+                Assert.Single(Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>());
+
+                Assert.Contains("Ewaybill already generated", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
+
+                Row(form, "INV/001")["Selection"] = true;
+                Click(form, "btnSave", UiDriver.Press("OK"));
+                Click(form, "btnrefresh");
+                form = Current(main);
+                UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
+                Criteria(form);
+                Click(form, "btnGetData");
+                Row(form, "INV/001")["Selection"] = true;
+                Click(form, "btnCancelEwayBill");
+                Assert.Contains("Cancel", Grid(form).ErrorText);
+                Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGenerationCancellation", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void RefreshReopensCloseAsksFirstAndCtrlQShowsTheLegend()
+        {
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                string legend = null;
+                using (var driver = new UiDriver(dialog => { legend = UiDriver.TextOf(dialog); dialog.Close(); }))
+                {
+                    form.GetType().GetMethod("winfEwayBillGeneration_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Q) });
+                    Assert.True(driver.Done);
+                }
+                Assert.Contains("Eway Bill Generated", legend);
+                Click(form, "btnrefresh");
+                Assert.True(form.IsDisposed);
+                var reopened = Current(main);
+                Click(reopened, "btnclose", UiDriver.Press("Yes"));
+                Assert.True(reopened.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void TheEnumNamesTheCombosAndSwitchesUseAreTheNamesTheValuesPrint()
+        {
+            Assert.Equal(new[] { "Road", "Rail", "Air", "Ship" }, new[] { GlobalRepositoryAlias.TransporterMode.Road, GlobalRepositoryAlias.TransporterMode.Rail, GlobalRepositoryAlias.TransporterMode.Air, GlobalRepositoryAlias.TransporterMode.Ship }.Select(v => v.ToString()).ToArray());
+            Assert.Equal(new[] { "Regular", "Bill_To_Ship_To", "Bill_From_Dispatch_From", "Combination_Of_All", "Interstate", "Intrastate", "Branch_transfer_Interstate", "Branch_transfer_Intrastate" },
+                new[] { GlobalRepositoryAlias.TransactionTypes.Regular, GlobalRepositoryAlias.TransactionTypes.Bill_To_Ship_To, GlobalRepositoryAlias.TransactionTypes.Bill_From_Dispatch_From, GlobalRepositoryAlias.TransactionTypes.Combination_Of_All,
+                    GlobalRepositoryAlias.TransactionTypes.Interstate, GlobalRepositoryAlias.TransactionTypes.Intrastate, GlobalRepositoryAlias.TransactionTypes.Branch_transfer_Interstate, GlobalRepositoryAlias.TransactionTypes.Branch_transfer_Intrastate }.Select(v => v.ToString()).ToArray());
+            Assert.Equal(new[] { "Duplicate", "Order_Cancelled", "Data_Entry_Mistake", "Other" },
+                new[] { VellaNo.Global.EWayBillCancelReason.Duplicate, VellaNo.Global.EWayBillCancelReason.Order_Cancelled, VellaNo.Global.EWayBillCancelReason.Data_Entry_Mistake, VellaNo.Global.EWayBillCancelReason.Other }.Select(v => v.ToString()).ToArray());
+            Assert.Equal(4, (int)GlobalRepositoryAlias.TransporterMode.SHIP_OR_SHIP_CUM_ROAD_RAIL);
+            Assert.Equal(6, (int)GlobalRepositoryAlias.SubSupplyType.JOBWORKRETURN);
+            Assert.Equal("JobworkReturns", GlobalRepositoryAlias.SubSupplyType.JobworkReturns.ToString());
         }
     }
 }
