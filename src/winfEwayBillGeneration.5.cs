@@ -286,7 +286,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 if (Convert.ToBoolean( dgvEwayBillGeneration.DataGridView["Selection", e.RowIndex].Value) && chkIsEwayBillCancel.Checked == false)
                 {
                     // The specified Transporter distance is (0 - 4000) between 2 locations.
-                    decimal transporterDistance = (dgvEwayBillGeneration.DataGridView["TRANSPORTERDISTANCE", e.RowIndex].Value == DBNull.Value ? 0 : Convert.ToDecimal(dgvEwayBillGeneration.DataGridView["TRANSPORTERDISTANCE", e.RowIndex].Value));
+                    decimal transporterDistance = (dgvEwayBillGeneration.DataGridView["TransporterDistance", e.RowIndex].Value == DBNull.Value ? 0 : Convert.ToDecimal(dgvEwayBillGeneration.DataGridView["TransporterDistance", e.RowIndex].Value));
                     // A distance above 4000 stops the row from being validated. A null cell
                     // (DBNull) counts as 0, and 0 is accepted.
                     if (transporterDistance > 4000)
@@ -298,7 +298,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     }
 
                     // Transporter Mode
-                    string transportMode = Convert.ToString(dgvEwayBillGeneration.DataGridView["TRANSPORTERMODE", e.RowIndex].Value);
+                    string transportMode = Convert.ToString(dgvEwayBillGeneration.DataGridView["TransporterMode", e.RowIndex].Value);
                     // An empty mode is allowed. Any other value must match the text of Road, Rail,
                     // Air or Ship exactly, including case.
                     if (!string.IsNullOrEmpty(transportMode) && transportMode != Convert.ToString(Global.GlobalRepository.TransporterMode.Road) &&

@@ -112,6 +112,63 @@ namespace GSTIndia.Tests
             }
         }
         [Fact]
+        public void EditingARowFillsTheTransporterAndDistanceAndALongDistanceOrUnknownModeIsRefused()
+        {
+            Invoice("INV/001", 1, 1000m);
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                CMDataGridView grid = Grid(form);
+                Row(form, "INV/001")["Selection"] = true;
+
+                // The transporter picked by name gives its GSTIN.
+                grid.CurrentCell = grid.Rows[0].Cells["TransporterName"];
+                grid.Rows[0].Cells["TransporterName"].Value = "Deccan Roadways";
+                EndEdit(form, "TransporterName");
+                Assert.Equal("27AAACD1234E1Z5", Convert.ToString(grid.Rows[0].Cells["TransporterNo"].Value));
+
+                // Ticking the row fills the distance from the two PIN codes (Pune 411001 to Bengaluru 560001).
+                grid.CurrentCell = grid.Rows[0].Cells["Selection"];
+                EndEdit(form, "Selection");
+                decimal km = Convert.ToDecimal(grid.Rows[0].Cells["TransporterDistance"].Value);
+                Assert.InRange(km, 800m, 1000m);
+
+                // More than 4000 km, or a transport mode the e-way bill system has not, and the row may not be left.
+                grid.Rows[0].Cells["TransporterDistance"].Value = 4500m;
+                Assert.True(Validate(form));
+                Assert.Contains("4000", grid.ErrorText);
+                grid.Rows[0].Cells["TransporterDistance"].Value = km;
+                Row(form, "INV/001")["TransporterMode"] = "Truck";
+                Assert.True(Validate(form));
+                Row(form, "INV/001")["TransporterMode"] = "Ship";
+                Assert.False(Validate(form));
+            }
+        }
+
+        private static void EndEdit(Form form, string column)
+        {
+            CMDataGridView grid = Grid(form);
+            using (new UiDriver(Enumerable.Repeat<Action<Form>>(dialog => dialog.Close(), 3).ToArray()))
+            {
+                form.GetType().GetMethod("dgvEwayBillGeneration_DataGridView_CellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, 0) });
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Leaves the first row: true when the form keeps the row (refused).</summary>
+        private static bool Validate(Form form)
+        {
+            CMDataGridView grid = Grid(form);
+            var args = new DataGridViewCellCancelEventArgs(0, 0);
+            form.GetType().GetMethod("dgvEwayBillGeneration_DataGridView_RowValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { grid, args });
+            return args.Cancel;
+        }
+
+        [Fact]
         public void GenerateStoresTheEwayBillsAndAPortalRefusalIsShownOnItsRow()
         {
             Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
@@ -170,7 +227,7 @@ namespace GSTIndia.Tests
                 row["Selection"] = true;
                 row["CancelCode"] = "DATAENTRYMISTAKE";
                 row["CancelDescription"] = "Wrong rate";
-                Click(form, "btnCancelEwayBill", UiDriver.Press("OK"));
+                Assert.Contains("Eway Bill Canceled Successfully.", Click(form, "btnCancelEwayBill", UiDriver.Press("OK")));
                 Assert.NotEqual(string.Empty, Convert.ToString(row["CancelDate"]));
                 DataRow cancellation = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGenerationCancellation", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
                 Assert.Equal(number, Convert.ToDecimal(cancellation["EwayBillNo"]));
