@@ -11,13 +11,10 @@ using System.Net.Http;
 using VellaNo.Global;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
-using VellaNo.Entities;
-using VellaNo.DataAccess.Database;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
 using CrystalDecisions.CrystalReports.Engine;
 using Newtonsoft.Json;
-using static VellaNo.Presentation.Windows.Controls.CMDataGridViewEnhDropDownCheckedList;
 using System.Text.RegularExpressions;
 
 namespace VellaNo.Presentation.Windows.GSTIndia
@@ -304,6 +301,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
 
 
+                        if (Convert.ToString(dr["CancelDate"]).Trim() == string.Empty)
+                            continue;
                         // Both ids are reset to 0 before the notification and e-mail calls, which
                         // receive them as the category and company.
                         TransactionProperties.CompanyMasterId = 0;

@@ -1,9 +1,6 @@
 #region Namespaces
 
 using VellaNo.Business.Entitites;
-using VellaNo.Business.Entitites.Common;
-using VellaNo.Business.Entitites.Parameters;
-using VellaNo.DataAccess.Model;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
@@ -33,7 +30,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         /// </summary>
         private bool Validation()
         {
-            if (txtcompany.Tag == null)
+            if (!(txtcompany.Tag is CompanyMaster))
             {
                 txtcompany.SetError(ResourceAccessor.GetString("FirstSelection").Replace("<P1>", "Select Company Name"));
                 return false;

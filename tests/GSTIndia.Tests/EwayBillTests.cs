@@ -1,0 +1,310 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using VellaNo.Presentation.Windows.Controls;
+using VellaNo.Presentation.Windows.GSTIndia;
+using Xunit;
+using GlobalRepositoryAlias = VellaNo.Global.GlobalRepository;
+
+namespace GSTIndia.Tests
+{
+    /// <summary>
+    /// The e-way bill form (winfEwayBillGeneration) as the main window's menu opens it: pending sales invoices, e-way bill generation and
+    /// cancellation at the portal stand-in's e-way bill system.
+    /// </summary>
+    public class EwayBillTests
+    {
+        private const string GstNo = "27AAPFU0939F1ZV";
+        private const string BuyerGstNo = "29AAGCB7383J1Z4";
+
+        public EwayBillTests()
+        {
+            TestEnvironment.FreshDatabase();
+            TestEnvironment.FreshPortal();
+            TestEnvironment.Sql("INSERT INTO CompanyMaster (CompanyName, GSTNo) VALUES ('Vella Traders', '" + GstNo + "')");
+            TestEnvironment.Sql("INSERT INTO CityMaster (CityName, State, StateCode) VALUES ('Pune', 'Maharashtra', '27')");
+            TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo, Address1, PinCode, CityMasterId) VALUES (1, 'Pune Branch', '', 'MG Road', '411001', 1)");
+            TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo, Address1, PinCode, CityMasterId) VALUES (1, 'Nashik Branch', '', 'Link Road', '422001', 1)");
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, Password, ConsiderCompanyGST, GenerateEwaybillFromEinvoice) VALUES ('" + TestEnvironment.GatewayUser + "', '" + TestEnvironment.GatewayPassword + "', 1, 0)");
+            TestEnvironment.Sql("INSERT INTO FormSetup (FormId, MenuCaption, ApplicableFormTypeForGSTR1, BaseFormId) VALUES (401, 'Sales Invoice', 1, 266)");
+            TestEnvironment.Sql("INSERT INTO GSTSetupApplicableForms (GSTSetupId, FormId, SetupOption) VALUES (1, 401, 1)");
+            TestEnvironment.Sql("INSERT INTO TransporterMaster (TransporterName, GSTNo) VALUES ('Deccan Roadways', '27AAACD1234E1Z5')");
+        }
+
+        #region Helpers
+        /// <summary>A sales invoice of today (to the buyer in Bengaluru: IGST 18%) with one line of <paramref name="value"/>.</summary>
+        private static void Invoice(string number, int branch, decimal value, int distance = 0, string vehicle = "")
+        {
+            decimal igst = Math.Round(value * 0.18m, 2);
+            TestEnvironment.Sql("INSERT INTO SalesInvoice (FormId, CompanyMasterId, BranchGodownMasterId, InvoiceNo, InvoiceDate, ToGSTNo, ToLegalName, ToAddress1, ToPlace, ToPincode, ToStateCode, Pos,"
+                + " TotalAmount, IGSTAmount, TotalInvoiceAmount, Distance, TrasnportMode, VehicleNo) VALUES (401, 1, " + branch + ", '" + number + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + BuyerGstNo
+                + "', 'Bengaluru Stores', 'Church Street', 'Bengaluru', '560001', '29', '29', " + value + ", " + igst + ", " + (value + igst) + ", " + distance + ", '" + (vehicle == "" ? "" : "Road") + "', '" + vehicle + "')");
+            TestEnvironment.Sql("INSERT INTO SalesInvoiceDetails (SalesInvoiceId, SerialNo, ItemName, HSNCode, Quantity, UnitRate, IGSTRate, IGSTAmount, TaxableAmount, ItemLevelAmount, ItemAmount)"
+                + " VALUES ((SELECT MAX(SalesInvoiceId) FROM SalesInvoice), 1, 'Cotton bale " + number + "', '5201', 10, " + value / 10 + ", 18, " + igst + ", " + value + ", " + value + ", " + (value + igst) + ")");
+        }
+
+        private static winfEwayBillGeneration Open(mdipVellaNo main)
+        {
+            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
+            using (var driver = new UiDriver())
+            {
+                gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuEwayBill").PerformClick();
+                Application.DoEvents();
+                Assert.True(driver.Seen.Count == 0, string.Join(" / ", driver.Seen));
+            }
+            return main.MdiChildren.OfType<winfEwayBillGeneration>().Single(f => !f.IsDisposed);
+        }
+
+        private static void Criteria(Form form)
+        {
+            GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+            GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
+        }
+
+        private static string Click(Form form, string button, params Action<Form>[] steps)
+        {
+            var all = steps.Concat(Enumerable.Repeat<Action<Form>>(dialog => dialog.Close(), 3)).ToArray();
+            using (var driver = new UiDriver(all))
+            {
+                UiDriver.Find<Control>(form, button).GetType().GetMethod("PerformClick").Invoke(UiDriver.Find<Control>(form, button), null);
+                Application.DoEvents();
+                Assert.True(driver.Seen.Count == steps.Length, "dialogs: " + string.Join(" / ", driver.Seen));
+                return string.Join(" / ", driver.Seen);
+            }
+        }
+
+        private static CMDataGridView Grid(Form form) => UiDriver.Find<CMDataGridViewDescriptive>(form, "dgvEwayBillGeneration").DataGridView;
+
+        private static DataTable Table(Form form, string name) => (DataTable)UiDriver.Find<CMDataGridViewDescriptive>(form, name).DataGridView.DataSource;
+
+        private static DataRow Row(Form form, string invoiceNo) => Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single(r => (string)r["InvoiceNo"] == invoiceNo);
+
+        private static winfEwayBillGeneration Current(mdipVellaNo main) => main.MdiChildren.OfType<winfEwayBillGeneration>().Single(f => !f.IsDisposed);
+        #endregion
+
+        [Fact]
+        public void GetDataListsThePendingInvoicesTheirLinesAndTheFiltersNarrowThem()
+        {
+            Invoice("INV/001", 1, 1000m);
+            Invoice("INV/002", 2, 2000m);
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Assert.Equal(new[] { "INV/001", "INV/002" }, Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Select(r => (string)r["InvoiceNo"]).ToArray());
+
+                CMDataGridView grid = Grid(form);
+                grid.CurrentCell = grid.Rows[1].Cells["InvoiceNo"];
+                Application.DoEvents();
+                DataView lines = Table(form, "dgvEwayBillGenerationDetails").DefaultView;
+                Assert.Equal("Cotton bale INV/002", lines.Cast<DataRowView>().Single()["ItemName"]);
+
+                Click(form, "btnrefresh");
+                form = Current(main);
+                Criteria(form);
+                UiDriver.Find<CMCheckBox>(form, "chkBranch").Checked = true;
+                GSTR1Tests.Pick(form, "txtBranchName", "Nashik Branch");
+                Click(form, "btnGetData");
+                Assert.Equal("INV/002", (string)Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
+            }
+        }
+        [Fact]
+        public void EditingARowFillsTheTransporterAndDistanceAndALongDistanceOrUnknownModeIsRefused()
+        {
+            Invoice("INV/001", 1, 1000m);
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                CMDataGridView grid = Grid(form);
+                Row(form, "INV/001")["Selection"] = true;
+
+                // The transporter picked by name gives its GSTIN.
+                grid.CurrentCell = grid.Rows[0].Cells["TransporterName"];
+                grid.Rows[0].Cells["TransporterName"].Value = "Deccan Roadways";
+                EndEdit(form, "TransporterName");
+                Assert.Equal("27AAACD1234E1Z5", Convert.ToString(grid.Rows[0].Cells["TransporterNo"].Value));
+
+                // Ticking the row fills the distance from the two PIN codes (Pune 411001 to Bengaluru 560001).
+                grid.CurrentCell = grid.Rows[0].Cells["Selection"];
+                EndEdit(form, "Selection");
+                decimal km = Convert.ToDecimal(grid.Rows[0].Cells["TransporterDistance"].Value);
+                Assert.InRange(km, 800m, 1000m);
+
+                // More than 4000 km, or a transport mode the e-way bill system has not, and the row may not be left.
+                grid.Rows[0].Cells["TransporterDistance"].Value = 4500m;
+                Assert.True(Validate(form));
+                Assert.Contains("4000", grid.ErrorText);
+                grid.Rows[0].Cells["TransporterDistance"].Value = km;
+                Row(form, "INV/001")["TransporterMode"] = "Truck";
+                Assert.True(Validate(form));
+                Row(form, "INV/001")["TransporterMode"] = "Ship";
+                Assert.False(Validate(form));
+            }
+        }
+
+        private static void EndEdit(Form form, string column)
+        {
+            CMDataGridView grid = Grid(form);
+            using (new UiDriver(Enumerable.Repeat<Action<Form>>(dialog => dialog.Close(), 3).ToArray()))
+            {
+                form.GetType().GetMethod("dgvEwayBillGeneration_DataGridView_CellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, 0) });
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Leaves the first row: true when the form keeps the row (refused).</summary>
+        private static bool Validate(Form form)
+        {
+            CMDataGridView grid = Grid(form);
+            var args = new DataGridViewCellCancelEventArgs(0, 0);
+            form.GetType().GetMethod("dgvEwayBillGeneration_DataGridView_RowValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { grid, args });
+            return args.Cancel;
+        }
+
+        [Fact]
+        public void GenerateStoresTheEwayBillsAndAPortalRefusalIsShownOnItsRow()
+        {
+            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            Invoice("INV/002", 1, 2000m, 5000, "MH12AB1234");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Row(form, "INV/001")["Selection"] = true;
+                Row(form, "INV/002")["Selection"] = true;
+                Assert.Contains("Eway bill upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+
+                DataRow row = Row(form, "INV/001");
+                decimal number = Convert.ToDecimal(row["EwayBillNo"]);
+                Assert.True(number > 0);
+                DataRow saved = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(number, Convert.ToDecimal(saved["EwayBillNo"]));
+                Assert.Equal("INV/001", saved["InvoiceNo"]);
+                // 450 km: three days, to midnight of the last.
+                Assert.Equal(DateTime.Today.AddDays(3).AddSeconds(-1), Convert.ToDateTime(saved["EwayBillValidTillDateTime"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(saved["EwayBillGenerationDate"]).Date);
+                Assert.Equal(System.Drawing.Color.LawnGreen, Grid(form).Rows[0].DefaultCellStyle.BackColor);
+
+                // 5000 km: refused by the portal, shown on its row.
+                Assert.Contains("221", (string)Row(form, "INV/002")["ErrorCode"]);
+                Assert.Contains("4000 km", (string)Row(form, "INV/002")["Error"]);
+                Assert.Equal(System.Drawing.Color.LightPink, Grid(form).Rows[1].DefaultCellStyle.BackColor);
+                Assert.True(UiDriver.Find<CMButton>(form, "btnSave").Enabled);
+            }
+        }
+
+        [Fact]
+        public void CancelModeListsTheGeneratedBillsAndCancelsOneWithAReason()
+        {
+            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Row(form, "INV/001")["Selection"] = true;
+                Click(form, "btnSave", UiDriver.Press("OK"));
+                decimal number = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
+
+                Click(form, "btnrefresh");
+                form = Current(main);
+                UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
+                Criteria(form);
+                Click(form, "btnGetData");
+                Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEwayBill").Visible);
+                DataRow row = Row(form, "INV/001");
+                Assert.Equal(number, Convert.ToDecimal(row["EwayBillNo"]));
+                row["Selection"] = true;
+                row["CancelCode"] = "DATAENTRYMISTAKE";
+                row["CancelDescription"] = "Wrong rate";
+                Assert.Contains("Eway Bill Canceled Successfully.", Click(form, "btnCancelEwayBill", UiDriver.Press("OK")));
+                Assert.NotEqual(string.Empty, Convert.ToString(row["CancelDate"]));
+                DataRow cancellation = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGenerationCancellation", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(number, Convert.ToDecimal(cancellation["EwayBillNo"]));
+                Assert.Equal("Wrong rate", cancellation["CancelDescription"]);
+                Assert.Equal(1L, Convert.ToInt64(TestEnvironment.Sql("SELECT IsCancelled FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void NoCompanyNoFormNoRowTickedAndNoCancelReasonAreRefused()
+        {
+            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Click(form, "btnGetData");
+                Assert.Equal("Select Company Name first.", UiDriver.Find<CMTextBox>(form, "txtcompany").ErrorText);
+                GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
+                Click(form, "btnGetData");
+                Assert.Equal("Select Form Name first.", UiDriver.Find<CMTextBox>(form, "txtFormName").ErrorText);
+                GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
+                Click(form, "btnGetData");
+                Assert.Single(Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>());
+
+                Assert.Contains("Ewaybill already generated", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
+
+                Row(form, "INV/001")["Selection"] = true;
+                Click(form, "btnSave", UiDriver.Press("OK"));
+                Click(form, "btnrefresh");
+                form = Current(main);
+                UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
+                Criteria(form);
+                Click(form, "btnGetData");
+                Row(form, "INV/001")["Selection"] = true;
+                Click(form, "btnCancelEwayBill");
+                Assert.Contains("Cancel", Grid(form).ErrorText);
+                Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGenerationCancellation", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
+            }
+        }
+
+        [Fact]
+        public void RefreshReopensCloseAsksFirstAndCtrlQShowsTheLegend()
+        {
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                string legend = null;
+                using (var driver = new UiDriver(dialog => { legend = UiDriver.TextOf(dialog); dialog.Close(); }))
+                {
+                    form.GetType().GetMethod("winfEwayBillGeneration_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Q) });
+                    Assert.True(driver.Done);
+                }
+                Assert.Contains("Eway Bill Generated", legend);
+                Click(form, "btnrefresh");
+                Assert.True(form.IsDisposed);
+                var reopened = Current(main);
+                Click(reopened, "btnclose", UiDriver.Press("Yes"));
+                Assert.True(reopened.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void TheEnumNamesTheCombosAndSwitchesUseAreTheNamesTheValuesPrint()
+        {
+            Assert.Equal(new[] { "Road", "Rail", "Air", "Ship" }, new[] { GlobalRepositoryAlias.TransporterMode.Road, GlobalRepositoryAlias.TransporterMode.Rail, GlobalRepositoryAlias.TransporterMode.Air, GlobalRepositoryAlias.TransporterMode.Ship }.Select(v => v.ToString()).ToArray());
+            Assert.Equal(new[] { "Regular", "Bill_To_Ship_To", "Bill_From_Dispatch_From", "Combination_Of_All", "Interstate", "Intrastate", "Branch_transfer_Interstate", "Branch_transfer_Intrastate" },
+                new[] { GlobalRepositoryAlias.TransactionTypes.Regular, GlobalRepositoryAlias.TransactionTypes.Bill_To_Ship_To, GlobalRepositoryAlias.TransactionTypes.Bill_From_Dispatch_From, GlobalRepositoryAlias.TransactionTypes.Combination_Of_All,
+                    GlobalRepositoryAlias.TransactionTypes.Interstate, GlobalRepositoryAlias.TransactionTypes.Intrastate, GlobalRepositoryAlias.TransactionTypes.Branch_transfer_Interstate, GlobalRepositoryAlias.TransactionTypes.Branch_transfer_Intrastate }.Select(v => v.ToString()).ToArray());
+            Assert.Equal(new[] { "Duplicate", "Order_Cancelled", "Data_Entry_Mistake", "Other" },
+                new[] { VellaNo.Global.EWayBillCancelReason.Duplicate, VellaNo.Global.EWayBillCancelReason.Order_Cancelled, VellaNo.Global.EWayBillCancelReason.Data_Entry_Mistake, VellaNo.Global.EWayBillCancelReason.Other }.Select(v => v.ToString()).ToArray());
+            Assert.Equal(4, (int)GlobalRepositoryAlias.TransporterMode.SHIP_OR_SHIP_CUM_ROAD_RAIL);
+            Assert.Equal(6, (int)GlobalRepositoryAlias.SubSupplyType.JOBWORKRETURN);
+            Assert.Equal("JobworkReturns", GlobalRepositoryAlias.SubSupplyType.JobworkReturns.ToString());
+        }
+    }
+}
