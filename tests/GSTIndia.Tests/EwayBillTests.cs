@@ -109,6 +109,22 @@ namespace GSTIndia.Tests
                 GSTR1Tests.Pick(form, "txtBranchName", "Nashik Branch");
                 Click(form, "btnGetData");
                 Assert.Equal("INV/002", (string)Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
+
+                // Division and category: INV/001 is of the Yarn division and the Local category.
+                TestEnvironment.Sql("INSERT INTO DivisionMaster (DivisionName) VALUES ('Yarn')");
+                TestEnvironment.Sql("INSERT INTO CategoryMaster (FormId, CategoryName) VALUES (401, 'Local')");
+                TestEnvironment.Sql("UPDATE SalesInvoice SET DivisionMasterId = 1, CategoryMasterId = 1 WHERE InvoiceNo = 'INV/001'");
+                foreach (var filter in new[] { Tuple.Create("chkDivision", "txtDivisionName", "Yarn"), Tuple.Create("chkCategoryName", "txtCategoryName", "Local") })
+                {
+                    Click(form, "btnrefresh");
+                    form = Current(main);
+                    Criteria(form);
+                    UiDriver.Find<CMCheckBox>(form, filter.Item1).Checked = true;
+                    UiDriver.Find<CMTextBox>(form, filter.Item2).Focus();
+                    GSTR1Tests.Pick(form, filter.Item2, filter.Item3);
+                    Click(form, "btnGetData");
+                    Assert.Equal("INV/001", (string)Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
+                }
             }
         }
         [Fact]
@@ -199,6 +215,18 @@ namespace GSTIndia.Tests
                 Assert.Contains("4000 km", (string)Row(form, "INV/002")["Error"]);
                 Assert.Equal(System.Drawing.Color.LightPink, Grid(form).Rows[1].DefaultCellStyle.BackColor);
                 Assert.True(UiDriver.Find<CMButton>(form, "btnSave").Enabled);
+
+                // The same document again (its local record gone): the portal refuses a second bill, shown on the row.
+                TestEnvironment.Sql("DELETE FROM EwayBillGeneration");
+                Click(form, "btnrefresh");
+                form = Current(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Row(form, "INV/001")["Selection"] = true;
+                Click(form, "btnSave", UiDriver.Press("OK"));
+                Assert.Equal("604", (string)Row(form, "INV/001")["ErrorCode"]);
+                Assert.Contains(number.ToString("0"), (string)Row(form, "INV/001")["Error"]);
+                Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
             }
         }
 
