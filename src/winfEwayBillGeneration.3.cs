@@ -182,6 +182,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             case "AIR":
                                 TransporterMode = Convert.ToInt16(GlobalRepository.TransporterMode.AIR).ToString();
                                 break;
+                            case "SHIP":
                             case "SHIP_OR_SHIP_CUM_ROAD_RAIL":
                                 TransporterMode = Convert.ToInt16(GlobalRepository.TransporterMode.SHIP).ToString();
                                 break;

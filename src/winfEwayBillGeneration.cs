@@ -200,6 +200,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         case "AIR":
                             TransMode = Convert.ToInt16(GlobalRepository.TransporterMode.AIR).ToString();
                             break;
+                        case "SHIP":
                         case "SHIP_OR_SHIP_CUM_ROAD_RAIL":
                             TransMode = Convert.ToInt16(GlobalRepository.TransporterMode.SHIP_OR_SHIP_CUM_ROAD_RAIL).ToString();
                             break;
