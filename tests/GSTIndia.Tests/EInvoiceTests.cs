@@ -22,6 +22,15 @@ namespace GSTIndia.Tests
 
         public EInvoiceTests()
         {
+            SalesMasters();
+        }
+
+        /// <summary>
+        /// A fresh database and portal with the company, its two branches, the GST setup and the form Sales Invoice
+        /// (the e-way bill tests start from the same).
+        /// </summary>
+        internal static void SalesMasters()
+        {
             TestEnvironment.FreshDatabase();
             TestEnvironment.FreshPortal();
             TestEnvironment.Sql("INSERT INTO CompanyMaster (CompanyName, GSTNo) VALUES ('Vella Traders', '" + GstNo + "')");
@@ -35,7 +44,7 @@ namespace GSTIndia.Tests
 
         #region Helpers
         /// <summary>A sales invoice of today (to the buyer in Karnataka: IGST 18%) with one line of <paramref name="value"/>.</summary>
-        private static void Invoice(string number, int branch, decimal value, int distance = 0, string vehicle = "")
+        internal static void Invoice(string number, int branch, decimal value, int distance = 0, string vehicle = "")
         {
             decimal igst = Math.Round(value * 0.18m, 2);
             TestEnvironment.Sql("INSERT INTO SalesInvoice (FormId, CompanyMasterId, BranchGodownMasterId, InvoiceNo, InvoiceDate, ToGSTNo, ToLegalName, ToAddress1, ToPlace, ToPincode, ToStateCode, Pos,"

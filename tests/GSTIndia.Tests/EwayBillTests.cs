@@ -15,35 +15,14 @@ namespace GSTIndia.Tests
     /// </summary>
     public class EwayBillTests
     {
-        private const string GstNo = "27AAPFU0939F1ZV";
-        private const string BuyerGstNo = "29AAGCB7383J1Z4";
 
         public EwayBillTests()
         {
-            TestEnvironment.FreshDatabase();
-            TestEnvironment.FreshPortal();
-            TestEnvironment.Sql("INSERT INTO CompanyMaster (CompanyName, GSTNo) VALUES ('Vella Traders', '" + GstNo + "')");
-            TestEnvironment.Sql("INSERT INTO CityMaster (CityName, State, StateCode) VALUES ('Pune', 'Maharashtra', '27')");
-            TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo, Address1, PinCode, CityMasterId) VALUES (1, 'Pune Branch', '', 'MG Road', '411001', 1)");
-            TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo, Address1, PinCode, CityMasterId) VALUES (1, 'Nashik Branch', '', 'Link Road', '422001', 1)");
-            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, Password, ConsiderCompanyGST, GenerateEwaybillFromEinvoice) VALUES ('" + TestEnvironment.GatewayUser + "', '" + TestEnvironment.GatewayPassword + "', 1, 0)");
-            TestEnvironment.Sql("INSERT INTO FormSetup (FormId, MenuCaption, ApplicableFormTypeForGSTR1, BaseFormId) VALUES (401, 'Sales Invoice', 1, 266)");
-            TestEnvironment.Sql("INSERT INTO GSTSetupApplicableForms (GSTSetupId, FormId, SetupOption) VALUES (1, 401, 1)");
+            EInvoiceTests.SalesMasters();
             TestEnvironment.Sql("INSERT INTO TransporterMaster (TransporterName, GSTNo) VALUES ('Deccan Roadways', '27AAACD1234E1Z5')");
         }
 
         #region Helpers
-        /// <summary>A sales invoice of today (to the buyer in Bengaluru: IGST 18%) with one line of <paramref name="value"/>.</summary>
-        private static void Invoice(string number, int branch, decimal value, int distance = 0, string vehicle = "")
-        {
-            decimal igst = Math.Round(value * 0.18m, 2);
-            TestEnvironment.Sql("INSERT INTO SalesInvoice (FormId, CompanyMasterId, BranchGodownMasterId, InvoiceNo, InvoiceDate, ToGSTNo, ToLegalName, ToAddress1, ToPlace, ToPincode, ToStateCode, Pos,"
-                + " TotalAmount, IGSTAmount, TotalInvoiceAmount, Distance, TrasnportMode, VehicleNo) VALUES (401, 1, " + branch + ", '" + number + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + BuyerGstNo
-                + "', 'Bengaluru Stores', 'Church Street', 'Bengaluru', '560001', '29', '29', " + value + ", " + igst + ", " + (value + igst) + ", " + distance + ", '" + (vehicle == "" ? "" : "Road") + "', '" + vehicle + "')");
-            TestEnvironment.Sql("INSERT INTO SalesInvoiceDetails (SalesInvoiceId, SerialNo, ItemName, HSNCode, Quantity, UnitRate, IGSTRate, IGSTAmount, TaxableAmount, ItemLevelAmount, ItemAmount)"
-                + " VALUES ((SELECT MAX(SalesInvoiceId) FROM SalesInvoice), 1, 'Cotton bale " + number + "', '5201', 10, " + value / 10 + ", 18, " + igst + ", " + value + ", " + value + ", " + (value + igst) + ")");
-        }
-
         private static winfEwayBillGeneration Open(mdipVellaNo main)
         {
             ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
@@ -86,8 +65,8 @@ namespace GSTIndia.Tests
         [Fact]
         public void GetDataListsThePendingInvoicesTheirLinesAndTheFiltersNarrowThem()
         {
-            Invoice("INV/001", 1, 1000m);
-            Invoice("INV/002", 2, 2000m);
+            EInvoiceTests.Invoice("INV/001", 1, 1000m);
+            EInvoiceTests.Invoice("INV/002", 2, 2000m);
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -130,7 +109,7 @@ namespace GSTIndia.Tests
         [Fact]
         public void EditingARowFillsTheTransporterAndDistanceAndALongDistanceOrUnknownModeIsRefused()
         {
-            Invoice("INV/001", 1, 1000m);
+            EInvoiceTests.Invoice("INV/001", 1, 1000m);
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -187,8 +166,8 @@ namespace GSTIndia.Tests
         [Fact]
         public void GenerateStoresTheEwayBillsAndAPortalRefusalIsShownOnItsRow()
         {
-            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
-            Invoice("INV/002", 1, 2000m, 5000, "MH12AB1234");
+            EInvoiceTests.Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            EInvoiceTests.Invoice("INV/002", 1, 2000m, 5000, "MH12AB1234");
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -233,7 +212,7 @@ namespace GSTIndia.Tests
         [Fact]
         public void CancelModeListsTheGeneratedBillsAndCancelsOneWithAReason()
         {
-            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            EInvoiceTests.Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -267,7 +246,7 @@ namespace GSTIndia.Tests
         [Fact]
         public void NoCompanyNoFormNoRowTickedAndNoCancelReasonAreRefused()
         {
-            Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            EInvoiceTests.Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
             using (var main = new mdipVellaNo())
             {
                 main.Show();
