@@ -137,7 +137,7 @@ namespace VellaNo.Business.Logic
                 + " 'O' AS SupplyType, HD.SubSupplyType, '' AS SubSupplyDesc,"
                 + " CASE HD.DocumentType WHEN 'INV' THEN 'TaxInvoice' WHEN 'BIL' THEN 'BillOfSupply' WHEN 'CHL' THEN 'DeliveryChallan' WHEN 'CRN' THEN 'CreditNote' ELSE 'Others' END AS DocumentType,"
                 + " CASE WHEN HD.TransactionType IN ('Bill_To_Ship_To', 'BillToShipTo') THEN 'BillToShipTo' WHEN HD.TransactionType IN ('Bill_From_Dispatch_From', 'BillFromDispatchFrom') THEN 'BillFromDispatchFrom'"
-                + " WHEN HD.TransactionType IN ('Combination_Of_All', 'COMBINATIONOF2AND3') THEN 'COMBINATIONOF2AND3' ELSE 'Regular' END AS TransactionType, 0 AS TransactionTypeCode, HD.TransactionType AS DefaultTransactionType,"
+                + " WHEN HD.TransactionType IN ('Combination_Of_All', 'COMBINATIONOF2AND3') THEN 'COMBINATIONOF2AND3' WHEN HD.TransactionType IN ('Interstate', 'Intrastate') THEN HD.TransactionType ELSE 'Regular' END AS TransactionType, 0 AS TransactionTypeCode, HD.TransactionType AS DefaultTransactionType,"
                 + " CASE WHEN ISNULL(GM.GSTNo, '') <> '' THEN GM.GSTNo ELSE CM.GSTNo END AS FromGSTNo, CM.CompanyName AS FromTraderName,"
                 + " ISNULL(GM.Address1, '') AS FromAddress1, ISNULL(GM.Address2, '') AS FromAddress2, ISNULL(CT.CityName, '') AS FromPlace, ISNULL(GM.PinCode, '') AS FromPincode,"
                 + " ISNULL(CT.State, '') AS FromState, ISNULL(CT.StateCode, '') AS FromStateCode, ISNULL(CT.StateCode, '') AS ActualFromStateCode,"

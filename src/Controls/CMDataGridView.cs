@@ -198,6 +198,21 @@ namespace VellaNo.Presentation.Windows.Controls
         }
         #endregion
 
+        #region Focus
+        /// <summary>
+        /// Leaving the grid (e.g. for a button) ends the edit of its current row, so the bound table holds what was typed or ticked.
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (DataSource != null && BindingContext != null)
+            {
+                EndEdit();
+                BindingContext[DataSource, DataMember].EndCurrentEdit();
+            }
+        }
+        #endregion
+
         #region Error
         /// <summary>
         /// A cell value the column cannot show (e.g. a combo value not among its items) is shown as it is, without the default error dialog.

@@ -124,6 +124,13 @@ CREATE TABLE SalesInvoiceDetails (
     ItemAmount DECIMAL(18,2) NOT NULL DEFAULT 0
 );
 
+-- The godown each line's goods leave from: the forms read it (first line, lowest id) when GSTSetUp.ConsiderGodownAddress is set.
+CREATE TABLE SalesInvoiceBatchDetails (
+    SalesInvoiceBatchDetailsId INTEGER PRIMARY KEY AUTOINCREMENT,
+    SalesInvoiceDetailsId DECIMAL(18,0) NOT NULL,
+    GodownMasterId DECIMAL(18,0) NOT NULL
+);
+
 -- The outward confirmations of dispatched documents (a confirmed document's IRN is not cancelled).
 CREATE TABLE OutwardConfirmationDetails (
     OutwardConfirmationDetailsId INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -137,6 +137,15 @@ namespace GSTIndia.Tests
                     Click(form, "btnGetData");
                     Assert.Equal("INV/001", (string)Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
                 }
+
+                // GST setup's Consider Godown Address: INV/001's goods leave from the Nashik godown, which becomes its from and dispatch address.
+                TestEnvironment.Sql("UPDATE GSTSetup SET ConsiderGodownAddress = 1");
+                TestEnvironment.Sql("INSERT INTO SalesInvoiceBatchDetails (SalesInvoiceDetailsId, GodownMasterId) VALUES (1, 2)");
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Assert.Equal(new[] { "422001", "Link Road" }, new[] { Convert.ToString(Row(form, "INV/001")["FromPincode"]), Convert.ToString(Row(form, "INV/001")["DispatchToAddress1"]) });
             }
         }
 

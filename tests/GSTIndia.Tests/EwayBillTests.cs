@@ -210,6 +210,38 @@ namespace GSTIndia.Tests
         }
 
         [Fact]
+        public void AnInterstateInvoiceFromAnotherGodownGoesAsABranchTransferFromThatGodownAndShipReachesThePortal()
+        {
+            // GST setup's Consider Godown Address: INV/001 is billed at the Pune branch, its goods leave from the Nashik godown, by ship.
+            EInvoiceTests.Invoice("INV/001", 1, 1000m, 0, "");
+            TestEnvironment.Sql("UPDATE GSTSetup SET ConsiderGodownAddress = 1");
+            TestEnvironment.Sql("UPDATE SalesInvoice SET TransactionType = 'Interstate', TrasnportMode = 'Ship', TransporterDocumentNo = 'BL-77', TransporterDocumentDate = '" + DateTime.Today.ToString("yyyy-MM-dd") + "'");
+            TestEnvironment.Sql("INSERT INTO SalesInvoiceBatchDetails (SalesInvoiceDetailsId, GodownMasterId) VALUES (1, 2)");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                DataRow row = Row(form, "INV/001");
+                Assert.Equal("Branch_transfer_Interstate", row["TransactionType"]);
+                Assert.Equal("422001", Convert.ToString(row["FromPincode"]));
+                Assert.Equal("Link Road", row["DispatchToAddress1"]);
+
+                // Ticked in the grid, as a user does: the tick reaches the table when the grid is left for the button.
+                CMDataGridView grid = Grid(form);
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[0].Cells["Selection"];
+                grid.Rows[0].Cells["Selection"].Value = true;
+                UiDriver.Find<CMButton>(form, "btnSave").Focus();
+                Assert.Contains("Eway bill upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+                DataRow saved = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal("1", saved["TransactionType"]);
+                Assert.Equal("4", saved["TransporterMode"]);
+            }
+        }
+
+        [Fact]
         public void CancelModeListsTheGeneratedBillsAndCancelsOneWithAReason()
         {
             EInvoiceTests.Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
