@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using System.Net.Http;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -84,8 +83,7 @@ namespace VellaNo.Business.Logic
             try
             {
                 Dictionary<string, string> headers = gstin != null && pvTokens.TryGetValue(gstin, out string token) ? new Dictionary<string, string> { { "einv-token", token } } : null;
-                HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings[urlKey], headers, request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
-                return response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
+                return BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings[urlKey], headers, request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
             }
             catch (Exception)
             {
@@ -115,6 +113,20 @@ namespace VellaNo.Business.Logic
 
         private static DataSet PendingGet(decimal companyMasterId, string formIds, string state, string condition, Dictionary<string, object> parameters)
         {
+            DataSet result = DocumentsGet(companyMasterId, formIds, state, condition, parameters, HeaderQuery, DetailsQuery, string.Empty);
+            result.Tables.Add(new DataTable("Batch"));
+            return result;
+        }
+
+        /// <summary>
+        /// The headers (<paramref name="headerQuery"/> of each table of <see cref="DocumentTables"/>, aliased HD) and the lines
+        /// (<paramref name="detailsQuery"/>, aliased D) of the documents of the company and forms <paramref name="formIds"/> that meet
+        /// <paramref name="state"/> and <paramref name="condition"/>; <paramref name="join"/> (with &lt;T&gt; for the table) is what
+        /// the conditions need beside HD.
+        /// </summary>
+        internal static DataSet DocumentsGet(decimal companyMasterId, string formIds, string state, string condition, Dictionary<string, object> parameters,
+            Func<string, string> headerQuery, Func<string, string> detailsQuery, string join)
+        {
             try
             {
                 parameters["@CompanyMasterId"] = companyMasterId;
@@ -125,13 +137,12 @@ namespace VellaNo.Business.Logic
                 foreach (string table in DocumentTables)
                 {
                     string where = " WHERE HD.CompanyMasterId = @CompanyMasterId" + (forms.Length > 0 ? " AND HD.FormId IN (" + forms + ")" : string.Empty) + state + " " + condition;
-                    header.Merge((DataTable)BLLGlobalFunction.ExecuteQuery(HeaderQuery(table) + where + " ORDER BY HD.InvoiceDate, HD." + table + "Id", GlobalRepository.Execute.ExecuteDataTable, parameters), false, MissingSchemaAction.Add);
-                    details.Merge((DataTable)BLLGlobalFunction.ExecuteQuery(DetailsQuery(table) + " WHERE D." + table + "Id IN (SELECT HD." + table + "Id FROM " + table + " HD" + where + ") ORDER BY D." + table + "Id, D.SerialNo",
+                    header.Merge((DataTable)BLLGlobalFunction.ExecuteQuery(headerQuery(table) + where + " ORDER BY HD.InvoiceDate, HD." + table + "Id", GlobalRepository.Execute.ExecuteDataTable, parameters), false, MissingSchemaAction.Add);
+                    details.Merge((DataTable)BLLGlobalFunction.ExecuteQuery(detailsQuery(table) + " WHERE D." + table + "Id IN (SELECT HD." + table + "Id FROM " + table + " HD" + join.Replace("<T>", table) + where + ") ORDER BY D." + table + "Id, D.SerialNo",
                         GlobalRepository.Execute.ExecuteDataTable, parameters), false, MissingSchemaAction.Add);
                 }
                 result.Tables.Add(header);
                 result.Tables.Add(details);
-                result.Tables.Add(new DataTable("Batch"));
                 return result;
             }
             catch (Exception)

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Globalization;
-using System.Linq;
-using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using VellaNo.Business.Entitites;
@@ -76,8 +73,7 @@ namespace VellaNo.Business.Logic
             try
             {
                 Dictionary<string, string> headers = gstin != null && pvTokens.TryGetValue(gstin, out string token) ? new Dictionary<string, string> { { "ewb-token", token } } : null;
-                HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings[urlKey], headers, request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
-                return response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
+                return BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings[urlKey], headers, request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
             }
             catch (Exception)
             {
@@ -105,30 +101,12 @@ namespace VellaNo.Business.Logic
             return PendingGet(companyMasterId, formIds, " AND EB.EwayBillGenerationId IS NOT NULL", condition, new Dictionary<string, object>());
         }
 
+        /// <summary>The document's e-way bill that is not cancelled (EB), for the document table &lt;T&gt; aliased HD.</summary>
+        private const string LiveEwayBillJoin = " LEFT JOIN EwayBillGeneration EB ON EB.TableName = '<T>' AND EB.ReferenceId = HD.<T>Id AND EB.IsCancelled = 0";
+
         private static DataSet PendingGet(decimal companyMasterId, string formIds, string state, string condition, Dictionary<string, object> parameters)
         {
-            try
-            {
-                parameters["@CompanyMasterId"] = companyMasterId;
-                string forms = string.Join(",", (formIds ?? string.Empty).Split(',').Where(f => f.Trim().Length > 0).Select(f => Convert.ToInt32(Convert.ToDecimal(f.Trim(), CultureInfo.InvariantCulture)).ToString()));
-                DataTable header = new DataTable("Header"), details = new DataTable("Details");
-                foreach (string table in BLLEInvoiceGeneration.DocumentTables)
-                {
-                    string from = " FROM " + table + " HD LEFT JOIN EwayBillGeneration EB ON EB.TableName = '" + table + "' AND EB.ReferenceId = HD." + table + "Id AND EB.IsCancelled = 0";
-                    string where = " WHERE HD.CompanyMasterId = @CompanyMasterId" + (forms.Length > 0 ? " AND HD.FormId IN (" + forms + ")" : string.Empty) + state + " " + condition;
-                    header.Merge((DataTable)BLLGlobalFunction.ExecuteQuery(HeaderQuery(table) + where + " ORDER BY HD.InvoiceDate, HD." + table + "Id", GlobalRepository.Execute.ExecuteDataTable, parameters), false, MissingSchemaAction.Add);
-                    details.Merge((DataTable)BLLGlobalFunction.ExecuteQuery(DetailsQuery(table) + " WHERE D." + table + "Id IN (SELECT HD." + table + "Id" + from + where + ") ORDER BY D." + table + "Id, D.SerialNo",
-                        GlobalRepository.Execute.ExecuteDataTable, parameters), false, MissingSchemaAction.Add);
-                }
-                DataSet result = new DataSet();
-                result.Tables.Add(header);
-                result.Tables.Add(details);
-                return result;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            return BLLEInvoiceGeneration.DocumentsGet(companyMasterId, formIds, state, condition, parameters, HeaderQuery, DetailsQuery, LiveEwayBillJoin);
         }
 
         private static string HeaderQuery(string table)
@@ -154,7 +132,7 @@ namespace VellaNo.Business.Logic
                 + " FROM " + table + " HD INNER JOIN CompanyMaster CM ON CM.CompanyMasterId = HD.CompanyMasterId"
                 + " LEFT JOIN GodownMaster GM ON GM.GodownMasterId = HD.BranchGodownMasterId LEFT JOIN CityMaster CT ON CT.CityMasterId = GM.CityMasterId"
                 + " LEFT JOIN TransporterMaster TM ON TM.GSTNo = HD.TransporterNo AND HD.TransporterNo <> ''"
-                + " LEFT JOIN EwayBillGeneration EB ON EB.TableName = '" + table + "' AND EB.ReferenceId = HD." + table + "Id AND EB.IsCancelled = 0";
+                + LiveEwayBillJoin.Replace("<T>", table);
         }
 
         private static string DetailsQuery(string table)

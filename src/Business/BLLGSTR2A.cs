@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic.DataAccess;
@@ -53,10 +52,9 @@ namespace VellaNo.Business.Logic
                 bool isNote = section.StartsWith("CDN"), isImport = section.StartsWith("IMPG");
                 string number = isNote ? "NoteNo" : isImport ? "BillEntryNumber" : "InvoiceNo", date = isNote ? "NoteDate" : isImport ? "BillEntryDate" : "InvoiceDate";
                 DataTable table = NewTable(section);
-                HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings["GSTR2AGetData"] + "?action=" + section + "&gstin=" + Uri.EscapeDataString(gstNo)
+                JObject answer = BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings["GSTR2AGetData"] + "?action=" + section + "&gstin=" + Uri.EscapeDataString(gstNo)
                     + "&ret_period=" + filingPeriod + (string.IsNullOrEmpty(supplierGSTNo) ? string.Empty : "&ctin=" + Uri.EscapeDataString(supplierGSTNo))
                     + (string.IsNullOrEmpty(fromDate) ? string.Empty : "&from_time=" + fromDate), null, string.Empty, BLLGlobalFunction.APIMethodType.Get);
-                JObject answer = response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
                 JToken suppliers = answer != null && (string)answer["status_cd"] == "1" ? answer[section == "CDN" ? "cdn" : section.ToLowerInvariant()] : null;
                 if (suppliers == null)
                 {

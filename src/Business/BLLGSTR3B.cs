@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using VellaNo.Business.Entitites;
@@ -19,9 +18,8 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings["GSTR3BGetData"] + "?gstin=" + Uri.EscapeDataString(gstNo)
+                JObject answer = BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings["GSTR3BGetData"] + "?gstin=" + Uri.EscapeDataString(gstNo)
                     + "&ret_period=" + retPeriod, null, string.Empty, BLLGlobalFunction.APIMethodType.Get);
-                JObject answer = response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
                 return answer != null && (string)answer["status_cd"] == "1" ? answer["data"].ToObject<GSTR3BGetDetails>() : null;
             }
             catch (Exception)
@@ -38,9 +36,8 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings["GSTR3BFileReturn"], null,
+                JObject answer = BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings["GSTR3BFileReturn"], null,
                     JsonConvert.SerializeObject(fileData), BLLGlobalFunction.APIMethodType.Post);
-                JObject answer = response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
                 if (answer == null || (string)answer["status_cd"] != "1")
                 {
                     return false;

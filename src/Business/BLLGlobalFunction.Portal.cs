@@ -59,6 +59,15 @@ namespace VellaNo.Business.Logic
                 throw;
             }
         }
+
+        /// <summary>
+        /// The JSON answer of <see cref="APICall"/>, or null when the server answers with an error status.
+        /// </summary>
+        public static JObject APICallJson(string url, Dictionary<string, string> headers, string body, APIMethodType method)
+        {
+            HttpResponseMessage response = APICall(url, headers, body, method);
+            return response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
+        }
         #endregion
 
         #region OTP
@@ -82,13 +91,8 @@ namespace VellaNo.Business.Logic
 
         private static bool PortalStatusIsSuccess(string url, JObject request)
         {
-            HttpResponseMessage response = APICall(url, null, request.ToString(Formatting.None), APIMethodType.Post);
-            if (!response.IsSuccessStatusCode)
-            {
-                return false;
-            }
-            JObject reply = JObject.Parse(response.Content.ReadAsStringAsync().Result);
-            return string.Equals((string)reply["status"], "SUCCESS", StringComparison.OrdinalIgnoreCase);
+            JObject reply = APICallJson(url, null, request.ToString(Formatting.None), APIMethodType.Post);
+            return reply != null && string.Equals((string)reply["status"], "SUCCESS", StringComparison.OrdinalIgnoreCase);
         }
         #endregion
     }

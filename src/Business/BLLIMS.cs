@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Linq;
-using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using VellaNo.Business.Entitites;
@@ -36,9 +35,8 @@ namespace VellaNo.Business.Logic
             try
             {
                 table.Rows.Clear();
-                HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings["IMSGetData"] + "?gstin=" + Uri.EscapeDataString(gstNo)
+                JObject answer = BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings["IMSGetData"] + "?gstin=" + Uri.EscapeDataString(gstNo)
                     + "&section=" + Uri.EscapeDataString(section) + "&status=" + Uri.EscapeDataString(status), null, string.Empty, BLLGlobalFunction.APIMethodType.Get);
-                JObject answer = response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
                 if (answer == null || (string)answer["status_cd"] != "1")
                 {
                     return null;
@@ -101,9 +99,8 @@ namespace VellaNo.Business.Logic
                     ["gstin"] = header.TaxPayerGSTNo, ["reqtyp"] = "SAVE", ["file_name"] = header.UploadFileName,
                     ["data"] = new JObject { [header.Section.ToLower()] = documents }
                 };
-                HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings["IMSSaveData"], null,
+                JObject answer = BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings["IMSSaveData"], null,
                     request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
-                JObject answer = response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
                 if (answer == null || (string)answer["status_cd"] != "1")
                 {
                     return false;

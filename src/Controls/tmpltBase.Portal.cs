@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using VellaNo.Business.Logic;
@@ -48,9 +47,8 @@ namespace VellaNo.Presentation.Windows.Controls
 
         private static bool PortalAnswer(JObject request, out JObject answer)
         {
-            HttpResponseMessage response = BLLGlobalFunction.APICall(ConfigurationManager.AppSettings["GSTAuthenticate"], null,
+            answer = BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings["GSTAuthenticate"], null,
                 request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
-            answer = response.IsSuccessStatusCode ? JObject.Parse(response.Content.ReadAsStringAsync().Result) : null;
             return answer != null && (string)answer["status_cd"] == "1";
         }
         #endregion
