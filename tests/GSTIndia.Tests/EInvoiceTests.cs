@@ -54,26 +54,29 @@ namespace GSTIndia.Tests
                 + " VALUES ((SELECT MAX(SalesInvoiceId) FROM SalesInvoice), 1, 'Cotton bale " + number + "', '5201', 10, " + value / 10 + ", 18, " + igst + ", " + value + ", " + value + ", " + (value + igst) + ")");
         }
 
-        private static winfEInvoice Open(mdipVellaNo main)
+        private static winfEInvoice Open(mdipVellaNo main) => OpenQuietly<winfEInvoice>(main, "mnuEInvoice");
+
+        /// <summary>Opens the form from the main window's GST menu; it opens with no dialog.</summary>
+        internal static T OpenQuietly<T>(mdipVellaNo main, string menuItem) where T : Form
         {
-            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
             using (var driver = new UiDriver())
             {
-                gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuEInvoice").PerformClick();
+                T form = UiDriver.OpenFromMenu<T>(main, menuItem);
                 Application.DoEvents();
                 Assert.True(driver.Seen.Count == 0, string.Join(" / ", driver.Seen));
+                return form;
             }
-            return main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
         }
 
         /// <summary>Picks the company and the form Sales Invoice.</summary>
-        private static void Criteria(Form form)
+        internal static void Criteria(Form form)
         {
             GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
             GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
         }
 
-        private static string Click(Form form, string button, params Action<Form>[] steps)
+        /// <summary>Clicks the button, answering its dialogs with <paramref name="steps"/> and closing any more; gives the dialogs' texts.</summary>
+        internal static string Click(Form form, string button, params Action<Form>[] steps)
         {
             var all = steps.Concat(Enumerable.Repeat<Action<Form>>(dialog => dialog.Close(), 3)).ToArray();
             using (var driver = new UiDriver(all))

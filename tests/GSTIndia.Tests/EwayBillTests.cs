@@ -23,35 +23,7 @@ namespace GSTIndia.Tests
         }
 
         #region Helpers
-        private static winfEwayBillGeneration Open(mdipVellaNo main)
-        {
-            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-            using (var driver = new UiDriver())
-            {
-                gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuEwayBill").PerformClick();
-                Application.DoEvents();
-                Assert.True(driver.Seen.Count == 0, string.Join(" / ", driver.Seen));
-            }
-            return main.MdiChildren.OfType<winfEwayBillGeneration>().Single(f => !f.IsDisposed);
-        }
-
-        private static void Criteria(Form form)
-        {
-            GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
-            GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
-        }
-
-        private static string Click(Form form, string button, params Action<Form>[] steps)
-        {
-            var all = steps.Concat(Enumerable.Repeat<Action<Form>>(dialog => dialog.Close(), 3)).ToArray();
-            using (var driver = new UiDriver(all))
-            {
-                UiDriver.Find<Control>(form, button).GetType().GetMethod("PerformClick").Invoke(UiDriver.Find<Control>(form, button), null);
-                Application.DoEvents();
-                Assert.True(driver.Seen.Count == steps.Length, "dialogs: " + string.Join(" / ", driver.Seen));
-                return string.Join(" / ", driver.Seen);
-            }
-        }
+        private static winfEwayBillGeneration Open(mdipVellaNo main) => EInvoiceTests.OpenQuietly<winfEwayBillGeneration>(main, "mnuEwayBill");
 
         private static CMDataGridView Grid(Form form) => UiDriver.Find<CMDataGridViewDescriptive>(form, "dgvEwayBillGeneration").DataGridView;
 
@@ -71,8 +43,8 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main);
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 Assert.Equal(new[] { "INV/001", "INV/002" }, Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Select(r => (string)r["InvoiceNo"]).ToArray());
 
                 CMDataGridView grid = Grid(form);
@@ -81,12 +53,12 @@ namespace GSTIndia.Tests
                 DataView lines = Table(form, "dgvEwayBillGenerationDetails").DefaultView;
                 Assert.Equal("Cotton bale INV/002", lines.Cast<DataRowView>().Single()["ItemName"]);
 
-                Click(form, "btnrefresh");
+                EInvoiceTests.Click(form, "btnrefresh");
                 form = Current(main);
-                Criteria(form);
+                EInvoiceTests.Criteria(form);
                 UiDriver.Find<CMCheckBox>(form, "chkBranch").Checked = true;
                 GSTR1Tests.Pick(form, "txtBranchName", "Nashik Branch");
-                Click(form, "btnGetData");
+                EInvoiceTests.Click(form, "btnGetData");
                 Assert.Equal("INV/002", (string)Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
 
                 // Division and category: INV/001 is of the Yarn division and the Local category.
@@ -95,13 +67,13 @@ namespace GSTIndia.Tests
                 TestEnvironment.Sql("UPDATE SalesInvoice SET DivisionMasterId = 1, CategoryMasterId = 1 WHERE InvoiceNo = 'INV/001'");
                 foreach (var filter in new[] { Tuple.Create("chkDivision", "txtDivisionName", "Yarn"), Tuple.Create("chkCategoryName", "txtCategoryName", "Local") })
                 {
-                    Click(form, "btnrefresh");
+                    EInvoiceTests.Click(form, "btnrefresh");
                     form = Current(main);
-                    Criteria(form);
+                    EInvoiceTests.Criteria(form);
                     UiDriver.Find<CMCheckBox>(form, filter.Item1).Checked = true;
                     UiDriver.Find<CMTextBox>(form, filter.Item2).Focus();
                     GSTR1Tests.Pick(form, filter.Item2, filter.Item3);
-                    Click(form, "btnGetData");
+                    EInvoiceTests.Click(form, "btnGetData");
                     Assert.Equal("INV/001", (string)Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
                 }
             }
@@ -114,8 +86,8 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main);
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 CMDataGridView grid = Grid(form);
                 Row(form, "INV/001")["Selection"] = true;
 
@@ -172,11 +144,11 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main);
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 Row(form, "INV/001")["Selection"] = true;
                 Row(form, "INV/002")["Selection"] = true;
-                Assert.Contains("Eway bill upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Contains("Eway bill upload Successfully.", EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK")));
 
                 DataRow row = Row(form, "INV/001");
                 decimal number = Convert.ToDecimal(row["EwayBillNo"]);
@@ -197,12 +169,12 @@ namespace GSTIndia.Tests
 
                 // The same document again (its local record gone): the portal refuses a second bill, shown on the row.
                 TestEnvironment.Sql("DELETE FROM EwayBillGeneration");
-                Click(form, "btnrefresh");
+                EInvoiceTests.Click(form, "btnrefresh");
                 form = Current(main);
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 Row(form, "INV/001")["Selection"] = true;
-                Click(form, "btnSave", UiDriver.Press("OK"));
+                EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK"));
                 Assert.Equal("604", (string)Row(form, "INV/001")["ErrorCode"]);
                 Assert.Contains(number.ToString("0"), (string)Row(form, "INV/001")["Error"]);
                 Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
@@ -221,8 +193,8 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main);
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 DataRow row = Row(form, "INV/001");
                 Assert.Equal("Branch_transfer_Interstate", row["TransactionType"]);
                 Assert.Equal("422001", Convert.ToString(row["FromPincode"]));
@@ -234,7 +206,7 @@ namespace GSTIndia.Tests
                 grid.CurrentCell = grid.Rows[0].Cells["Selection"];
                 grid.Rows[0].Cells["Selection"].Value = true;
                 UiDriver.Find<CMButton>(form, "btnSave").Focus();
-                Assert.Contains("Eway bill upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Contains("Eway bill upload Successfully.", EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK")));
                 DataRow saved = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
                 Assert.Equal("1", saved["TransactionType"]);
                 Assert.Equal("4", saved["TransporterMode"]);
@@ -249,24 +221,24 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main);
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 Row(form, "INV/001")["Selection"] = true;
-                Click(form, "btnSave", UiDriver.Press("OK"));
+                EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK"));
                 decimal number = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
 
-                Click(form, "btnrefresh");
+                EInvoiceTests.Click(form, "btnrefresh");
                 form = Current(main);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEwayBill").Visible);
                 DataRow row = Row(form, "INV/001");
                 Assert.Equal(number, Convert.ToDecimal(row["EwayBillNo"]));
                 row["Selection"] = true;
                 row["CancelCode"] = "DATAENTRYMISTAKE";
                 row["CancelDescription"] = "Wrong rate";
-                Assert.Contains("Eway Bill Canceled Successfully.", Click(form, "btnCancelEwayBill", UiDriver.Press("OK")));
+                Assert.Contains("Eway Bill Canceled Successfully.", EInvoiceTests.Click(form, "btnCancelEwayBill", UiDriver.Press("OK")));
                 Assert.NotEqual(string.Empty, Convert.ToString(row["CancelDate"]));
                 DataRow cancellation = ((DataTable)TestEnvironment.Sql("SELECT * FROM EwayBillGenerationCancellation", VellaNo.Global.GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
                 Assert.Equal(number, Convert.ToDecimal(cancellation["EwayBillNo"]));
@@ -283,27 +255,27 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main);
-                Click(form, "btnGetData");
+                EInvoiceTests.Click(form, "btnGetData");
                 Assert.Equal("Select Company Name first.", UiDriver.Find<CMTextBox>(form, "txtcompany").ErrorText);
                 GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
-                Click(form, "btnGetData");
+                EInvoiceTests.Click(form, "btnGetData");
                 Assert.Equal("Select Form Name first.", UiDriver.Find<CMTextBox>(form, "txtFormName").ErrorText);
                 GSTR1Tests.Pick(form, "txtFormName", "Sales Invoice");
-                Click(form, "btnGetData");
+                EInvoiceTests.Click(form, "btnGetData");
                 Assert.Single(Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>());
 
-                Assert.Contains("Ewaybill already generated", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Contains("Ewaybill already generated", EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK")));
                 Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGeneration", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
 
                 Row(form, "INV/001")["Selection"] = true;
-                Click(form, "btnSave", UiDriver.Press("OK"));
-                Click(form, "btnrefresh");
+                EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK"));
+                EInvoiceTests.Click(form, "btnrefresh");
                 form = Current(main);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
-                Criteria(form);
-                Click(form, "btnGetData");
+                EInvoiceTests.Criteria(form);
+                EInvoiceTests.Click(form, "btnGetData");
                 Row(form, "INV/001")["Selection"] = true;
-                Click(form, "btnCancelEwayBill");
+                EInvoiceTests.Click(form, "btnCancelEwayBill");
                 Assert.Contains("Cancel", Grid(form).ErrorText);
                 Assert.Equal(0L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EwayBillGenerationCancellation", VellaNo.Global.GlobalRepository.Execute.ExecuteScalar)));
             }
@@ -324,10 +296,10 @@ namespace GSTIndia.Tests
                     Assert.True(driver.Done);
                 }
                 Assert.Contains("Eway Bill Generated", legend);
-                Click(form, "btnrefresh");
+                EInvoiceTests.Click(form, "btnrefresh");
                 Assert.True(form.IsDisposed);
                 var reopened = Current(main);
-                Click(reopened, "btnclose", UiDriver.Press("Yes"));
+                EInvoiceTests.Click(reopened, "btnclose", UiDriver.Press("Yes"));
                 Assert.True(reopened.IsDisposed);
             }
         }

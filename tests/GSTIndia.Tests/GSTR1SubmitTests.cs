@@ -50,25 +50,12 @@ namespace GSTIndia.Tests
         /// <summary>Opens the form from the main window's GST menu, with the company picked through its search.</summary>
         private static winfGST1Submit Open(mdipVellaNo main, bool pickCompany = true)
         {
-            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-            gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuGSTR1Submit").PerformClick();
-            winfGST1Submit form = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
+            winfGST1Submit form = UiDriver.OpenFromMenu<winfGST1Submit>(main, "mnuGSTR1Submit");
             if (pickCompany)
             {
                 GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
             }
             return form;
-        }
-
-        /// <summary>Clicks the button, answering the dialogs it opens with <paramref name="steps"/>; gives the dialogs' texts.</summary>
-        private static string Click(Form form, string button, params Action<Form>[] steps)
-        {
-            using (var driver = new UiDriver(steps))
-            {
-                UiDriver.Find<CMButton>(form, button).PerformClick();
-                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
-                return string.Join(" / ", driver.Seen);
-            }
         }
 
         private static object Stored(string column) =>
@@ -83,7 +70,7 @@ namespace GSTIndia.Tests
             using (var main = new mdipVellaNo())
             {
                 main.Show();
-                string seen = Click(Open(main), "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
+                string seen = UiDriver.Click(Open(main), "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
                 string reference = (string)Stored("GSTNReferenceNo");
                 Assert.StartsWith("SUB", reference);
                 Assert.Contains(reference, seen);
@@ -91,7 +78,7 @@ namespace GSTIndia.Tests
                 var form = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
                 GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
                 UiDriver.Find<CMTextBox>(form, "txtownerName").Text = Owner;
-                seen = Click(form, "btnFile", UiDriver.Press("Yes"), UiDriver.Press("OK"));
+                seen = UiDriver.Click(form, "btnFile", UiDriver.Press("Yes"), UiDriver.Press("OK"));
                 string ack = (string)Stored("GSTR1AcknowledgementNo");
                 Assert.Equal(TestEnvironment.Portal.Gstr1AckNum(GstNo, Period), ack);
                 Assert.Contains(ack, seen);
@@ -108,15 +95,15 @@ namespace GSTIndia.Tests
                 main.Show();
                 var form = Open(main);
                 UiDriver.Find<CMTextBox>(form, "txtownerName").Text = Owner;
-                Assert.Contains("Not Submit Gstr1", Click(form, "btnFile", UiDriver.Press("Yes"), UiDriver.Press("OK")));
+                Assert.Contains("Not Submit Gstr1", UiDriver.Click(form, "btnFile", UiDriver.Press("Yes"), UiDriver.Press("OK")));
 
                 UiDriver.Find<CMTextBox>(form, "txtownerName").Text = "NOBODY WITH A DSC";
-                Assert.Contains("DSC Not Found.", Click(form, "btnFile", UiDriver.Press("OK")));
+                Assert.Contains("DSC Not Found.", UiDriver.Click(form, "btnFile", UiDriver.Press("OK")));
 
-                Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
+                UiDriver.Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
                 form = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
                 GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
-                Assert.Contains("Already Submited Gstr1", Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Press("OK")));
+                Assert.Contains("Already Submited Gstr1", UiDriver.Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Press("OK")));
                 Assert.Equal(1, Convert.ToInt32(TestEnvironment.Sql("SELECT COUNT(1) FROM GSTR1Submit", GlobalRepository.Execute.ExecuteScalar)));
             }
         }
@@ -128,11 +115,11 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main, pickCompany: false);
-                Click(form, "btnSubmit");
+                UiDriver.Click(form, "btnSubmit");
                 Assert.Equal("Select Company first.", UiDriver.Find<CMTextBox>(form, "txtcompany").ErrorText);
 
                 GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
-                string seen = Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
+                string seen = UiDriver.Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
                 Assert.Contains("No GSTR-1 data saved", seen);
                 Assert.Equal(0, Convert.ToInt32(TestEnvironment.Sql("SELECT COUNT(1) FROM GSTR1Submit", GlobalRepository.Execute.ExecuteScalar)));
             }
@@ -145,13 +132,13 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main, pickCompany: false);
-                Click(form, "btnrefresh");
+                UiDriver.Click(form, "btnrefresh");
                 Assert.True(form.IsDisposed);
                 var reopened = main.MdiChildren.OfType<winfGST1Submit>().Single(f => !f.IsDisposed);
 
-                Click(reopened, "btnClose", UiDriver.Press("No"));
+                UiDriver.Click(reopened, "btnClose", UiDriver.Press("No"));
                 Assert.False(reopened.IsDisposed);
-                Click(reopened, "btnClose", UiDriver.Press("Yes"));
+                UiDriver.Click(reopened, "btnClose", UiDriver.Press("Yes"));
                 Assert.True(reopened.IsDisposed);
             }
         }

@@ -54,9 +54,7 @@ namespace GSTIndia.Tests
         {
             main = new mdipVellaNo();
             main.Show();
-            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-            gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text.Replace("&", "") == "GSTR-1").PerformClick();
-            winfGST1 form = main.MdiChildren.OfType<winfGST1>().Single();
+            winfGST1 form = UiDriver.OpenFromMenu<winfGST1>(main, "mnuGSTR1");
             Application.DoEvents();
             if (pickCompany)
             {

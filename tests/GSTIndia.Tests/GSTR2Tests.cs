@@ -71,9 +71,7 @@ namespace GSTIndia.Tests
 
         private static winfGST2 Open(mdipVellaNo main)
         {
-            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-            gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuGSTR2").PerformClick();
-            var form = main.MdiChildren.OfType<winfGST2>().Single(f => !f.IsDisposed);
+            var form = UiDriver.OpenFromMenu<winfGST2>(main, "mnuGSTR2");
             UiDriver.Find<CMTabControl>(form, "tcGSTR2").SelectedTab = UiDriver.Find<TabPage>(form, "tbpdGSTR2B");
             Application.DoEvents();
             return form;
@@ -87,13 +85,9 @@ namespace GSTIndia.Tests
 
         private static string Click(Form form, string button, params Action<Form>[] steps)
         {
-            using (var driver = new UiDriver(steps))
-            {
-                UiDriver.Find<CMButton>(form, button).PerformClick();
-                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
-                Assert.DoesNotContain("(unexpected, closed)", driver.Seen);
-                return string.Join(" / ", driver.Seen);
-            }
+            string seen = UiDriver.Click(form, button, steps);
+            Assert.DoesNotContain("(unexpected, closed)", seen);
+            return seen;
         }
 
         private static CMDataGridView Grid(Form form, string name) => UiDriver.Find<CMDataGridViewReport>(form, name).DataGridView;

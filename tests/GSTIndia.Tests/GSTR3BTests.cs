@@ -41,25 +41,13 @@ namespace GSTIndia.Tests
 
         private static winfGSTR3 Open(mdipVellaNo main)
         {
-            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-            gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuGSTR3B").PerformClick();
-            return main.MdiChildren.OfType<winfGSTR3>().Single(f => !f.IsDisposed);
+            return UiDriver.OpenFromMenu<winfGSTR3>(main, "mnuGSTR3B");
         }
 
         private static void Period(Form form, DateTime month)
         {
             UiDriver.Find<CMNumericUpDown>(form, "nudyear").Value = month.Year;
             UiDriver.Find<CMComboBox>(form, "cbomonth").SelectedIndex = month.Month - 1;
-        }
-
-        private static string Click(Form form, string button, params Action<Form>[] steps)
-        {
-            using (var driver = new UiDriver(steps))
-            {
-                UiDriver.Find<CMButton>(form, button).PerformClick();
-                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
-                return string.Join(" / ", driver.Seen);
-            }
         }
 
         private static DataTable Grid(Form form, string name) => (DataTable)UiDriver.Find<CMDataGridViewDescriptive>(form, name).DataGridView.DataSource;
@@ -83,7 +71,7 @@ namespace GSTIndia.Tests
                 GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
                 GSTR1Tests.Pick(form, "txtbrnach", "Pune Branch");
                 Period(form, LastMonth);
-                Click(form, "btnGetData", UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)));
+                UiDriver.Click(form, "btnGetData", UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)));
 
                 DataRow outward = Grid(form, "dgvSupplierData").Rows[0];
                 Assert.Equal(1500m, outward["TotalTaxableValue"]);
@@ -103,23 +91,23 @@ namespace GSTIndia.Tests
                 main.Show();
                 var form = Open(main);
                 Period(form, LastMonth);
-                Click(form, "btnGetData");
+                UiDriver.Click(form, "btnGetData");
                 Assert.Equal("Select Company first.", UiDriver.Find<CMTextBox>(form, "txtcompany").ErrorText);
 
                 GSTR1Tests.Pick(form, "txtcompany", "Vella Traders");
-                Click(form, "btnGetData");
+                UiDriver.Click(form, "btnGetData");
                 Assert.Equal("Select Branch first.", UiDriver.Find<CMTextBox>(form, "txtbrnach").ErrorText);
 
                 TestEnvironment.Sql("UPDATE GodownMaster SET GSTNo = '" + GstNo + "'");
                 GSTR1Tests.Pick(form, "txtbrnach", "Pune Branch");
-                Assert.Contains("GST setup is required", Click(form, "btnGetData", UiDriver.Press("OK")));
+                Assert.Contains("GST setup is required", UiDriver.Click(form, "btnGetData", UiDriver.Press("OK")));
 
                 TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, ConsiderCompanyGST) VALUES ('gspuser', 1)");
-                Assert.Contains("inward IGST, CGST, SGST and CESS tax columns", Click(form, "btnGetData", UiDriver.Press("OK")));
+                Assert.Contains("inward IGST, CGST, SGST and CESS tax columns", UiDriver.Click(form, "btnGetData", UiDriver.Press("OK")));
 
                 TestEnvironment.Sql("UPDATE GSTSetup SET InwardIGST = 1, InwardCGST = 2, InwardSGST = 3, InwardCESS = 4");
                 Period(form, DateTime.Now);
-                Assert.Contains("current or a future month", Click(form, "btnGetData", UiDriver.Press("OK")));
+                Assert.Contains("current or a future month", UiDriver.Click(form, "btnGetData", UiDriver.Press("OK")));
                 Assert.Null(TestEnvironment.Portal.LastOtp(GstNo));
             }
         }
@@ -131,10 +119,10 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main);
-                Click(form, "btnRefresh");
+                UiDriver.Click(form, "btnRefresh");
                 Assert.True(form.IsDisposed);
                 var reopened = main.MdiChildren.OfType<winfGSTR3>().Single(f => !f.IsDisposed);
-                Click(reopened, "btnClose", UiDriver.Press("Yes"));
+                UiDriver.Click(reopened, "btnClose", UiDriver.Press("Yes"));
                 Assert.True(reopened.IsDisposed);
             }
         }

@@ -30,8 +30,7 @@ namespace GSTIndia.Tests
         /// <summary>Opens GST > GST Setup from the main window's menu; gives the form it opened.</summary>
         private winfGSTSetup OpenFromMenu()
         {
-            ((ToolStripMenuItem)pvMain.MainMenuStrip.Items[0]).DropDownItems["mnuGSTSetup"].PerformClick();
-            return Current();
+            return UiDriver.OpenFromMenu<winfGSTSetup>(pvMain, "mnuGSTSetup");
         }
 
         private winfGSTSetup Current()

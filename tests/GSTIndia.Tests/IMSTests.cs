@@ -53,9 +53,7 @@ namespace GSTIndia.Tests
         /// <summary>Opens the form from the main window's GST menu, with the company picked through its search unless <paramref name="pickCompany"/> is false.</summary>
         private static winfIMS Open(mdipVellaNo main, bool pickCompany = true)
         {
-            ToolStripMenuItem gst = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-            gst.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "mnuIMS").PerformClick();
-            winfIMS form = main.MdiChildren.OfType<winfIMS>().Single(f => !f.IsDisposed);
+            winfIMS form = UiDriver.OpenFromMenu<winfIMS>(main, "mnuIMS");
             if (pickCompany)
             {
                 GSTR1Tests.Pick(form, "txtCompany", "Vella Traders");
@@ -63,22 +61,11 @@ namespace GSTIndia.Tests
             return form;
         }
 
-        /// <summary>Clicks the button, answering the dialogs it opens with <paramref name="steps"/>; gives the dialogs' texts.</summary>
-        private static string Click(Form form, string button, params Action<Form>[] steps)
-        {
-            using (var driver = new UiDriver(steps))
-            {
-                UiDriver.Find<CMButton>(form, button).PerformClick();
-                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
-                return string.Join(" / ", driver.Seen);
-            }
-        }
-
         /// <summary>Gets the data of the status radio <paramref name="status"/>, typing the OTP when the portal asks for one.</summary>
         private static string GetData(Form form, string status, params Action<Form>[] steps)
         {
             UiDriver.Find<CMRadioButton>(form, status).Checked = true;
-            return Click(form, "btnGetData", steps);
+            return UiDriver.Click(form, "btnGetData", steps);
         }
 
         private static Action<Form> Otp => UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo));
@@ -193,7 +180,7 @@ namespace GSTIndia.Tests
                 rows.Rows[p1]["CurrentStatus"] = "A (Accept)";
                 rows.Rows[1 - p1]["Select"] = true;
                 rows.Rows[1 - p1]["CurrentStatus"] = "R (Reject)";
-                Assert.Contains("Record is saved successfully", Click(form, "btnIMSSave", UiDriver.Press("OK")));
+                Assert.Contains("Record is saved successfully", UiDriver.Click(form, "btnIMSSave", UiDriver.Press("OK")));
                 Assert.True(form.IsDisposed);
 
                 string reference = (string)TestEnvironment.Sql("SELECT GSTNReferenceNo FROM IMS WHERE TaxPayerGSTNo = '" + GstNo + "' AND Section = 'B2B'", GlobalRepository.Execute.ExecuteScalar);
@@ -206,7 +193,7 @@ namespace GSTIndia.Tests
                 GSTR1Tests.Pick(form, "txtCompany", "Vella Traders");
                 GetData(form, "rbtnAccepted");
                 Assert.Equal("P-1|A (Accept)", string.Join(",", Table(form, "dgvIMS").Rows.Cast<DataRow>().Select(r => r["InvoiceNumber"] + "|" + r["CurrentStatus"])));
-                Click(form, "btnRefresh");
+                UiDriver.Click(form, "btnRefresh");
                 form = main.MdiChildren.OfType<winfIMS>().Single(f => !f.IsDisposed);
                 GSTR1Tests.Pick(form, "txtCompany", "Vella Traders");
                 Assert.Contains("B2B data not found", GetData(form, "rbtnNotAttended", UiDriver.Press("OK")));
@@ -227,12 +214,12 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main, pickCompany: false);
-                Click(form, "btnGetData");
+                UiDriver.Click(form, "btnGetData");
                 Assert.Equal("Select Company first.", UiDriver.Find<CMTextBox>(form, "txtCompany").ErrorText);
 
                 // Nothing fetched yet: nothing to upload.
                 GSTR1Tests.Pick(form, "txtCompany", "Vella Traders");
-                Assert.Contains("Select at least one IMS record", Click(form, "btnIMSSave", UiDriver.Press("OK")));
+                Assert.Contains("Select at least one IMS record", UiDriver.Click(form, "btnIMSSave", UiDriver.Press("OK")));
 
                 // A failed authentication leaves the selection open.
                 GetData(form, "rbtnNotAttended", UiDriver.Press("Cancel"));
@@ -240,12 +227,12 @@ namespace GSTIndia.Tests
 
                 GetData(form, "rbtnNotAttended", Otp);
                 DataTable rows = Table(form, "dgvIMS");
-                Assert.Contains("Select at least one IMS record", Click(form, "btnIMSSave", UiDriver.Press("OK")));
+                Assert.Contains("Select at least one IMS record", UiDriver.Click(form, "btnIMSSave", UiDriver.Press("OK")));
                 rows.Rows[0]["Select"] = true;
-                Assert.Contains("must be Accepted, Pending or Rejected", Click(form, "btnIMSSave", UiDriver.Press("OK")));
+                Assert.Contains("must be Accepted, Pending or Rejected", UiDriver.Click(form, "btnIMSSave", UiDriver.Press("OK")));
                 rows.Rows[0]["CurrentStatus"] = "R (Reject)";
                 UiDriver.Find<CMRadioButton>(form, "rbtnIMSIMPG").Checked = true;
-                Assert.Contains("Import documents can not be rejected", Click(form, "btnIMSSave", UiDriver.Press("OK")));
+                Assert.Contains("Import documents can not be rejected", UiDriver.Click(form, "btnIMSSave", UiDriver.Press("OK")));
                 Assert.Equal(0, Convert.ToInt32(TestEnvironment.Sql("SELECT COUNT(1) FROM IMS", GlobalRepository.Execute.ExecuteScalar)));
             }
         }
@@ -257,12 +244,12 @@ namespace GSTIndia.Tests
             {
                 main.Show();
                 var form = Open(main, pickCompany: false);
-                Click(form, "btnRefresh");
+                UiDriver.Click(form, "btnRefresh");
                 Assert.True(form.IsDisposed);
                 var reopened = main.MdiChildren.OfType<winfIMS>().Single(f => !f.IsDisposed);
-                Click(reopened, "btnClose", UiDriver.Press("No"));
+                UiDriver.Click(reopened, "btnClose", UiDriver.Press("No"));
                 Assert.False(reopened.IsDisposed);
-                Click(reopened, "btnClose", UiDriver.Press("Yes"));
+                UiDriver.Click(reopened, "btnClose", UiDriver.Press("Yes"));
                 Assert.True(reopened.IsDisposed);
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
 
 namespace GSTIndia.Tests
 {
@@ -71,6 +72,24 @@ namespace GSTIndia.Tests
             // Mono's message box draws its text itself; it keeps it in the field msgbox_text.
             object message = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(dialog);
             return dialog.Text + "|" + message + "|" + string.Join("|", AllControls(dialog).Select(c => c.Text));
+        }
+
+        /// <summary>Clicks the item <paramref name="menuItem"/> of the main window's GST menu; gives the form it opened.</summary>
+        public static T OpenFromMenu<T>(Form main, string menuItem) where T : Form
+        {
+            ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems[menuItem].PerformClick();
+            return main.MdiChildren.OfType<T>().Single(f => !f.IsDisposed);
+        }
+
+        /// <summary>Clicks the button, answering the dialogs it opens with <paramref name="steps"/>; gives the dialogs' texts.</summary>
+        public static string Click(Form form, string button, params Action<Form>[] steps)
+        {
+            using (var driver = new UiDriver(steps))
+            {
+                Find<Button>(form, button).PerformClick();
+                Assert.True(driver.Done, string.Join(" / ", driver.Seen));
+                return string.Join(" / ", driver.Seen);
+            }
         }
 
         /// <summary>The control named <paramref name="name"/> on <paramref name="form"/>.</summary>
