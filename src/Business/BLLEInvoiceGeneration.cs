@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic.DataAccess;
@@ -26,7 +25,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static readonly string[] DocumentTables = { "SalesInvoice" };
 
-        private static readonly Dictionary<string, string> pvTokens = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private static readonly NicSystemSession pvSystem = new NicSystemSession("EInvoiceAuthenticate", "einv-token");
         #endregion
 
         #region Portal
@@ -36,22 +35,7 @@ namespace VellaNo.Business.Logic
         /// <returns>true when the GSTIN is authenticated.</returns>
         public static bool AccesseToken(string gstin)
         {
-            try
-            {
-                DataTable setup = (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT UserName, Password FROM GSTSetup ORDER BY GSTSetupId", GlobalRepository.Execute.ExecuteDataTable);
-                JObject request = new JObject { ["gstin"] = gstin, ["username"] = setup.Rows.Count > 0 ? Convert.ToString(setup.Rows[0]["UserName"]) : string.Empty, ["password"] = setup.Rows.Count > 0 ? Convert.ToString(setup.Rows[0]["Password"]) : string.Empty };
-                JObject answer = Post("EInvoiceAuthenticate", null, request);
-                if (answer == null || (string)answer["status_cd"] != "1")
-                {
-                    return false;
-                }
-                pvTokens[gstin] = (string)answer["data"]["AuthToken"];
-                return true;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            return pvSystem.Authenticate(gstin);
         }
 
         /// <summary>
@@ -59,7 +43,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static GenerateIRNRetunResponse EInvoiceGenerate(GenerateIRNRequest request)
         {
-            return Post("EInvoiceGenerate", request.gstin, JObject.FromObject(request))?.ToObject<GenerateIRNRetunResponse>();
+            return pvSystem.Post("EInvoiceGenerate", request.gstin, JObject.FromObject(request))?.ToObject<GenerateIRNRetunResponse>();
         }
 
         /// <summary>
@@ -67,7 +51,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static CancelIRNRetunResponse CancelIRNRetunResponse(CancelIRNRequest request)
         {
-            return Post("EInvoiceCancel", request.gstin, JObject.FromObject(request))?.ToObject<CancelIRNRetunResponse>();
+            return pvSystem.Post("EInvoiceCancel", request.gstin, JObject.FromObject(request))?.ToObject<CancelIRNRetunResponse>();
         }
 
         /// <summary>
@@ -75,21 +59,9 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static CancelEwayBillIRNRetunResponse CancelEwayBillIRNRetunResponse(CancelEwayBillIRNRequest request)
         {
-            return Post("EInvoiceEwayBillCancel", request.gstin, JObject.FromObject(request))?.ToObject<CancelEwayBillIRNRetunResponse>();
+            return pvSystem.Post("EInvoiceEwayBillCancel", request.gstin, JObject.FromObject(request))?.ToObject<CancelEwayBillIRNRetunResponse>();
         }
 
-        private static JObject Post(string urlKey, string gstin, JObject request)
-        {
-            try
-            {
-                Dictionary<string, string> headers = gstin != null && pvTokens.TryGetValue(gstin, out string token) ? new Dictionary<string, string> { { "einv-token", token } } : null;
-                return BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings[urlKey], headers, request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
         #endregion
 
         #region Pending documents

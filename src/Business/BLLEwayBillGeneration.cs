@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic.DataAccess;
@@ -17,7 +16,7 @@ namespace VellaNo.Business.Logic
     /// </summary>
     public static class BLLEwayBillGeneration
     {
-        private static readonly Dictionary<string, string> pvTokens = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private static readonly NicSystemSession pvSystem = new NicSystemSession("EwayBillAuthenticate", "ewb-token");
 
         #region Portal
         /// <summary>
@@ -25,22 +24,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static bool AccesseToken(string gstin)
         {
-            try
-            {
-                DataTable setup = (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT UserName, Password FROM GSTSetup ORDER BY GSTSetupId", GlobalRepository.Execute.ExecuteDataTable);
-                JObject request = new JObject { ["gstin"] = gstin, ["username"] = setup.Rows.Count > 0 ? Convert.ToString(setup.Rows[0]["UserName"]) : string.Empty, ["password"] = setup.Rows.Count > 0 ? Convert.ToString(setup.Rows[0]["Password"]) : string.Empty };
-                JObject answer = Post("EwayBillAuthenticate", null, request);
-                if (answer == null || (string)answer["status_cd"] != "1")
-                {
-                    return false;
-                }
-                pvTokens[gstin] = (string)answer["data"]["AuthToken"];
-                return true;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            return pvSystem.Authenticate(gstin);
         }
 
         /// <summary>
@@ -48,7 +32,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static EWayBillData EwayBillGenerate(EWayBillData request)
         {
-            return Post("EwayBillGenerate", request.gstin, JObject.FromObject(request))?.ToObject<EWayBillData>();
+            return pvSystem.Post("EwayBillGenerate", request.gstin, JObject.FromObject(request))?.ToObject<EWayBillData>();
         }
 
         /// <summary>
@@ -56,7 +40,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static EwayBillCancelResponse EwayBillCancelGenerate(EwayBillCancelRequest request)
         {
-            return Post("EwayBillCancel", request.gstin, JObject.FromObject(request))?.ToObject<EwayBillCancelResponse>();
+            return pvSystem.Post("EwayBillCancel", request.gstin, JObject.FromObject(request))?.ToObject<EwayBillCancelResponse>();
         }
 
         /// <summary>
@@ -64,22 +48,10 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static short Distance(string fromPincode, string toPincode)
         {
-            JObject answer = Post("EwayBillDistance", null, new JObject { ["fromPincode"] = fromPincode, ["toPincode"] = toPincode });
+            JObject answer = pvSystem.Post("EwayBillDistance", null, new JObject { ["fromPincode"] = fromPincode, ["toPincode"] = toPincode });
             return answer != null && (string)answer["status_cd"] == "1" ? (short)answer["data"]["distance"] : (short)0;
         }
 
-        private static JObject Post(string urlKey, string gstin, JObject request)
-        {
-            try
-            {
-                Dictionary<string, string> headers = gstin != null && pvTokens.TryGetValue(gstin, out string token) ? new Dictionary<string, string> { { "ewb-token", token } } : null;
-                return BLLGlobalFunction.APICallJson(ConfigurationManager.AppSettings[urlKey], headers, request.ToString(Formatting.None), BLLGlobalFunction.APIMethodType.Post);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
         #endregion
 
         #region Pending documents
