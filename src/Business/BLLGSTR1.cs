@@ -13,7 +13,8 @@ namespace VellaNo.Business.Logic
         #region Validate
         /// <summary>
         /// Checks in the database that the section <paramref name="type"/> (any name of a GSTOutwardType section) of the
-        /// company and branch's GSTR-1 for the month may still be uploaded: the return must not be filed yet.
+        /// company and branch's GSTR-1 for the month may still be uploaded: the return must not be submitted yet (a
+        /// GSTR1Submit row of the period with the portal's reference, as GSTR-1 Submit and File stores it).
         /// </summary>
         /// <returns>"Success", or the reason it may not.</returns>
         public static string ValidateData(string type, decimal companyMasterId, decimal branchGodownMasterId, int year, int month)
@@ -21,8 +22,9 @@ namespace VellaNo.Business.Logic
             try
             {
                 GlobalRepository.GSTOutwardType section = (GlobalRepository.GSTOutwardType)Enum.Parse(typeof(GlobalRepository.GSTOutwardType), type);
-                object filed = BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM GSTR1 WHERE CompanyMasterId = @CompanyMasterId AND BranchGodownMasterId = @BranchGodownMasterId"
-                    + " AND Year = @Year AND Month = @Month AND IsFiled = 1", GlobalRepository.Execute.ExecuteScalar,
+                object submitted = BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM GSTR1Submit WHERE CompanyMasterId = @CompanyMasterId"
+                    + " AND BranchGodownMasterId = @BranchGodownMasterId AND Year = @Year AND Month = @Month AND IFNULL(GSTNReferenceNo, '') <> ''",
+                    GlobalRepository.Execute.ExecuteScalar,
                     new Dictionary<string, object>
                     {
                         { "@CompanyMasterId", Convert.ToInt64(companyMasterId) },
@@ -30,9 +32,9 @@ namespace VellaNo.Business.Logic
                         { "@Year", year },
                         { "@Month", month }
                     });
-                if (Convert.ToInt32(filed) > 0)
+                if (Convert.ToInt32(submitted) > 0)
                 {
-                    return "GSTR-1 of " + month.ToString("00") + "/" + year + " is already filed: its " + section + " data can not be uploaded.";
+                    return "GSTR-1 of " + month.ToString("00") + "/" + year + " is already submitted: its " + section + " data can not be uploaded.";
                 }
                 return "Success";
             }
@@ -45,8 +47,8 @@ namespace VellaNo.Business.Logic
 
         #region Save
         /// <summary>
-        /// Writes the GSTR-1 header of the company, branch, GSTIN and month and sets its GSTR1Id: a header with a GSTR1Id
-        /// (<paramref name="mode"/> Update) is updated; a new one takes the period's header when there is one, else it is inserted.
+        /// Writes the GSTR-1 header of the company, branch, GSTIN and month and sets its GSTR1Id: the period's header is
+        /// updated when there is one, else it is inserted, whatever GSTR1Id the header held before.
         /// </summary>
         public static void InsertOrUpdate(GSTR1 header, GlobalRepository.Mode mode, GlobalRepository.FormMode formMode)
         {
@@ -64,13 +66,10 @@ namespace VellaNo.Business.Logic
                     { "@CurrentGrossTurnoverAmount", header.CurrentGrossTurnoverAmount },
                     { "@UploadFileName", header.UploadFileName }
                 };
-                if (mode != GlobalRepository.Mode.Update)
-                {
-                    header.GSTR1Id = Convert.ToDecimal(BLLGlobalFunction.ExecuteQuery("SELECT IFNULL(MAX(GSTR1Id), 0) FROM GSTR1 WHERE CompanyMasterId = @CompanyMasterId"
-                        + " AND BranchGodownMasterId = @BranchGodownMasterId AND TaxPayerGSTNo = @TaxPayerGSTNo AND Year = @Year AND Month = @Month",
-                        GlobalRepository.Execute.ExecuteScalar, parameters));
-                    parameters["@GSTR1Id"] = Convert.ToInt64(header.GSTR1Id);
-                }
+                header.GSTR1Id = Convert.ToDecimal(BLLGlobalFunction.ExecuteQuery("SELECT IFNULL(MAX(GSTR1Id), 0) FROM GSTR1 WHERE CompanyMasterId = @CompanyMasterId"
+                    + " AND BranchGodownMasterId = @BranchGodownMasterId AND TaxPayerGSTNo = @TaxPayerGSTNo AND Year = @Year AND Month = @Month",
+                    GlobalRepository.Execute.ExecuteScalar, parameters));
+                parameters["@GSTR1Id"] = Convert.ToInt64(header.GSTR1Id);
                 if (header.GSTR1Id > 0)
                 {
                     BLLGlobalFunction.ExecuteQuery("UPDATE GSTR1 SET GrossTurnoverAmount = @GrossTurnoverAmount, CurrentGrossTurnoverAmount = @CurrentGrossTurnoverAmount,"

@@ -59,7 +59,7 @@ CREATE TABLE LoginDetailsTransaction (
     LockKey NVARCHAR(50)
 );
 
--- The GSTR-1 of a GSTIN for a month; IsFiled once it is submitted and filed.
+-- The GSTR-1 of a GSTIN for a month.
 CREATE TABLE GSTR1 (
     GSTR1Id INTEGER PRIMARY KEY AUTOINCREMENT,
     CompanyMasterId DECIMAL(18,0) NOT NULL,
@@ -70,8 +70,7 @@ CREATE TABLE GSTR1 (
     GrossTurnoverAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
     CurrentGrossTurnoverAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
     UploadFileName NVARCHAR(200),
-    GSTNReferenceNo NVARCHAR(50),
-    IsFiled BIT NOT NULL DEFAULT 0
+    GSTNReferenceNo NVARCHAR(50)
 );
 
 -- B2B: invoices to registered buyers, and their tax lines.

@@ -275,7 +275,7 @@ namespace GSTIndia.Tests
         }
 
         [Fact]
-        public void UploadWithNoRowSelectedAndAWrongOtpChangeNothing()
+        public void UploadWithNoRowSelectedAndAWrongOtpChangeNothingAndARetryKeepsToTheMonthsHeader()
         {
             TestEnvironment.Sql("INSERT INTO OutwardInvoiceB2B (" + HeadColumns + ", TableName, ReferenceId, InvoiceNo, InvoiceDate, InvoiceType, AccountMasterId, GSTNo, PlaceOfSupply, InvoiceValue) VALUES "
                 + "(" + Head + ", 'SalesInvoice', 1, 'INV/301', " + Day(3) + ", 'R', 1, '" + GSTR1Tests.BuyerGstNo + "', '29', 1180)");
@@ -301,6 +301,39 @@ namespace GSTIndia.Tests
                 Assert.Equal("0,1", state());
                 Assert.Null(SessionInformation.oAuthorizeTokenResponse);
                 Assert.Empty(TestEnvironment.Portal.Gstr1Accepted(GSTR1Tests.CompanyGstNo, PortalPeriod, "b2b"));
+
+                // Another month's header takes the id of the rolled-back one; Upload again with the right OTP keeps to the month's own header.
+                TestEnvironment.Sql("INSERT INTO GSTR1 (" + HeadColumns + ") VALUES (1, 1, '" + GSTR1Tests.CompanyGstNo + "', 2001, 1)");
+                Assert.Contains("Record is saved successfully", Click(form, B2B, B2B.Upload, Otp, UiDriver.Press("OK")));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(1) FROM GSTR1 g JOIN OutwardInvoiceB2B i ON i.GSTR1Id = g.GSTR1Id WHERE g.Year = " + GSTR1Tests.Period.Year
+                    + " AND g.Month = " + GSTR1Tests.Period.Month + " AND i.GSTNReferenceNo LIKE 'REF%'")));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(1) FROM GSTR1")));
+            }
+        }
+
+        [Fact]
+        public void AfterGSTR1SubmitTheMonthsValidateRefuses()
+        {
+            DateTime now = DateTime.Now;
+            TestEnvironment.Sql("INSERT INTO OutwardInvoiceB2B (" + HeadColumns + ", TableName, ReferenceId, InvoiceNo, InvoiceDate, InvoiceType, AccountMasterId, GSTNo, PlaceOfSupply, InvoiceValue) VALUES "
+                + "(1, 1, '" + GSTR1Tests.CompanyGstNo + "', " + now.Year + ", " + now.Month + ", 'SalesInvoice', 1, 'INV/501', '" + now.ToString("yyyy-MM-01") + "', 'R', 1, '" + GSTR1Tests.BuyerGstNo + "', '29', 1180)");
+            TestEnvironment.Sql("INSERT INTO OutwardInvoiceB2BDetail (TableName, ReferenceId, TaxPercentage, TaxableAmount, IGSTAmount) VALUES ('SalesInvoice', 1, 18, 1000, 180)");
+            var nil = new JObject { ["inv"] = new JArray(new JObject { ["sply_ty"] = "INTRAB2C", ["expt_amt"] = 0, ["nil_amt"] = 10, ["ngsup_amt"] = 0 }) };
+            TestEnvironment.PortalSavesGstr1(GSTR1Tests.CompanyGstNo, now.ToString("MMyyyy"), new JObject { ["nil"] = nil });
+            using (mdipVellaNo main = OpenMain())
+            {
+                winfGST1Submit submit = UiDriver.OpenFromMenu<winfGST1Submit>(main, "mnuGSTR1Submit");
+                GSTR1Tests.Pick(submit, "txtcompany", "Vella Traders");
+                GSTR1Tests.Pick(submit, "txtbrnach", "Pune Branch");
+                UiDriver.Click(submit, "btnSubmit", UiDriver.Press("Yes"), Otp, UiDriver.Press("OK"));
+
+                winfGST1 form = Current(main, false);
+                UiDriver.Find<CMNumericUpDown>(form, "nudyear").Value = now.Year;
+                UiDriver.Find<CMComboBox>(form, "cbomonth").SelectedIndex = now.Month - 1;
+                GSTR1Tests.Press(form, B2B.Page, B2B.Get, 0);
+                GSTR1Tests.SelectAll(GSTR1Tests.Table(form, B2B.Grid));
+                Assert.Contains("is already submitted", GSTR1Tests.Press(form, B2B.Page, B2B.Validate, 1));
+                Assert.False(GSTR1Tests.Enabled(form, B2B.Upload));
                 form.Dispose();
             }
         }
