@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -13,9 +14,14 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 	public sealed partial class winfGST2 : VellaNo.Presentation.Windows.Controls.tmpltBase
 	{
         /// <summary>
-        /// The saved fetches of the chosen company and GSTIN, as a condition on GSTR2AId.
+        /// The saved fetches of the chosen company and GSTIN, as a condition on GSTR2AId; its values are ScopeOfSavedFetchParameters.
         /// </summary>
-        private string ScopeOfSavedFetch => " AND GSTR2AId IN (SELECT GSTR2AId FROM GSTR2A WHERE CompanyMasterId = " + companymasterId + " AND GSTNo = '" + gstNo + "')";
+        private const string ScopeOfSavedFetch = " AND GSTR2AId IN (SELECT GSTR2AId FROM GSTR2A WHERE CompanyMasterId = @CompanyMasterId AND GSTNo = @GSTNo)";
+
+        /// <summary>
+        /// The chosen company and GSTIN, the values of ScopeOfSavedFetch.
+        /// </summary>
+        private Dictionary<string, object> ScopeOfSavedFetchParameters => new Dictionary<string, object> { { "@CompanyMasterId", companymasterId }, { "@GSTNo", gstNo } };
 
         #region "Events"
         private void btnGSTR2AGetData_Click(object sender, EventArgs e)
@@ -164,22 +170,22 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             // The saved filing period is stored as "MMM-yy", for example "Mar-24".
                             // The MAX(GSTR2AId) subquery keeps only the latest saved fetch for
                             // that period and section type of this company and GSTIN.
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                         }
                         else if ((strSection == "CDN") || (strSection == "CDNA"))
                         {
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtSystemEntryToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                         }
                         else if (strSection == "IMPG")
                         {
                             // Imports have no filing period column, so saved rows are picked by a
                             // BillEntryDate ending in "MM-yyyy", for example "03-2024". Again,
                             // only the latest saved fetch is kept.
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                         }
                         else if (strSection == "IMPGSEZ")
                         {
-                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
+                            pvdtGSTR2ADetails = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtSystemEntryToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                         }
                         //End
                     }
@@ -221,19 +227,19 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     dtSys = null;
                                     if ((strSection == "B2B") || (strSection == "B2BA"))
                                     {
-                                        dtSys = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
+                                        dtSys = Logic.BLLGSTR2AB2B.GSTR2AB2BGet("G2AB2B.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2AB2B.B2BType = '" + strSection + "' AND G2AB2B.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AB2B WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND B2BType = '" + strSection + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                                     }
                                     else if ((strSection == "CDN") || (strSection == "CDNA"))
                                     {
-                                        dtSys = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "'" + ScopeOfSavedFetch + ")");
+                                        dtSys = Logic.BLLGSTR2ACDN.GSTR2ACDNGet("G2ACDN.FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND G2ACDN.CDNType = '" + strSection + "' AND G2ACDN.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2ACDN WHERE FilingPeriod = '" + dtCounterToDate.Date.ToString("MMM-yy") + "' AND CDNType = '" + strSection + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                                     }
                                     else if (strSection == "IMPG")
                                     {
-                                        dtSys = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
+                                        dtSys = Logic.BLLGSTR2AIMPG.GSTR2AIMPGGet("G2AIMPG.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPG WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                                     }
                                     else if (strSection == "IMPGSEZ")
                                     {
-                                        dtSys = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")");
+                                        dtSys = Logic.BLLGSTR2AIMPGSEZ.GSTR2AIMPGSEZGet("G2AIMPGSEZ.GSTR2AId IN (SELECT MAX(GSTR2AId) FROM GSTR2AIMPGSEZ WHERE BillEntryDate LIKE '%" + dtCounterToDate.Date.ToString("MM-yyyy") + "'" + ScopeOfSavedFetch + ")", ScopeOfSavedFetchParameters);
                                     }
                                     if (dtSys != null && dtSys.Rows.Count > 0)
                                     {

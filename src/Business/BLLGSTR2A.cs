@@ -290,40 +290,40 @@ namespace VellaNo.Business.Logic
     /// <summary>The saved GSTR-2A B2B and B2BA rows.</summary>
     public static class BLLGSTR2AB2B
     {
-        /// <summary>The saved rows (alias G2AB2B) where <paramref name="condition"/> holds.</summary>
-        public static DataTable GSTR2AB2BGet(string condition)
+        /// <summary>The saved rows (alias G2AB2B) where <paramref name="condition"/> holds, its values bound from <paramref name="parameters"/>.</summary>
+        public static DataTable GSTR2AB2BGet(string condition, IDictionary<string, object> parameters = null)
         {
-            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2AB2B.* FROM GSTR2AB2B G2AB2B WHERE " + condition + " ORDER BY G2AB2B.GSTR2AB2BId", GlobalRepository.Execute.ExecuteDataTable);
+            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2AB2B.* FROM GSTR2AB2B G2AB2B WHERE " + condition + " ORDER BY G2AB2B.GSTR2AB2BId", GlobalRepository.Execute.ExecuteDataTable, parameters);
         }
     }
 
     /// <summary>The saved GSTR-2A CDN and CDNA rows.</summary>
     public static class BLLGSTR2ACDN
     {
-        /// <summary>The saved rows (alias G2ACDN) where <paramref name="condition"/> holds.</summary>
-        public static DataTable GSTR2ACDNGet(string condition)
+        /// <summary>The saved rows (alias G2ACDN) where <paramref name="condition"/> holds, its values bound from <paramref name="parameters"/>.</summary>
+        public static DataTable GSTR2ACDNGet(string condition, IDictionary<string, object> parameters = null)
         {
-            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2ACDN.* FROM GSTR2ACDN G2ACDN WHERE " + condition + " ORDER BY G2ACDN.GSTR2ACDNId", GlobalRepository.Execute.ExecuteDataTable);
+            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2ACDN.* FROM GSTR2ACDN G2ACDN WHERE " + condition + " ORDER BY G2ACDN.GSTR2ACDNId", GlobalRepository.Execute.ExecuteDataTable, parameters);
         }
     }
 
     /// <summary>The saved GSTR-2A IMPG rows.</summary>
     public static class BLLGSTR2AIMPG
     {
-        /// <summary>The saved rows (alias G2AIMPG) where <paramref name="condition"/> holds.</summary>
-        public static DataTable GSTR2AIMPGGet(string condition)
+        /// <summary>The saved rows (alias G2AIMPG) where <paramref name="condition"/> holds, its values bound from <paramref name="parameters"/>.</summary>
+        public static DataTable GSTR2AIMPGGet(string condition, IDictionary<string, object> parameters = null)
         {
-            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2AIMPG.* FROM GSTR2AIMPG G2AIMPG WHERE " + condition + " ORDER BY G2AIMPG.GSTR2AIMPGId", GlobalRepository.Execute.ExecuteDataTable);
+            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2AIMPG.* FROM GSTR2AIMPG G2AIMPG WHERE " + condition + " ORDER BY G2AIMPG.GSTR2AIMPGId", GlobalRepository.Execute.ExecuteDataTable, parameters);
         }
     }
 
     /// <summary>The saved GSTR-2A IMPGSEZ rows.</summary>
     public static class BLLGSTR2AIMPGSEZ
     {
-        /// <summary>The saved rows (alias G2AIMPGSEZ) where <paramref name="condition"/> holds.</summary>
-        public static DataTable GSTR2AIMPGSEZGet(string condition)
+        /// <summary>The saved rows (alias G2AIMPGSEZ) where <paramref name="condition"/> holds, its values bound from <paramref name="parameters"/>.</summary>
+        public static DataTable GSTR2AIMPGSEZGet(string condition, IDictionary<string, object> parameters = null)
         {
-            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2AIMPGSEZ.* FROM GSTR2AIMPGSEZ G2AIMPGSEZ WHERE " + condition + " ORDER BY G2AIMPGSEZ.GSTR2AIMPGSEZId", GlobalRepository.Execute.ExecuteDataTable);
+            return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT G2AIMPGSEZ.* FROM GSTR2AIMPGSEZ G2AIMPGSEZ WHERE " + condition + " ORDER BY G2AIMPGSEZ.GSTR2AIMPGSEZId", GlobalRepository.Execute.ExecuteDataTable, parameters);
         }
     }
 
