@@ -11,13 +11,6 @@ namespace VellaNo.Presentation.Windows.GSTIndia
     /// </summary>
     public class mdipVellaNo : Form
     {
-        #region Form ids
-        /// <summary>
-        /// The form id the menu opens the GST setup with.
-        /// </summary>
-        public const short GSTSetupFormId = 1001;
-        #endregion
-
         #region Fields
         /// <summary>
         /// The setup rows the forms read through reflection: the program's forms (FormId, MenuCaption).
@@ -28,6 +21,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         #endregion
 
         #region Form ids
+        /// <summary>
+        /// The form id the menu opens the GST setup with.
+        /// </summary>
+        public const short GSTSetupFormId = 1001;
         /// <summary>
         /// The form id of GSTR-1 (winfGST1): the key of its GridSchemaDetails and ControlListMaster rows.
         /// </summary>
