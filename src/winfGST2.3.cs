@@ -128,7 +128,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         }
                         // The DataTable passed to GSTR2BSystemDataGet receives the same date range
                         // that was validated above. The tables of an earlier fetch are emptied first.
-                        foreach (DataTable dt in new[] { dtGSTR2BFormWiseData, dtGSTR2BITCData, dtGSTR2BSupplierData, dtGSTR2BB2B, dtGSTR2BCDNR, dtGSTR2BISD, dtGSTR2BIMPG, dtGSTR2BIMPGSEZ, dtGSTR2BITCREV }) dt.Clear(); lstGSTR2BDetails.Clear();
+                        foreach (DataTable dt in new[] { dtGSTR2BFormWiseData, dtGSTR2BITCData, dtGSTR2BSupplierData, dtGSTR2BB2B, dtGSTR2BCDNR, dtGSTR2BISD, dtGSTR2BIMPG, dtGSTR2BIMPGSEZ, dtGSTR2BITCREV })
+                        {
+                            dt.Clear();
+                        }
+                        lstGSTR2BDetails.Clear();
                         dtGSTR2BFormWiseData.Load(BLLGSTR2B.GSTR2BSystemDataGet(oCompanyMaster.CompanyMasterId, oGodownMaster.GodownMasterId, (new DateTime(Convert.ToInt32(nudSystemEntryFromYear.Value), Convert.ToInt32(cboSystemEntryFromMonth.SelectedIndex + 1), 1, 0, 0, 0)), (new DateTime((Convert.ToInt32(year)), month, 1, 0, 0, 0).AddMonths(1).AddSeconds(-1)), sqlString).CreateDataReader());
 
                         // Every page that returns data is kept in lstGSTR2BDetails and also passed

@@ -34,7 +34,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 DataTable dtTemp = null;
 
                 // Before any Get Data there is no saved-data table and nothing to save.
-                if (dtGSTR2BSavedData == null) { ShowMessage(ResourceAccessor.GetString("NoDataGetValidation")); return; }
+                if (dtGSTR2BSavedData == null)
+                {
+                    ShowMessage(ResourceAccessor.GetString("NoDataGetValidation"));
+                    return;
+                }
                 // Clone copies only the column layout of the saved-data table, not its rows, so
                 // dtsave starts empty. It is rebuilt on every click.
                 var dtsave = dtGSTR2BSavedData.Clone();

@@ -202,7 +202,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         DataTable dtTemp = null;
                         DataTable dtSys = null;
                         // The months are collected afresh, not onto an earlier search's rows.
-                        dtGSTR2ADocuments = new DataTable(); pvdtGSTR2ADetails = new DataTable();
+                        dtGSTR2ADocuments = new DataTable();
+                        pvdtGSTR2ADetails = new DataTable();
 
                         if (dtCounterToDate <= dtToDateTime)
                         {

@@ -29,13 +29,23 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             try
             {
                 // With no row from GSTR2A (nothing fetched) there is nothing to save.
-                if (!dtGSTR2ADocuments.AsEnumerable().Any(a => Convert.ToString(a["DataFrom"]) == "GSTR2A")) { ShowMessage(ResourceAccessor.GetString("NoDataGetValidation")); return; }
+                if (!dtGSTR2ADocuments.AsEnumerable().Any(a => Convert.ToString(a["DataFrom"]) == "GSTR2A"))
+                {
+                    ShowMessage(ResourceAccessor.GetString("NoDataGetValidation"));
+                    return;
+                }
                 DataTable dtGSTR2AEntries = dtGSTR2ADocuments.AsEnumerable().Where(a => Convert.ToString(a["DataFrom"]) == "GSTR2A").CopyToDataTable();
                 if(dtGSTR2AEntries != null && dtGSTR2AEntries.Rows.Count > 0)
                 {
                     // These display-only columns, those present, are dropped before the table is
                     // handed to BLLGSTR2A.InsertOrUpdate.
-                    foreach (string column in new[] { "DocumentNo", "DocumentDate", "CategoryName", "TransactionName", "RowColorFor", "ForeColorColumnNames" }) if (dtGSTR2AEntries.Columns.Contains(column)) dtGSTR2AEntries.Columns.Remove(column);
+                    foreach (string column in new[] { "DocumentNo", "DocumentDate", "CategoryName", "TransactionName", "RowColorFor", "ForeColorColumnNames" })
+                    {
+                        if (dtGSTR2AEntries.Columns.Contains(column))
+                        {
+                            dtGSTR2AEntries.Columns.Remove(column);
+                        }
+                    }
 
                     // Zero is set on every save and passed to InsertOrUpdate, so the header is
                     // never sent with an id kept from an earlier save.

@@ -76,7 +76,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         {
             try
             {
-                gstNo = string.Empty; oGodownMaster = new GodownMaster();
+                gstNo = string.Empty;
+                oGodownMaster = new GodownMaster();
                 if (tcGSTR2.SelectedTab == tbpdGSTR2B)
                 {
                     if (txtGSTR2BCompany.Tag != null)
@@ -394,7 +395,11 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             chkSupplier.Enabled = IsEnableControl;
             chkFromDate.Enabled = IsEnableControl;
             btnGSTR2AGetData.Enabled = IsEnableControl;
-            if (IsEnableControl) { EnableDisableGSTR2ADateFillter(); GSTR2ASectionWiseFilterEnableDisable(pnlGSTR2AReportSection.Controls.OfType<CMRadioButton>().First(r => r.Checked)); }
+            if (IsEnableControl)
+            {
+                EnableDisableGSTR2ADateFillter();
+                GSTR2ASectionWiseFilterEnableDisable(pnlGSTR2AReportSection.Controls.OfType<CMRadioButton>().First(r => r.Checked));
+            }
         }
         #endregion
         #region GSTR2BFunctions

@@ -151,7 +151,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         }
                     }
                     else
-                    { EnableDisablIMSControls(true); }
+                    {
+                        EnableDisablIMSControls(true);
+                    }
                 }
                 else
                 {
@@ -172,7 +174,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 {
                     // CommonValidations checks ticked rows only when there are rows; with none there is nothing to upload.
                     if (dtIMSDetails.Rows.Count == 0)
-                    { ShowMessage(ResourceAccessor.GetString("IMSDataRequiredToUpload"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false); }
+                    {
+                        ShowMessage(ResourceAccessor.GetString("IMSDataRequiredToUpload"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
+                    }
                     else if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE".ToUpper().ToString() || IsFileAuthenticated(gstNo))
                     {
                         // IMSId 0 marks a new header record; the ids and GST number come from the
