@@ -1,7 +1,8 @@
 // Stand-in for the GST portal's Invoice Management System (IMS), used for development and tests. For a recipient
 // GSTIN it lists the documents that suppliers uploaded in their accepted GSTR-1 naming that GSTIN as buyer
-// (b2b, b2ba, cdnr and cdnra; imports come from customs and are never in a GSTR-1), each with the recipient's
-// action on it, and it keeps the actions (A accept, P pending, R reject) that the recipient uploads.
+// (b2b, b2ba, cdnr and cdnra; imports come from customs and are never in a GSTR-1), each with the supplier's trade
+// name (as GSTR-2B gives it) and the recipient's action on it, and it keeps the actions (A accept, P pending,
+// R reject) that the recipient uploads.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -81,7 +82,7 @@ namespace GstPortal
                     {
                         var items = d["itms"] != null ? d["itms"].Children<JObject>().Select(i => (JObject)i["itm_det"] ?? i).ToList() : new List<JObject> { d };
                         Func<string, decimal> total = name => items.Sum(i => (decimal?)i[name] ?? 0m);
-                        var document = new JObject { ["stin"] = supplier, ["srcform"] = "R1", ["rtnprd"] = period };
+                        var document = new JObject { ["stin"] = supplier, ["trdnm"] = Supplier(supplier, period)["trdnm"], ["srcform"] = "R1", ["rtnprd"] = period };
                         foreach (var name in new[] { "inum", "idt", "inv_typ", "nt_num", "nt_dt", "ntty", "oinum", "oidt", "ont_num", "ont_dt", "pos" })
                             if (d[name] != null) document[name] = d[name];
                         document["val"] = (decimal?)d["val"] ?? total("txval") + total("iamt") + total("camt") + total("samt") + total("csamt");

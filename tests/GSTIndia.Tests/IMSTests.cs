@@ -100,6 +100,7 @@ namespace GSTIndia.Tests
         public void GetDataFillsTheGridWithTheDocumentsTheSupplierUploadedNamingTheCompany()
         {
             SupplierUploadedGstr1();
+            TestEnvironment.Portal.AddTaxpayer(SupplierGstNo, "BHARAT SUPPLIES PVT LTD");
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -110,6 +111,7 @@ namespace GSTIndia.Tests
                 Assert.Equal(new[] { "P-1", "P-2" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["InvoiceNumber"]).OrderBy(n => n));
                 DataRow first = rows.Rows.Cast<DataRow>().Single(r => (string)r["InvoiceNumber"] == "P-1");
                 Assert.Equal(SupplierGstNo, first["SupplierGSTIN"]);
+                Assert.Equal("BHARAT SUPPLIES PVT LTD", first["SupplierLegalName"]);
                 Assert.Equal(Date, first["InvoiceDate"]);
                 Assert.Equal(1180m, first["DocumentAmount"]);
                 Assert.Equal("N (NotAttended)", first["CurrentStatus"]);
