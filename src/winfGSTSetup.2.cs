@@ -663,14 +663,14 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         foreach (TreeNode node in tvwTreeView.Nodes)
                         {
 
-                            // The values 21 to 27 need to match the list in the inward delete
-                            // check.
+                            // 10 to 14 are GSTR-1's tax sections; the values 21 to 27 need to
+                            // match the list in the inward delete check.
                             if (tabvalue == (int)Enums.GSTSetupOption.Expenses ||
                                 tabvalue == (int)Enums.GSTSetupOption.OtherCharges ||
                                 tabvalue == (int)Enums.GSTSetupOption.LooseToLooseExpenses ||
                                 tabvalue == (int)Enums.GSTSetupOption.LooseToBaleExpenses ||
                                 tabvalue == (int)Enums.GSTSetupOption.BaleToLooseExpenses ||
-                                tabvalue == 21 ||
+                                (tabvalue >= 10 && tabvalue <= 14) || tabvalue == 21 ||
                                 tabvalue == 22 ||
                                 tabvalue == 23 ||
                                 tabvalue == 24 ||

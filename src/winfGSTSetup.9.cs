@@ -171,7 +171,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     txtInvoiceNoFieldSize.Text = (oGSTSetup.InvoiceNoFieldSize).ToString();
 
                     // The query checkbox is ticked only when the saved query has text other than
-                    // whitespace. A null query becomes an empty string through Convert.ToString.
+                    // whitespace. A setup stored without a query reads it as an empty string.
                     chkQueryforInvoiceNo.Checked = Convert.ToString(oGSTSetup.ResultSetQuery).Trim() != string.Empty ? true : false;
                     txtQueryforInvoiceNo.Text = Convert.ToString(oGSTSetup.ResultSetQuery);
                 }

@@ -44,13 +44,17 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
-        /// The stored applicable forms of the setup <paramref name="gstSetupId"/>.
+        /// The stored applicable forms of the setup <paramref name="gstSetupId"/>, and each Documents Issued form stored as a
+        /// detail keyed by its id (TaxMasterId, FormId 0) as a row of that form with CategoryMasterId 0, as the setup form
+        /// reads its Documents Issued tree back.
         /// </summary>
         public static DataTable Get(decimal gstSetupId)
         {
             try
             {
-                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT GSTSetupApplicableFormsId, GSTSetupId, FormId, CategoryMasterId, SetupOption FROM GSTSetupApplicableForms WHERE GSTSetupId = @GSTSetupId",
+                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT GSTSetupApplicableFormsId, GSTSetupId, FormId, CategoryMasterId, SetupOption FROM GSTSetupApplicableForms WHERE GSTSetupId = @GSTSetupId" +
+                    " UNION ALL SELECT 0, GSTSetupId, TaxMasterId, 0, SetupOption FROM GSTSetupDetails WHERE GSTSetupId = @GSTSetupId AND FormId = 0 AND GSTSetupOption = " +
+                    (int)GlobalRepository.GSTSetupTabPages.DocumentIssued,
                     GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@GSTSetupId", gstSetupId } });
             }
             catch (Exception)

@@ -13,13 +13,15 @@ namespace VellaNo.Business.Logic
     {
         #region Read
         /// <summary>
-        /// The stored details of the setup <paramref name="gstSetupId"/>.
+        /// The stored details of the setup <paramref name="gstSetupId"/>. A row keyed by a tax master (FormId 0) comes with
+        /// SetupOption -1, as the setup form reads the tax sections back.
         /// </summary>
         public static DataTable Get(decimal gstSetupId)
         {
             try
             {
-                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT GSTSetupDetailsId, GSTSetupId, GSTSetupApplicableFormsId, FormId, CategoryMasterId, GSTSetupOption, SetupOption, TaxMasterId FROM GSTSetupDetails WHERE GSTSetupId = @GSTSetupId",
+                return (DataTable)BLLGlobalFunction.ExecuteQuery("SELECT GSTSetupDetailsId, GSTSetupId, GSTSetupApplicableFormsId, FormId, CategoryMasterId, GSTSetupOption," +
+                    " CASE WHEN FormId = 0 AND TaxMasterId > 0 THEN -1 ELSE SetupOption END AS SetupOption, TaxMasterId FROM GSTSetupDetails WHERE GSTSetupId = @GSTSetupId",
                     GlobalRepository.Execute.ExecuteDataTable, new Dictionary<string, object> { { "@GSTSetupId", gstSetupId } });
             }
             catch (Exception)

@@ -37,7 +37,7 @@ namespace VellaNo.Business.Entitites
         public string CategorySeparator { get; set; }
         public bool CommonSerialNoWiseInvoiceNo { get; set; }
         public short InvoiceNoFieldSize { get; set; }
-        public string ResultSetQuery { get; set; }
+        public string ResultSetQuery { get; set; } = string.Empty;
         #endregion
 
         #region Methods

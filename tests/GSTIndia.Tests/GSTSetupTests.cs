@@ -221,6 +221,20 @@ namespace GSTIndia.Tests
             Assert.DoesNotContain(pvMain.MdiChildren.OfType<winfGSTSetup>(), f => !f.IsDisposed && f.Visible);
         }
 
+        [Fact]
+        public void ASetupRowEnteredWithSqlWithoutAQueryOpensShowingTheSetup()
+        {
+            TestEnvironment.Sql("INSERT INTO GSTSetup (UserName, Password, InwardIGST, InwardCGST, InwardSGST, InwardCESS) VALUES ('gspuser', 'gsp-secret', 1, 2, 3, 0)");
+            using (var driver = new UiDriver())
+            {
+                winfGSTSetup form = OpenFromMenu();
+                Assert.Empty(driver.Seen);
+                Assert.Equal("&Edit", C<CMButton>(form, "btnSave").Text);
+                Assert.Equal("2", C<CMComboBox>(form, "cboInwardCGST").Text);
+                Assert.False(C<CMCheckBox>(form, "chkQueryforInvoiceNo").Checked);
+            }
+        }
+
         #region Section mappings (issue 5)
         /// <summary>Opens a stored setup that passes the save checks, presses Edit and selects the tab page <paramref name="page"/>.</summary>
         private winfGSTSetup OpenForEdit(string page)
@@ -310,6 +324,39 @@ namespace GSTIndia.Tests
             Assert.Equal("(11,1,5)", Rows("SELECT FormId, CategoryMasterId, SetupOption FROM GSTSetupApplicableForms"));
             Assert.Equal("(0,0,11,27) (11,1,0,27)", Rows("SELECT FormId, CategoryMasterId, TaxMasterId, GSTSetupOption FROM GSTSetupDetails ORDER BY FormId"));
             Assert.True(Ticked(Edit(Current(), "tbpgDocumentIssued"), "tvwDocumentIssued"));
+        }
+
+        [Fact]
+        public void TaxMastersAndDocumentsIssuedFormsComeBackTickedStayOnSaveAndGoWhenUnticked()
+        {
+            TestEnvironment.Sql("INSERT INTO TaxMaster (TransactionName) VALUES ('Deemed Export'), ('SEZ Purchase')");
+            TestEnvironment.Sql("INSERT INTO FormSetup (FormId, MenuCaption, IsDocumentIssued) VALUES (31, 'Delivery Note', 1)");
+            winfGSTSetup form = OpenForEdit("tbpgGST1");
+            Click(form, "btnGst1OkSave");
+            C<CMTreeView>(form, "tvwGst1OIDeemedExport").Nodes[0].Checked = true;
+            Click(form, "btnGst1Save", UiDriver.Press("OK"));
+            form = Edit(Current(), "tbpgGST2");
+            Click(form, "btnGst2OKnSave");
+            C<CMTreeView>(form, "tvwGST2IIDeemedExport").Nodes[1].Checked = true;
+            Click(form, "btnGst2Save", UiDriver.Press("OK"));
+            form = Edit(Current(), "tbpgDocumentIssued");
+            C<CMTreeView>(form, "tvwDocumentIssued").Nodes[0].Checked = true;
+            Click(form, "btnSaveDocumentIssued", UiDriver.Press("OK"));
+            Assert.Equal("(10,1,1) (21,2,6) (27,31,5)", Rows("SELECT GSTSetupOption, TaxMasterId, SetupOption FROM GSTSetupDetails ORDER BY GSTSetupOption"));
+
+            form = Edit(Current(), "tbpgDocumentIssued");
+            Assert.True(C<CMTreeView>(form, "tvwDocumentIssued").Nodes[0].Checked);
+            C<CMTreeView>(form, "tvwDocumentIssued").Nodes[0].Checked = false;
+            Click(form, "btnSaveDocumentIssued", UiDriver.Press("OK"));
+            form = Edit(Current(), "tbpgGST1");
+            Click(form, "btnGst1OkSave");
+            Assert.True(C<CMTreeView>(form, "tvwGst1OIDeemedExport").Nodes[0].Checked);
+            Click(form, "btnGst1Save", UiDriver.Press("OK"));
+            form = Edit(Current(), "tbpgGST2");
+            Click(form, "btnGst2OKnSave");
+            Assert.True(C<CMTreeView>(form, "tvwGST2IIDeemedExport").Nodes[1].Checked);
+            Click(form, "btnGst2Save", UiDriver.Press("OK"));
+            Assert.Equal("(10,1,1) (21,2,6)", Rows("SELECT GSTSetupOption, TaxMasterId, SetupOption FROM GSTSetupDetails ORDER BY GSTSetupOption"));
         }
 
         [Fact]
