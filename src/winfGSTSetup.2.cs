@@ -568,8 +568,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // Convert.ToDecimal(tnc.Tag) throws if a Tag cannot be converted to decimal.
                     if (masterId == Convert.ToDecimal(tnc.Tag))
                     {
-                        // The check is always made on tvwGST2IIDeemedExport, whichever tree the
-                        // node came from.
+                        // The node is ticked on its own tree.
                         ((CMTreeView)tnc.TreeView).SetCheckedDoNotCheckChild(tnc, CMTreeView.CheckState.Checked);
                     }
                     SetChildNode(tnc, masterId);

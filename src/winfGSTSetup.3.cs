@@ -515,8 +515,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         checkExistSave.First()["SaveFlag"] = "Delete";
                     }
 
-                    // Same bracket parse as for checked nodes; here the number is matched against
-                    // FormId.
+                    // Same bracket parse as for checked nodes; the number is a form id on the
+                    // Documents Issued tree, matched against FormId, and a tax master id on the
+                    // tax trees, matched against TaxMasterId.
                     formId = Convert.ToDecimal(child.Text.ToString().Substring(child.Text.LastIndexOf('['), child.Text.Length - child.Text.LastIndexOf('[')).Replace("]", "").Trim().Replace("[", "").Trim());
                     // Marks saved rows for this form that came through an applicable form
                     // (GSTSetupApplicableFormsId > 0) under the same group and tab page.

@@ -52,7 +52,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             {
                                 // Looks up the applicable-forms row for the same setup option,
                                 // form and category so that a new detail row can carry its id. If
-                                // nothing matches, the id is left as it was.
+                                // nothing matches, the id is 0.
                                 decGstSetupApplicableFormsId = 0;
                                 EnumerableRowCollection<DataRow> dataRows = dtGSTSetupApplicableForms.AsEnumerable().Where(o => Convert.ToInt16(o.Field<object>("SetupOption")) == Convert.ToInt16(gstSetupAppllicableForms) && (Convert.ToDecimal(o.Field<object>("FormId")) == decFormId && Convert.ToDecimal(o.Field<object>("CategoryMasterId")) == decCategoryMasterId));
                                 if (dataRows.Count() > 0)

@@ -235,7 +235,7 @@ namespace GSTIndia.Tests
             }
         }
 
-        #region Section mappings (issue 5)
+        #region Section mappings
         /// <summary>Opens a stored setup that passes the save checks, presses Edit and selects the tab page <paramref name="page"/>.</summary>
         private winfGSTSetup OpenForEdit(string page)
         {
