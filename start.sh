@@ -5,7 +5,6 @@ set -eu
 cd "$(dirname "$0")"
 dotnet build src/GSTIndia.csproj -v q -nologo
 dotnet build stubs/GstPortal/GstPortal.csproj -v q -nologo
-dotnet build stubs/QRCode/QRCode.csproj -v q -nologo
 app=src/bin/Debug/net48
 mkdir -p "$app/portal"
 # GST_TAXPAYERS: the registered taxpayers the portal's taxpayer search knows, "GSTIN:NAME" separated by spaces.

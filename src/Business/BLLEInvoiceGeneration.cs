@@ -176,7 +176,10 @@ namespace VellaNo.Business.Logic
                         { "@AcknowledgementNo", einvoice["AcknowledgementNo"] }, { "@AcknowledgementDateTime", einvoice["AcknowledgementDateTime"] }, { "@SignedInvoice", einvoice["SignedInvoice"] },
                         { "@QRCode", einvoice["QRCode"] }, { "@EwayBillNo", Convert.ToDecimal(row["EwayBillNo"]) }, { "@EwayBillGenerationDate", Convert.ToString(row["EwayBillGenerationDate"]) == string.Empty ? (object)null : Convert.ToDateTime(row["EwayBillGenerationDate"]) },
                         { "@EwayBillValidTillDateTime", Convert.ToString(row["EwayBillValidTillDateTime"]) == string.Empty ? (object)null : Convert.ToDateTime(row["EwayBillValidTillDateTime"]) }, { "@Distance", row["Distance"] }, { "@ResponseRemarks", Convert.ToString(row["ResponseRemarks"]) },
-                        { "@CreatedBy", ConfigurationManager.AppSettings["UserName"] }, { "@CreatedOn", DateTime.Now }
+                        { "@CreatedBy", ConfigurationManager.AppSettings["UserName"] }, { "@CreatedOn", DateTime.Now },
+                        // The transport its e-way bill was asked with; the mode by NIC's code, as the e-way bill form keeps it.
+                        { "@TransporterMode", Enum.TryParse(Convert.ToString(row["TrasnportMode"]), true, out GlobalRepository.TransporterMode mode) ? Convert.ToInt16(mode).ToString() : string.Empty },
+                        { "@TransporterNo", Convert.ToString(row["TransporterNo"]) }, { "@TransporterName", Convert.ToString(row["TransporterName"]) }, { "@VehicleNo", Convert.ToString(row["VehicleNo"]) }
                     };
                     BLLGlobalFunction.ExecuteQuery("INSERT INTO EInvoiceGeneration (ReferenceId, TableName, InvoiceNo, InvoiceReferenceNumber, AcknowledgementNo, AcknowledgementDateTime, SignedInvoice, QRCode, EwayBillNo, ResponseRemarks, CreatedBy, CreatedOn)"
                         + " VALUES (@ReferenceId, @TableName, @InvoiceNo, @InvoiceReferenceNumber, @AcknowledgementNo, @AcknowledgementDateTime, @SignedInvoice, @QRCode, @EwayBillNo, @ResponseRemarks, @CreatedBy, @CreatedOn)",
@@ -184,8 +187,10 @@ namespace VellaNo.Business.Logic
                     BLLGlobalFunction.ExecuteQuery("UPDATE [" + table + "] SET InvoiceReferenceNumber = @InvoiceReferenceNumber WHERE [" + table + "Id] = @ReferenceId", GlobalRepository.Execute.ExecuteNonQuery, parameters);
                     if (Convert.ToDecimal(row["EwayBillNo"]) > 0)
                     {
-                        BLLGlobalFunction.ExecuteQuery("INSERT INTO EwayBillGeneration (ReferenceId, TableName, InvoiceNo, EwayBillNo, EwayBillGenerationDate, EwayBillValidTillDateTime, Distance, InvoiceReferenceNumber, CreatedBy, CreatedOn)"
-                            + " VALUES (@ReferenceId, @TableName, @InvoiceNo, @EwayBillNo, @EwayBillGenerationDate, @EwayBillValidTillDateTime, @Distance, @InvoiceReferenceNumber, @CreatedBy, @CreatedOn)",
+                        BLLGlobalFunction.ExecuteQuery("INSERT INTO EwayBillGeneration (ReferenceId, TableName, InvoiceNo, EwayBillNo, EwayBillGenerationDate, EwayBillValidTillDateTime, Distance, InvoiceReferenceNumber,"
+                            + " TransporterMode, TransporterNo, TransporterName, VehicleNo, CreatedBy, CreatedOn)"
+                            + " VALUES (@ReferenceId, @TableName, @InvoiceNo, @EwayBillNo, @EwayBillGenerationDate, @EwayBillValidTillDateTime, @Distance, @InvoiceReferenceNumber,"
+                            + " @TransporterMode, @TransporterNo, @TransporterName, @VehicleNo, @CreatedBy, @CreatedOn)",
                             GlobalRepository.Execute.ExecuteNonQuery, parameters);
                     }
                 }
@@ -295,13 +300,39 @@ namespace VellaNo.Business.Logic
     }
 
     /// <summary>
-    /// The e-mails of what a form saved: the e-invoice's are noted in the log file EmailTracking.txt.
+    /// The e-mails of what a form saved.
     /// </summary>
     public static partial class BLLEmailTracking
     {
+        /// <summary>
+        /// Queues one mail (EmailTracking) of the saved row <paramref name="primaryId"/> of <paramref name="tableName"/> for each active
+        /// schedule of form <paramref name="formId"/>; <paramref name="log"/> gets the rows queued. No mail is sent here.
+        /// </summary>
         public static void InsertEmailTracking(string mode, short formId, decimal primaryId, string tableName, decimal categoryMasterId, decimal companyMasterId, decimal loginDetailsTransactionId, DateTime when, ref DataTable log)
         {
-            BLLGlobalFunction.WriteLog("Form " + formId + " " + mode + " " + tableName + " " + primaryId.ToString("0") + " at " + when.ToString("yyyy-MM-dd HH:mm:ss"), "EmailTracking");
+            try
+            {
+                log = new DataTable("EmailTracking");
+                foreach (DataRow schedule in GetEmailSchedulerByFormId(formId).Rows)
+                {
+                    EmailTracking emailTracking = new EmailTracking();
+                    emailTracking.Fill(schedule);
+                    emailTracking.ReferenceId = primaryId;
+                    emailTracking.TableName = tableName;
+                    emailTracking.EmailMode = mode;
+                    emailTracking.EMailAddressesCC = Convert.ToString(schedule["EMailCCAddresses"]);
+                    emailTracking.AttachmentFileName = Convert.ToString(schedule["ReportFileName"]);
+                    emailTracking.EntryDateTime = when;
+                    emailTracking.LoginDetailsTransactionId = loginDetailsTransactionId;
+                    decimal emailTrackingId = InsertOrUpdate(emailTracking, GlobalRepository.Mode.Add);
+                    log.Merge((DataTable)BLLGlobalFunction.ExecuteQuery("SELECT * FROM EmailTracking WHERE EmailTrackingId = @EmailTrackingId", GlobalRepository.Execute.ExecuteDataTable,
+                        new Dictionary<string, object> { { "@EmailTrackingId", emailTrackingId } }));
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
         }
     }
 }

@@ -1,8 +1,11 @@
 using System;
+using System.Configuration;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using VellaNo.Global;
@@ -157,6 +160,13 @@ namespace GSTIndia.Tests
         {
             TestEnvironment.Sql("UPDATE GSTSetup SET GenerateEwaybillFromEinvoice = 1");
             Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
+            TestEnvironment.Sql("INSERT INTO EmailProfiler (ProfileName, EMailSMTPName) VALUES ('Accounts', 'smtp.vella.example')");
+            TestEnvironment.Sql("INSERT INTO EmailScheduler (FormId, EmailProfilerId, AddMode, EMailAddressesTo) VALUES (" + mdipVellaNo.EInvoiceFormId + ", 1, 1, 'buyer@bengaluru.example')");
+            // The QR program as the program's own setting names it, beside the program.
+            string qrExe = ConfigurationManager.OpenExeConfiguration(typeof(mdipVellaNo).Assembly.Location).AppSettings.Settings["QRCodeExe"].Value;
+            Assert.Equal(qrExe, ConfigurationManager.AppSettings["QRCodeExe"]);
+            string png = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(qrExe)), "QRCodes", SessionInformation.CompanyDatabaseName, "SalesInvoice_1.png");
+            File.Delete(png);
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -165,6 +175,7 @@ namespace GSTIndia.Tests
                 Click(form, "btnGetData");
                 Tick(form, "INV/001");
                 Assert.Contains("EInvoice upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(png), 20000), png);
 
                 DataRow row = Row(form, "INV/001");
                 string irn = (string)row["EInvoiceNo"];
@@ -177,6 +188,9 @@ namespace GSTIndia.Tests
                 Assert.NotEqual(string.Empty, saved["AcknowledgementNo"].ToString());
                 Assert.True(Convert.ToDecimal(row["EwayBillNo"]) > 0);
                 Assert.Equal(Convert.ToDecimal(row["EwayBillNo"]), Convert.ToDecimal(TestEnvironment.Sql("SELECT EwayBillNo FROM EwayBillGeneration", GlobalRepository.Execute.ExecuteScalar)));
+                Assert.Equal("MH12AB1234", TestEnvironment.Sql("SELECT VehicleNo FROM EwayBillGeneration", GlobalRepository.Execute.ExecuteScalar));
+                DataRow mail = ((DataTable)TestEnvironment.Sql("SELECT * FROM EmailTracking", GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "EInvoiceGeneration", saved["EInvoiceGenerationId"].ToString(), "buyer@bengaluru.example" }, new object[] { mail["TableName"], mail["ReferenceId"].ToString(), mail["EMailAddressesTo"] });
                 // 450 km: three days, to midnight of the last.
                 Assert.Equal(DateTime.Today.AddDays(3).AddSeconds(-1), Convert.ToDateTime(TestEnvironment.Sql("SELECT EwayBillValidTillDateTime FROM EwayBillGeneration", GlobalRepository.Execute.ExecuteScalar)));
                 Assert.Equal(System.Drawing.Color.LightSeaGreen, Grid(form, "dgvEInvoiceGeneration").Rows[0].DefaultCellStyle.BackColor);
