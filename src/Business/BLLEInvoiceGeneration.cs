@@ -138,7 +138,8 @@ namespace VellaNo.Business.Logic
                 + " (SELECT TOP 1 GenerateEwaybillFromEinvoice FROM GSTSetup ORDER BY GSTSetupId) AS GenerateEwaybillFromEinvoice,"
                 + " HD.Distance, HD.TrasnportMode, HD.TransporterNo, HD.TransporterName, HD.TransporterDocumentNo, HD.TransporterDocumentDate, HD.VehicleNo, HD.VehicleType,"
                 + " ISNULL(HD.InvoiceReferenceNumber, '') AS EInvoiceNo, ISNULL(EG.AcknowledgementDateTime, '') AS EInvoiceGenerationDate,"
-                + " ISNULL(EB.EwayBillNo, 0) AS EwayBillNo, ISNULL(EB.EwayBillGenerationDate, '') AS EwayBillGenerationDate, ISNULL(EB.EwayBillValidTillDateTime, '') AS EwayBillValidTillDateTime,"
+                // 0.0: a whole-number default would make the column Int32 when the first document has no bill.
+                + " ISNULL(EB.EwayBillNo, 0.0) AS EwayBillNo, ISNULL(EB.EwayBillGenerationDate, '') AS EwayBillGenerationDate, ISNULL(EB.EwayBillValidTillDateTime, '') AS EwayBillValidTillDateTime,"
                 + " '' AS ResponseRemarks, '' AS ErrorCode, '' AS Error, '' AS CancelCode, '' AS CancelDescription, '' AS CancelDate, '' AS EwayBillCancelCode, '' AS EwayBillCancelDate"
                 + " FROM " + table + " HD INNER JOIN CompanyMaster CM ON CM.CompanyMasterId = HD.CompanyMasterId"
                 + " LEFT JOIN GodownMaster GM ON GM.GodownMasterId = HD.BranchGodownMasterId LEFT JOIN CityMaster CT ON CT.CityMasterId = GM.CityMasterId"

@@ -138,8 +138,8 @@ namespace GSTIndia.Tests
         [Fact]
         public void GenerateStoresTheEwayBillsAndAPortalRefusalIsShownOnItsRow()
         {
-            EInvoiceTests.Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
             EInvoiceTests.Invoice("INV/002", 1, 2000m, 5000, "MH12AB1234");
+            EInvoiceTests.Invoice("INV/001", 1, 1000m, 450, "MH12AB1234");
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -159,12 +159,20 @@ namespace GSTIndia.Tests
                 // 450 km: three days, to midnight of the last.
                 Assert.Equal(DateTime.Today.AddDays(3).AddSeconds(-1), Convert.ToDateTime(saved["EwayBillValidTillDateTime"]));
                 Assert.Equal(DateTime.Today, Convert.ToDateTime(saved["EwayBillGenerationDate"]).Date);
-                Assert.Equal(System.Drawing.Color.LawnGreen, Grid(form).Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal(System.Drawing.Color.LawnGreen, Grid(form).Rows[1].DefaultCellStyle.BackColor);
+
+                // Both still wait for an IRN: the e-invoice form lists the one without a bill, then the one with its bill.
+                var einvoice = EInvoiceTests.OpenQuietly<winfEInvoice>(main, "mnuEInvoice");
+                EInvoiceTests.Criteria(einvoice);
+                EInvoiceTests.Click(einvoice, "btnGetData");
+                DataTable listed = (DataTable)UiDriver.Find<CMDataGridViewDescriptive>(einvoice, "dgvEInvoiceGeneration").DataGridView.DataSource;
+                Assert.Equal(number, Convert.ToDecimal(listed.Rows.Cast<DataRow>().Single(r => (string)r["InvoiceNo"] == "INV/001")["EwayBillNo"]));
+                einvoice.Dispose();
 
                 // 5000 km: refused by the portal, shown on its row.
                 Assert.Contains("221", (string)Row(form, "INV/002")["ErrorCode"]);
                 Assert.Contains("4000 km", (string)Row(form, "INV/002")["Error"]);
-                Assert.Equal(System.Drawing.Color.LightPink, Grid(form).Rows[1].DefaultCellStyle.BackColor);
+                Assert.Equal(System.Drawing.Color.LightPink, Grid(form).Rows[0].DefaultCellStyle.BackColor);
                 Assert.True(UiDriver.Find<CMButton>(form, "btnSave").Enabled);
 
                 // The same document again (its local record gone): the portal refuses a second bill, shown on the row.
