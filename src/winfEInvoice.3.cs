@@ -386,10 +386,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             TransactionProperties.CompanyMasterId = 0;
                             TransactionProperties.CategoryMasterId = 0;
 
-                            // The saved EInvoiceGeneration id is looked up by ReferenceId and
-                            // TableName, so that pair is expected to identify a single saved
-                            // record.
-                            string Query = "SELECT EInvoiceGenerationId FROM EInvoiceGeneration WHERE ReferenceId = " + Convert.ToDecimal(drPrimary["ReferenceId"]).ToString() + " AND TableName = '" + Convert.ToString(drPrimary["TableName"]).Replace("'", "''") + "'";
+                            // The saved EInvoiceGeneration id is the document's latest row (by
+                            // ReferenceId and TableName): a document registered again after its
+                            // IRN was cancelled keeps its cancelled row too.
+                            string Query = "SELECT MAX(EInvoiceGenerationId) FROM EInvoiceGeneration WHERE ReferenceId = " + Convert.ToDecimal(drPrimary["ReferenceId"]).ToString() + " AND TableName = '" + Convert.ToString(drPrimary["TableName"]).Replace("'", "''") + "'";
                             decimal PrimaryId = Convert.ToDecimal(BLLGlobalFunction.ExecuteQuery(Query));
                             BLLUserNotification.GenerateUserNotifiction(FormId, CurrentMode.ToString(), TransactionProperties.CategoryMasterId, TransactionProperties.CompanyMasterId, "EInvoiceGeneration", PrimaryId, false);
                             BLLEmailTracking.InsertEmailTracking(CurrentMode.ToString(), FormId, PrimaryId, "EInvoiceGeneration", TransactionProperties.CategoryMasterId, TransactionProperties.CompanyMasterId, LoginDetailsTransactionId, DateTime.Now, ref dummy);

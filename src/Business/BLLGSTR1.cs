@@ -13,8 +13,9 @@ namespace VellaNo.Business.Logic
         #region Validate
         /// <summary>
         /// Checks in the database that the section <paramref name="type"/> (any name of a GSTOutwardType section) of the
-        /// company and branch's GSTR-1 for the month may still be uploaded: the return must not be submitted yet (a
-        /// GSTR1Submit row of the period with the portal's reference, as GSTR-1 Submit and File stores it).
+        /// company and branch's GSTR-1 for the month may still be uploaded: the return of the GSTIN it goes to (the
+        /// branch's when it has one, else the company's) must not be submitted yet (a GSTR1Submit row of that GSTIN and
+        /// period with the portal's reference, as GSTR-1 Submit and File stores it, whatever branch that form was given).
         /// </summary>
         /// <returns>"Success", or the reason it may not.</returns>
         public static string ValidateData(string type, decimal companyMasterId, decimal branchGodownMasterId, int year, int month)
@@ -22,8 +23,10 @@ namespace VellaNo.Business.Logic
             try
             {
                 GlobalRepository.GSTOutwardType section = (GlobalRepository.GSTOutwardType)Enum.Parse(typeof(GlobalRepository.GSTOutwardType), type);
-                object submitted = BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM GSTR1Submit WHERE CompanyMasterId = @CompanyMasterId"
-                    + " AND BranchGodownMasterId = @BranchGodownMasterId AND Year = @Year AND Month = @Month AND IFNULL(GSTNReferenceNo, '') <> ''",
+                object submitted = BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM GSTR1Submit WHERE TaxPayerGSTNo = COALESCE("
+                    + "(SELECT NULLIF(GSTNo, '') FROM GodownMaster WHERE GodownMasterId = @BranchGodownMasterId),"
+                    + " (SELECT GSTNo FROM CompanyMaster WHERE CompanyMasterId = @CompanyMasterId))"
+                    + " AND Year = @Year AND Month = @Month AND IFNULL(GSTNReferenceNo, '') <> ''",
                     GlobalRepository.Execute.ExecuteScalar,
                     new Dictionary<string, object>
                     {

@@ -216,6 +216,8 @@ namespace GSTIndia.Tests
             Invoice("INV/001", 1, 1000m, 150, "MH12AB1234");
             Invoice("INV/002", 1, 500m);
             Invoice("EXP/1", 1, 800m, 100, "MH12CD5678");
+            TestEnvironment.Sql("INSERT INTO EmailProfiler (ProfileName, EMailSMTPName) VALUES ('Accounts', 'smtp.vella.example')");
+            TestEnvironment.Sql("INSERT INTO EmailScheduler (FormId, EmailProfilerId, AddMode, EMailAddressesTo) VALUES (" + mdipVellaNo.EInvoiceFormId + ", 1, 1, 'buyer@bengaluru.example')");
             using (var main = new mdipVellaNo())
             {
                 main.Show();
@@ -279,6 +281,16 @@ namespace GSTIndia.Tests
                 Assert.Contains("EInvoice Canceled Successfully.", message);
                 DataRow export = ((DataTable)TestEnvironment.Sql("SELECT * FROM EInvoiceGenerationCancellation WHERE InvoiceNo = 'EXP/1'", GlobalRepository.Execute.ExecuteDataTable)).Rows.Cast<DataRow>().Single();
                 Assert.Equal(DBNull.Value, export["EwayBillCancelDate"]);
+
+                // The renumbered INV/003 registered again: its mail points at its new IRN's row, not at the cancelled one.
+                Click(form, "btnrefresh");
+                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Tick(form, "INV/003");
+                Assert.Contains("EInvoice upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Equal(TestEnvironment.Sql("SELECT MAX(EInvoiceGenerationId) FROM EInvoiceGeneration WHERE ReferenceId = 1", GlobalRepository.Execute.ExecuteScalar).ToString(),
+                    TestEnvironment.Sql("SELECT ReferenceId FROM EmailTracking WHERE TableName = 'EInvoiceGeneration' ORDER BY EmailTrackingId DESC LIMIT 1", GlobalRepository.Execute.ExecuteScalar).ToString());
             }
         }
 

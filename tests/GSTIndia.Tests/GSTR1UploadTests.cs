@@ -323,8 +323,8 @@ namespace GSTIndia.Tests
             using (mdipVellaNo main = OpenMain())
             {
                 winfGST1Submit submit = UiDriver.OpenFromMenu<winfGST1Submit>(main, "mnuGSTR1Submit");
+                // Submitted with the branch left blank: the return of the company's GSTIN, which the branch's upload goes to.
                 GSTR1Tests.Pick(submit, "txtcompany", "Vella Traders");
-                GSTR1Tests.Pick(submit, "txtbrnach", "Pune Branch");
                 UiDriver.Click(submit, "btnSubmit", UiDriver.Press("Yes"), Otp, UiDriver.Press("OK"));
 
                 winfGST1 form = Current(main, false);
