@@ -98,6 +98,18 @@ namespace GSTIndia.Tests
         private static DataRow Row(Form form, string invoiceNo) => Table(form, "dgvEInvoiceGeneration").Rows.Cast<DataRow>().Single(r => (string)r["InvoiceNo"] == invoiceNo);
 
         private static void Tick(Form form, string invoiceNo) => Row(form, invoiceNo)["Selection"] = true;
+
+        /// <summary>Refreshes the form, picks the criteria, gets the data and generates <paramref name="invoiceNo"/>; gives the refreshed form and the dialog's text.</summary>
+        private static winfEInvoice GenerateAfterRefresh(mdipVellaNo main, Form form, string invoiceNo, out string message)
+        {
+            Click(form, "btnrefresh");
+            var refreshed = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+            Criteria(refreshed);
+            Click(refreshed, "btnGetData");
+            Tick(refreshed, invoiceNo);
+            message = Click(refreshed, "btnSave", UiDriver.Press("OK"));
+            return refreshed;
+        }
         #endregion
 
         [Fact]
@@ -197,12 +209,9 @@ namespace GSTIndia.Tests
 
                 // The same document again: the portal refuses it and the refusal is shown on the row.
                 TestEnvironment.Sql("UPDATE SalesInvoice SET InvoiceReferenceNumber = NULL");
-                Click(form, "btnrefresh");
-                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
-                Criteria(form);
-                Click(form, "btnGetData");
-                Tick(form, "INV/001");
-                Assert.Contains("2150 : Duplicate IRN", Click(form, "btnSave", UiDriver.Press("OK")));
+                string message;
+                form = GenerateAfterRefresh(main, form, "INV/001", out message);
+                Assert.Contains("2150 : Duplicate IRN", message);
                 Assert.Contains("2150", (string)Row(form, "INV/001")["Error"]);
                 Assert.Equal(System.Drawing.Color.LightPink, Grid(form, "dgvEInvoiceGeneration").Rows[0].DefaultCellStyle.BackColor);
                 Assert.Equal(1L, Convert.ToInt64(TestEnvironment.Sql("SELECT COUNT(1) FROM EInvoiceGeneration", GlobalRepository.Execute.ExecuteScalar)));
@@ -283,12 +292,8 @@ namespace GSTIndia.Tests
                 Assert.Equal(DBNull.Value, export["EwayBillCancelDate"]);
 
                 // The renumbered INV/003 registered again: its mail points at its new IRN's row, not at the cancelled one.
-                Click(form, "btnrefresh");
-                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
-                Criteria(form);
-                Click(form, "btnGetData");
-                Tick(form, "INV/003");
-                Assert.Contains("EInvoice upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+                GenerateAfterRefresh(main, form, "INV/003", out message);
+                Assert.Contains("EInvoice upload Successfully.", message);
                 Assert.Equal(TestEnvironment.Sql("SELECT MAX(EInvoiceGenerationId) FROM EInvoiceGeneration WHERE ReferenceId = 1", GlobalRepository.Execute.ExecuteScalar).ToString(),
                     TestEnvironment.Sql("SELECT ReferenceId FROM EmailTracking WHERE TableName = 'EInvoiceGeneration' ORDER BY EmailTrackingId DESC LIMIT 1", GlobalRepository.Execute.ExecuteScalar).ToString());
             }
