@@ -247,8 +247,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         {
             try
             {
-                string formIds = txtFormName.Tag is DataTable forms ? string.Join(",", forms.AsEnumerable().Select(r => Convert.ToDecimal(r["UniqueMasterId"]).ToString("0"))) : string.Empty;
-                txtCategoryName.Search.Condition = formIds == string.Empty ? string.Empty : " FormId IN (" + formIds + ")";
+                txtCategoryName.OfferCategoriesOf(txtFormName);
             }
             catch (Exception ex)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using VellaNo.Presentation.Windows.Controls;
 
 namespace VellaNo.Presentation.Windows.GSTIndia
 {
@@ -13,6 +14,21 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         public static DataView AsDataView(this EnumerableRowCollection<DataRow> rows)
         {
             return rows.Any() ? rows.CopyToDataTable().DefaultView : new DataTable().DefaultView;
+        }
+    }
+
+    /// <summary>
+    /// The lookups the e-invoice and e-way bill forms share.
+    /// </summary>
+    internal static class SearchExtensions
+    {
+        /// <summary>
+        /// The category lookup offers the categories of the forms picked in <paramref name="formName"/> (all categories while no form is picked).
+        /// </summary>
+        public static void OfferCategoriesOf(this CMTextBox categoryName, CMTextBox formName)
+        {
+            string formIds = formName.Tag is DataTable forms ? string.Join(",", forms.AsEnumerable().Select(r => Convert.ToDecimal(r["UniqueMasterId"]).ToString("0"))) : string.Empty;
+            categoryName.Search.Condition = formIds == string.Empty ? string.Empty : " FormId IN (" + formIds + ")";
         }
     }
 }

@@ -99,11 +99,37 @@ namespace GSTIndia.Tests
 
         private static void Tick(Form form, string invoiceNo) => Row(form, invoiceNo)["Selection"] = true;
 
-        /// <summary>Refreshes the form, picks the criteria, gets the data and generates <paramref name="invoiceNo"/>; gives the refreshed form and the dialog's text.</summary>
-        private static winfEInvoice GenerateAfterRefresh(mdipVellaNo main, Form form, string invoiceNo, out string message)
+        /// <summary>Presses Refresh: the form closes and the main window opens it again; gives the new one.</summary>
+        internal static T Refreshed<T>(mdipVellaNo main, T form) where T : Form
         {
             Click(form, "btnrefresh");
-            var refreshed = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+            Assert.True(form.IsDisposed);
+            return main.MdiChildren.OfType<T>().Single(f => !f.IsDisposed);
+        }
+
+        /// <summary>
+        /// Ctrl+Q (the form's key handler <paramref name="keyDown"/>) shows the colour legend, which holds <paramref name="legendText"/>;
+        /// Refresh reopens the form and Close, answered Yes, closes it.
+        /// </summary>
+        internal static void LegendRefreshAndClose<T>(mdipVellaNo main, T form, string keyDown, string legendText) where T : Form
+        {
+            string legend = null;
+            using (var driver = new UiDriver(dialog => { legend = UiDriver.TextOf(dialog); dialog.Close(); }))
+            {
+                form.GetType().GetMethod(keyDown, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Q) });
+                Assert.True(driver.Done);
+            }
+            Assert.Contains(legendText, legend);
+            var reopened = Refreshed(main, form);
+            Click(reopened, "btnclose", UiDriver.Press("Yes"));
+            Assert.True(reopened.IsDisposed);
+        }
+
+        /// <summary>Refreshes the form, picks the criteria, gets the data and generates <paramref name="invoiceNo"/>; gives the refreshed form and the dialog's text.</summary>
+        private static winfEInvoice GenerateAfterRefresh(mdipVellaNo main, winfEInvoice form, string invoiceNo, out string message)
+        {
+            var refreshed = Refreshed(main, form);
             Criteria(refreshed);
             Click(refreshed, "btnGetData");
             Tick(refreshed, invoiceNo);
@@ -132,8 +158,7 @@ namespace GSTIndia.Tests
                 DataView lines = Table(form, "dgvEInvoiceGenerationDetails").DefaultView;
                 Assert.Equal("Cotton bale INV/002", lines.Cast<DataRowView>().Single()["ItemName"]);
 
-                Click(form, "btnrefresh");
-                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                form = Refreshed(main, form);
                 Criteria(form);
                 UiDriver.Find<CMCheckBox>(form, "chkBranch").Checked = true;
                 GSTR1Tests.Pick(form, "txtBranchName", "Nashik Branch");
@@ -146,8 +171,7 @@ namespace GSTIndia.Tests
                 TestEnvironment.Sql("UPDATE SalesInvoice SET DivisionMasterId = 1, CategoryMasterId = 1 WHERE InvoiceNo = 'INV/001'");
                 foreach (var filter in new[] { Tuple.Create("chkDivision", "txtDivisionName", "Yarn"), Tuple.Create("chkCategoryName", "txtCategoryName", "Local") })
                 {
-                    Click(form, "btnrefresh");
-                    form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                    form = Refreshed(main, form);
                     Criteria(form);
                     UiDriver.Find<CMCheckBox>(form, filter.Item1).Checked = true;
                     UiDriver.Find<CMTextBox>(form, filter.Item2).Focus();
@@ -159,8 +183,7 @@ namespace GSTIndia.Tests
                 // GST setup's Consider Godown Address: INV/001's goods leave from the Nashik godown, which becomes its from and dispatch address.
                 TestEnvironment.Sql("UPDATE GSTSetup SET ConsiderGodownAddress = 1");
                 TestEnvironment.Sql("INSERT INTO SalesInvoiceBatchDetails (SalesInvoiceDetailsId, GodownMasterId) VALUES (1, 2)");
-                Click(form, "btnrefresh");
-                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                form = Refreshed(main, form);
                 Criteria(form);
                 Click(form, "btnGetData");
                 Assert.Equal(new[] { "422001", "Link Road" }, new[] { Convert.ToString(Row(form, "INV/001")["FromPincode"]), Convert.ToString(Row(form, "INV/001")["DispatchToAddress1"]) });
@@ -240,8 +263,7 @@ namespace GSTIndia.Tests
                 Assert.Contains("Doc. No. = INV/002", Click(form, "btnSave", UiDriver.Press("OK"), UiDriver.Press("OK")));
                 decimal ewbNo = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
 
-                Click(form, "btnrefresh");
-                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                form = Refreshed(main, form);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEInvoiceCancel").Checked = true;
                 Criteria(form);
                 Click(form, "btnGetData");
@@ -332,8 +354,7 @@ namespace GSTIndia.Tests
 
                 Tick(form, "INV/001");
                 Click(form, "btnSave", UiDriver.Press("OK"));
-                Click(form, "btnrefresh");
-                form = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
+                form = Refreshed(main, form);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEInvoiceCancel").Checked = true;
                 Criteria(form);
                 Click(form, "btnGetData");
@@ -352,20 +373,7 @@ namespace GSTIndia.Tests
             using (var main = new mdipVellaNo())
             {
                 main.Show();
-                var form = Open(main);
-                string legend = null;
-                using (var driver = new UiDriver(dialog => { legend = UiDriver.TextOf(dialog); dialog.Close(); }))
-                {
-                    form.GetType().GetMethod("winfEInvoiceGeneration_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Q) });
-                    Assert.True(driver.Done);
-                }
-                Assert.Contains("EInvoice Generated with E-Way Bill", legend);
-                Click(form, "btnrefresh");
-                Assert.True(form.IsDisposed);
-                var reopened = main.MdiChildren.OfType<winfEInvoice>().Single(f => !f.IsDisposed);
-                Click(reopened, "btnclose", UiDriver.Press("Yes"));
-                Assert.True(reopened.IsDisposed);
+                LegendRefreshAndClose(main, Open(main), "winfEInvoiceGeneration_KeyDown", "EInvoice Generated with E-Way Bill");
             }
         }
     }

@@ -30,8 +30,6 @@ namespace GSTIndia.Tests
         private static DataTable Table(Form form, string name) => (DataTable)UiDriver.Find<CMDataGridViewDescriptive>(form, name).DataGridView.DataSource;
 
         private static DataRow Row(Form form, string invoiceNo) => Table(form, "dgvEwayBillGeneration").Rows.Cast<DataRow>().Single(r => (string)r["InvoiceNo"] == invoiceNo);
-
-        private static winfEwayBillGeneration Current(mdipVellaNo main) => main.MdiChildren.OfType<winfEwayBillGeneration>().Single(f => !f.IsDisposed);
         #endregion
 
         [Fact]
@@ -53,8 +51,7 @@ namespace GSTIndia.Tests
                 DataView lines = Table(form, "dgvEwayBillGenerationDetails").DefaultView;
                 Assert.Equal("Cotton bale INV/002", lines.Cast<DataRowView>().Single()["ItemName"]);
 
-                EInvoiceTests.Click(form, "btnrefresh");
-                form = Current(main);
+                form = EInvoiceTests.Refreshed(main, form);
                 EInvoiceTests.Criteria(form);
                 UiDriver.Find<CMCheckBox>(form, "chkBranch").Checked = true;
                 GSTR1Tests.Pick(form, "txtBranchName", "Nashik Branch");
@@ -67,8 +64,7 @@ namespace GSTIndia.Tests
                 TestEnvironment.Sql("UPDATE SalesInvoice SET DivisionMasterId = 1, CategoryMasterId = 1 WHERE InvoiceNo = 'INV/001'");
                 foreach (var filter in new[] { Tuple.Create("chkDivision", "txtDivisionName", "Yarn"), Tuple.Create("chkCategoryName", "txtCategoryName", "Local") })
                 {
-                    EInvoiceTests.Click(form, "btnrefresh");
-                    form = Current(main);
+                    form = EInvoiceTests.Refreshed(main, form);
                     EInvoiceTests.Criteria(form);
                     UiDriver.Find<CMCheckBox>(form, filter.Item1).Checked = true;
                     UiDriver.Find<CMTextBox>(form, filter.Item2).Focus();
@@ -177,8 +173,7 @@ namespace GSTIndia.Tests
 
                 // The same document again (its local record gone): the portal refuses a second bill, shown on the row.
                 TestEnvironment.Sql("DELETE FROM EwayBillGeneration");
-                EInvoiceTests.Click(form, "btnrefresh");
-                form = Current(main);
+                form = EInvoiceTests.Refreshed(main, form);
                 EInvoiceTests.Criteria(form);
                 EInvoiceTests.Click(form, "btnGetData");
                 Row(form, "INV/001")["Selection"] = true;
@@ -235,8 +230,7 @@ namespace GSTIndia.Tests
                 EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK"));
                 decimal number = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
 
-                EInvoiceTests.Click(form, "btnrefresh");
-                form = Current(main);
+                form = EInvoiceTests.Refreshed(main, form);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
                 EInvoiceTests.Criteria(form);
                 EInvoiceTests.Click(form, "btnGetData");
@@ -277,8 +271,7 @@ namespace GSTIndia.Tests
 
                 Row(form, "INV/001")["Selection"] = true;
                 EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK"));
-                EInvoiceTests.Click(form, "btnrefresh");
-                form = Current(main);
+                form = EInvoiceTests.Refreshed(main, form);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
                 EInvoiceTests.Criteria(form);
                 EInvoiceTests.Click(form, "btnGetData");
@@ -295,20 +288,7 @@ namespace GSTIndia.Tests
             using (var main = new mdipVellaNo())
             {
                 main.Show();
-                var form = Open(main);
-                string legend = null;
-                using (var driver = new UiDriver(dialog => { legend = UiDriver.TextOf(dialog); dialog.Close(); }))
-                {
-                    form.GetType().GetMethod("winfEwayBillGeneration_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Q) });
-                    Assert.True(driver.Done);
-                }
-                Assert.Contains("Eway Bill Generated", legend);
-                EInvoiceTests.Click(form, "btnrefresh");
-                Assert.True(form.IsDisposed);
-                var reopened = Current(main);
-                EInvoiceTests.Click(reopened, "btnclose", UiDriver.Press("Yes"));
-                Assert.True(reopened.IsDisposed);
+                EInvoiceTests.LegendRefreshAndClose(main, Open(main), "winfEwayBillGeneration_KeyDown", "Eway Bill Generated");
             }
         }
 
