@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
@@ -228,12 +229,25 @@ namespace VellaNo.Presentation.Windows.Controls
         public string ErrorText { get; private set; } = string.Empty;
 
         /// <summary>
-        /// Shows <paramref name="message"/> beside the grid through its form's error provider; an empty message clears it.
+        /// Shows <paramref name="message"/> on the grid through its form's error provider; an empty message clears it.
+        /// The grid fills its panel, so the icon stands inside the grid's top right corner, in front of it
+        /// (Mono adds the icon's window to the panel behind the grid); hovering it shows the message.
         /// </summary>
         public void SetError(string message)
         {
             ErrorText = message ?? string.Empty;
-            (FindForm() as tmpltBase)?.errpErrorProvider.SetError(this, ErrorText);
+            ErrorProvider errorProvider = (FindForm() as tmpltBase)?.errpErrorProvider;
+            if (errorProvider == null)
+            {
+                return;
+            }
+            errorProvider.SetIconAlignment(this, ErrorIconAlignment.TopRight);
+            errorProvider.SetIconPadding(this, -20);
+            errorProvider.SetError(this, ErrorText);
+            foreach (Control iconWindow in Parent.Controls.Cast<Control>().Where(control => control.GetType().DeclaringType == typeof(ErrorProvider)).ToList())
+            {
+                iconWindow.BringToFront();
+            }
         }
         #endregion
     }
