@@ -299,8 +299,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     else
                     {
                         // This branch is for CRN and DBN documents. It never sets DispDtls or
-                        // ShipDtls. Its ValDtls also leaves out CesVal, and cess is not added into
-                        // the rebuilt TotInvVal here.
+                        // ShipDtls.
                         lstheader.Add(new GenerateIRNInvoice()
                         {
                             Version = Convert.ToString(ConfigurationManager.AppSettings["EInvoiceVersionNo"]),
@@ -350,8 +349,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 IgstVal = BranchCurrencyRate != 1 ? Math.Round(Igst, 2) : Convert.ToDouble(item["IGSTAmount"]),
                                 SgstVal = BranchCurrencyRate != 1 ? Math.Round(Sgst, 2) : Convert.ToDouble(item["SGSTAmount"]),
                                 CgstVal = BranchCurrencyRate != 1 ? Math.Round(Cgst, 2) : Convert.ToDouble(item["CGSTAmount"]),
+                                CesVal = BranchCurrencyRate != 1 ? Math.Round(Cess, 2) : Convert.ToDouble(item["CessAmount"]),
                                 OthChrg = Convert.ToDouble(item["OtherChargesAmount"]),
-                                TotInvVal = BranchCurrencyRate != 1 ? Math.Round(TotAmt - Discount + Igst + Sgst + Cgst + Convert.ToDouble(item["OtherChargesAmount"]) + Convert.ToDouble(item["RoundoffAmount"]), 2) : Convert.ToDouble(item["TotalInvoiceAmount"]),
+                                TotInvVal = BranchCurrencyRate != 1 ? Math.Round(TotAmt - Discount + Igst + Sgst + Cgst + Cess + Convert.ToDouble(item["OtherChargesAmount"]) + Convert.ToDouble(item["RoundoffAmount"]), 2) : Convert.ToDouble(item["TotalInvoiceAmount"]),
                                 TotInvValFc = Convert.ToDouble(item["TotalInvoiceActualAmount"]),
                                 RndOffAmt = Convert.ToDouble(item["RoundoffAmount"])
                             },
