@@ -262,6 +262,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                         // Reverses the cancel-mode layout, since the same grid is reused between
                         // fetches.
+                        dgvEwayBillGeneration.DataGridView.ResetColumnsToSchema();
+                        dgvEwayBillGenerationDetails.DataGridView.ResetColumnsToSchema();
                         dgvEwayBillGeneration.DataGridView.Columns["CancelCode"].Visible = false;
                         dgvEwayBillGeneration.DataGridView.Columns["CancelDescription"].Visible = false;
                         dgvEwayBillGeneration.DataGridView.Columns["CancelDate"].Visible = false;

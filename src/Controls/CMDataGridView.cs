@@ -98,6 +98,18 @@ namespace VellaNo.Presentation.Windows.Controls
         public GlobalRepository.GridNames GridType { get; set; }
 
         /// <summary>
+        /// Gives each column back the visibility and read-only state of its GridSchemaDetails row.
+        /// </summary>
+        public void ResetColumnsToSchema()
+        {
+            foreach (DataRow row in GridSchemaDetails.Rows)
+            {
+                Columns[row["FieldName"].ToString()].Visible = Convert.ToBoolean(row["IsVisible"]);
+                Columns[row["FieldName"].ToString()].ReadOnly = Convert.ToBoolean(row["IsReadOnly"]);
+            }
+        }
+
+        /// <summary>
         /// The grid's context menu.
         /// </summary>
         public CMDataGridViewCMContextMenuStrip cmDataGridViewCMContextMenuStrip { get; } = new CMDataGridViewCMContextMenuStrip();
