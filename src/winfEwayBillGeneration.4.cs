@@ -263,10 +263,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                     // silently to the notification step.
                                     if (EwayBillCancelResponseList.error != null && (EwayBillCancelResponseList.error.Count()) > 0)
                                     {
-                                        // This reads per-item errors from the first data entry, so
-                                        // it expects data to be present alongside the top-level
-                                        // errors.
-                                        var errorCodes = string.Join(",", EwayBillCancelResponseList.data.FirstOrDefault().Errors.Select(x => (x.error_cd.ToString() + " : " + x.error_msg.ToString())));
+                                        // Per-item errors from the first data entry are added when
+                                        // data is present alongside the top-level errors.
+                                        var firstData = EwayBillCancelResponseList.data != null ? EwayBillCancelResponseList.data.FirstOrDefault() : null;
+                                        var errorCodes = (firstData != null && firstData.Errors != null) ? string.Join(",", firstData.Errors.Select(x => (x.error_cd.ToString() + " : " + x.error_msg.ToString()))) : string.Empty;
                                         ShowMessage("Eway Bill Not Canceled. Error : " + errorCodes + string.Join(",", EwayBillCancelResponseList.error.Select(x => (x.error_cd.ToString() + " : " + x.error_msg.ToString()))), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, false);
                                         break;
                                     }
