@@ -209,6 +209,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                 {
                                                     case PresentationRepository.ValidationType.ALPHA_ONLY:
                                                     case PresentationRepository.ValidationType.ALPHA_NUMERIC:
+                                                    case PresentationRepository.ValidationType.ALPHA_NUMERIC_WITH_DOT:
+                                                    case PresentationRepository.ValidationType.ANY_CHARACTER:
+                                                    case PresentationRepository.ValidationType.EMAIL_ADDRESS:
                                                         if (ctrl[i].Text.Trim() == string.Empty)
                                                         {
                                                             string msg = ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", dr["Caption"].ToString());
@@ -217,15 +220,12 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                             return false;
                                                         }
                                                         break;
-                                                    case PresentationRepository.ValidationType.ALPHA_NUMERIC_WITH_DOT:
-                                                    case PresentationRepository.ValidationType.ANY_CHARACTER:
-                                                    case PresentationRepository.ValidationType.EMAIL_ADDRESS:
                                                     case PresentationRepository.ValidationType.NUMERICCAPS:
                                                     case PresentationRepository.ValidationType.CURRENCY:
                                                     case PresentationRepository.ValidationType.INTEGER:
                                                     case PresentationRepository.ValidationType.PERCENT:
-                                                        // Numeric entry types count zero as not filled in.
-                                                        if (Convert.ToDecimal(ctrl[i].Text) == 0)
+                                                        // Numeric entry types count empty or zero as not filled in.
+                                                        if (ctrl[i].Text.Trim() == string.Empty || Convert.ToDecimal(ctrl[i].Text) == 0)
                                                         {
                                                             string msg = ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", dr["Caption"].ToString());
                                                             ctrl[i].Focus();
