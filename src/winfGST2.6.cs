@@ -551,7 +551,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 if (nudGSTR2AFromYear.Value == nudGSTR2AToYear.Value &&
                     cboGSTR2AFromMonth.Text == cboGSTR2AToMonth.Text)
                 {
-                    chkFromDate.Enabled = true;
+                    chkFromDate.Enabled = !(rbtnGSTR2AB2BA.Checked || rbtnGSTR2ACDNA.Checked);
                 }
                 else
                 {
