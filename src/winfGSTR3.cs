@@ -791,6 +791,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         {
             try
             {
+                gstNo = string.Empty;
                 if (txtcompany.Tag != null)
                 {
                     if (txtcompany.Tag is CompanyMaster)
@@ -971,7 +972,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                 //3.1 (a) Outward taxable supplies (other than zero rated, nil rated and exempted)
 
-                if ((dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 1)).CopyToDataTable().Rows.Count > 0)
+                if (dtGSTR3BSupplierData.AsEnumerable().Any(a => a.Field<int>("TypeNo") == 1))
                 {
                     // Only the first row for each TypeNo is used. Extra rows with the same TypeNo
                     // are ignored.
@@ -987,7 +988,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                 //3.1 (b) Outward taxable supplies (zero rated)
 
-                if ((dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 2)).CopyToDataTable().Rows.Count > 0)
+                if (dtGSTR3BSupplierData.AsEnumerable().Any(a => a.Field<int>("TypeNo") == 2))
                 {
                     DataRow dr = (dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 2)).CopyToDataTable().Rows[0];
 
@@ -1002,7 +1003,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                 // 3.1 (c) Other outward taxable supplies (Nil rated, exempted)
 
-                if ((dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 3)).CopyToDataTable().Rows.Count > 0)
+                if (dtGSTR3BSupplierData.AsEnumerable().Any(a => a.Field<int>("TypeNo") == 3))
                 {
                     DataRow dr = (dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 3)).CopyToDataTable().Rows[0];
 
@@ -1014,7 +1015,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                 //3.1 (d) Inward supplies (liable to reverse charge)
 
-                if ((dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 4)).CopyToDataTable().Rows.Count > 0)
+                if (dtGSTR3BSupplierData.AsEnumerable().Any(a => a.Field<int>("TypeNo") == 4))
                 {
                     DataRow dr = (dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 4)).CopyToDataTable().Rows[0];
 
@@ -1028,7 +1029,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                 // 3.1 (e) Non-GST Outward supplies
 
-                if ((dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 5)).CopyToDataTable().Rows.Count > 0)
+                if (dtGSTR3BSupplierData.AsEnumerable().Any(a => a.Field<int>("TypeNo") == 5))
                 {
                     DataRow dr = (dtGSTR3BSupplierData.AsEnumerable().Where(a => a.Field<int>("TypeNo") == 5)).CopyToDataTable().Rows[0];
 
@@ -1049,7 +1050,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                 //ITC Availability
 
-                dtGSTR3B = (dtGSTR3BEligibleItcData.AsEnumerable().Where(a => a.Field<int>("SectionNo") == 1)).CopyToDataTable();
+                dtGSTR3B = dtGSTR3BEligibleItcData.AsEnumerable().Any(a => a.Field<int>("SectionNo") == 1) ? (dtGSTR3BEligibleItcData.AsEnumerable().Where(a => a.Field<int>("SectionNo") == 1)).CopyToDataTable() : null;
                 if (dtGSTR3B != null && dtGSTR3B.Columns.Contains("TypeNo") && dtGSTR3B.Rows.Count > 0)
                 {
                     oGSTR3BFileData.itc_elg.itc_avl = new List<GSTR3BEligibleITCDetails>();
@@ -1092,7 +1093,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 }
 
                 //ITC Reversal
-                dtGSTR3B = (dtGSTR3BEligibleItcData.AsEnumerable().Where(a => a.Field<int>("SectionNo") == 2)).CopyToDataTable();
+                dtGSTR3B = dtGSTR3BEligibleItcData.AsEnumerable().Any(a => a.Field<int>("SectionNo") == 2) ? (dtGSTR3BEligibleItcData.AsEnumerable().Where(a => a.Field<int>("SectionNo") == 2)).CopyToDataTable() : null;
                 if (dtGSTR3B != null && dtGSTR3B.Columns.Contains("TypeNo") && dtGSTR3B.Rows.Count > 0)
                 {
                     oGSTR3BFileData.itc_elg.itc_rev = new List<GSTR3BEligibleITCDetails>();
@@ -1122,7 +1123,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                 // Other Details
 
-                dtGSTR3B = (dtGSTR3BEligibleItcData.AsEnumerable().Where(a => a.Field<int>("SectionNo") == 4)).CopyToDataTable();
+                dtGSTR3B = dtGSTR3BEligibleItcData.AsEnumerable().Any(a => a.Field<int>("SectionNo") == 4) ? (dtGSTR3BEligibleItcData.AsEnumerable().Where(a => a.Field<int>("SectionNo") == 4)).CopyToDataTable() : null;
                 if (dtGSTR3B != null && dtGSTR3B.Columns.Contains("TypeNo") && dtGSTR3B.Rows.Count > 0)
                 {
                     oGSTR3BFileData.itc_elg.itc_inelg = new List<GSTR3BEligibleITCDetails>();
