@@ -126,7 +126,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             {
                                 // In this branch the separator text is empty, so there is nothing
                                 // for Replace to remove.
-                                txtQueryforInvoiceNo.Text = txtQueryforInvoiceNo.Text.Replace(cboBranchSeparator.Text, "");
+                                if (!string.IsNullOrEmpty(cboBranchSeparator.Text))
+                                    txtQueryforInvoiceNo.Text = txtQueryforInvoiceNo.Text.Replace(cboBranchSeparator.Text, "");
                             }
                             break;
                         case "CBOCATEGORYSEPARATOR":
@@ -136,7 +137,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             }
                             else
                             {
-                                txtQueryforInvoiceNo.Text = txtQueryforInvoiceNo.Text.Replace(cboCategorySeparator.Text, "");
+                                if (!string.IsNullOrEmpty(cboCategorySeparator.Text))
+                                    txtQueryforInvoiceNo.Text = txtQueryforInvoiceNo.Text.Replace(cboCategorySeparator.Text, "");
                             }
                             break;
                     }
