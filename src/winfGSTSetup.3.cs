@@ -453,6 +453,13 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             {
                                 AddRow(formId, categoryMasterId, gstSetupOption, taxMasterId, setupOption, 0, false);
                             }
+                            else
+                            {
+                                foreach (DataRow _dr in checkExist.Where(o => o["SaveFlag"].ToString() == "Delete").ToList())
+                                {
+                                    _dr["SaveFlag"] = Convert.ToDecimal(_dr["GSTSetupDetailsId"]) == decimal.Zero ? "Save" : "0";
+                                }
+                            }
                         }
                         else
                         {
