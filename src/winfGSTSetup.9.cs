@@ -22,7 +22,31 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             {
                 // The checks run in a fixed order and stop at the first empty combo. Only that
                 // combo gets the error and the focus, so the user fixes fields one at a time.
-                if (cboInwardReversalIGST.Text == string.Empty)
+                if (cboInwardIGST.Text == string.Empty)
+                {
+                    cboInwardIGST.SetError(ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", "IGST Column No."));
+                    cboInwardIGST.Focus();
+                    return false;
+                }
+                else if (cboInwardCGST.Text == string.Empty)
+                {
+                    cboInwardCGST.SetError(ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", "CGST Column No."));
+                    cboInwardCGST.Focus();
+                    return false;
+                }
+                else if (cboInwardSGST.Text == string.Empty)
+                {
+                    cboInwardSGST.SetError(ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", "SGST Column No."));
+                    cboInwardSGST.Focus();
+                    return false;
+                }
+                else if (cboInwardCESS.Text == string.Empty)
+                {
+                    cboInwardCESS.SetError(ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", "CESS Column No."));
+                    cboInwardCESS.Focus();
+                    return false;
+                }
+                else if (cboInwardReversalIGST.Text == string.Empty)
                 {
                     // The "<P1>" placeholder in the shared compulsory-field message is replaced
                     // with the column label.
