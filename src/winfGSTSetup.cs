@@ -559,10 +559,18 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 else if (btnSave.Text == "&Save" && CommonValidations())
                 {
                     // Disabled before saving so a second click cannot start another save. It is
-                    // never re-enabled on failure, so after a failed save the form has to be
-                    // reopened.
+                    // re-enabled when the save fails, so the user can retry.
                     btnSave.Enabled = false;
-                    bool result = SaveData();
+                    bool result = false;
+                    try
+                    {
+                        result = SaveData();
+                    }
+                    finally
+                    {
+                        if (!result)
+                            btnSave.Enabled = true;
+                    }
                     if (result)
                     {
                         btnSave.Text = "&Edit";
