@@ -263,8 +263,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     }
                     else
                     {
-                        // In generation mode the cancel columns are hidden regardless of user
-                        // rights.
+                        // In generation mode the cancel-mode layout is reversed, and the cancel
+                        // columns are hidden regardless of user rights.
+                        dgvEInvoiceGeneration.DataGridView.ResetColumnsToSchema();
                         dgvEInvoiceGeneration.DataGridView.Columns["CancelCode"].Visible = false;
                         dgvEInvoiceGeneration.DataGridView.Columns["CancelDescription"].Visible = false;
                         dgvEInvoiceGeneration.DataGridView.Columns["CancelDate"].Visible = false;
