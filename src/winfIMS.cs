@@ -745,10 +745,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                             case PresentationRepository.ValidationType.StockDecimal:
                                             case PresentationRepository.ValidationType.RateDecimal:
                                             case PresentationRepository.ValidationType.SignedNumber:
-                                                // A numeric mandatory field fails at zero; text that
-                                                // cannot be parsed throws and is reported by the
-                                                // catch below as false.
-                                                if (Convert.ToDecimal(ctrls[i].Text) == 0)
+                                                // A numeric mandatory field fails when empty or at
+                                                // zero; text that cannot be parsed throws and is
+                                                // reported by the catch below as false.
+                                                if (ctrls[i].Text.Trim() == string.Empty || Convert.ToDecimal(ctrls[i].Text) == 0)
                                                 {
                                                     string errMsg = ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", dr["Caption"].ToString());
                                                     ctrls[i].Focus();
