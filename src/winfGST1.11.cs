@@ -68,6 +68,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     return false;
                 }
 
+                uploderGstNo = string.Empty;
                 if(txtCompany.Tag != null)
                 {
                     if (txtCompany.Tag is CompanyMaster)

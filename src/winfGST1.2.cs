@@ -272,6 +272,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
             {
                 // A company is required. A missing Tag and a Tag holding a decimal are both
                 // treated as no selection: the field is flagged and the fetch stops.
+                this.uploderGstNo = string.Empty;
                 if (this.txtCompany.Tag != null)
                 {
                     if (this.txtCompany.Tag is CompanyMaster)
