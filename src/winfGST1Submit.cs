@@ -209,6 +209,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // The selected master object is read from the text box's Tag. This assumes the
                     // search control stores a CompanyMaster or GodownMaster there whenever Text is
                     // non-empty.
+                    CompanyGstNo = string.Empty;
+                    BracchGstNo = string.Empty;
                     if (txtcompany.Text != string.Empty)
                     {
                         companyMaster = ((CompanyMaster)txtcompany.Tag);
@@ -219,9 +221,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         godownMaster = (GodownMaster)(txtbrnach.Tag);
                         BracchGstNo = godownMaster.GSTNo;
                     }
-                    // CompanyGstNo and BracchGstNo are fields, so they keep their values from any
-                    // earlier click on this form instance. They are only overwritten when the
-                    // matching text box is non-empty.
+                    // CompanyGstNo and BracchGstNo are cleared above, so each holds the number of
+                    // the company or branch chosen now, or stays empty.
                     if (CompanyGstNo == string.Empty && BracchGstNo == string.Empty)
                     {
                         ShowMessage("Either company or branch must contain GST No.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, false);
@@ -465,6 +466,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     {
                         GodownMaster godownMaster = new GodownMaster();
                         CompanyMaster companyMaster = new CompanyMaster();
+                        CompanyGstNo = string.Empty;
+                        BracchGstNo = string.Empty;
                         if (txtcompany.Text != string.Empty)
                         {
                             companyMaster = ((CompanyMaster)txtcompany.Tag);
