@@ -242,6 +242,24 @@ namespace GSTIndia.Tests
         }
 
         [Fact]
+        public void ACreditNoteIsRegisteredWithTheCessOfItsLines()
+        {
+            Invoice("CRN/001", 1, 1000m);
+            TestEnvironment.Sql("UPDATE SalesInvoice SET DocumentType = 'CRN', CessAmount = 10, TotalInvoiceAmount = TotalInvoiceAmount + 10");
+            TestEnvironment.Sql("UPDATE SalesInvoiceDetails SET CessRate = 1, CessAmount = 10, ItemAmount = ItemAmount + 10");
+            using (var main = new mdipVellaNo())
+            {
+                main.Show();
+                var form = Open(main);
+                Criteria(form);
+                Click(form, "btnGetData");
+                Tick(form, "CRN/001");
+                Assert.Contains("EInvoice upload Successfully.", Click(form, "btnSave", UiDriver.Press("OK")));
+                Assert.Equal(64, ((string)Row(form, "CRN/001")["EInvoiceNo"]).Length);
+            }
+        }
+
+        [Fact]
         public void CancelModeCancelsTheIrnAndItsEwayBillAndRenumbersTheDocument()
         {
             TestEnvironment.Sql("UPDATE GSTSetup SET GenerateEwaybillFromEinvoice = 1");

@@ -122,6 +122,13 @@ namespace GSTIndia.Tests
                 string seen = UiDriver.Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Type(() => TestEnvironment.Portal.LastOtp(GstNo)), UiDriver.Press("OK"));
                 Assert.Contains("No GSTR-1 data saved", seen);
                 Assert.Equal(0, Convert.ToInt32(TestEnvironment.Sql("SELECT COUNT(1) FROM GSTR1Submit", GlobalRepository.Execute.ExecuteScalar)));
+
+                // A branch picked for one click and cleared for the next: the next asks about the company's GSTIN, not keeping the branch's.
+                TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo) VALUES (1, 'Bengaluru Branch', '29AAGCB7383J1Z4')");
+                GSTR1Tests.Pick(form, "txtbrnach", "Bengaluru Branch");
+                Assert.Contains("No GSTR-1 data saved", UiDriver.Click(form, "btnSubmit", UiDriver.Type(() => TestEnvironment.Portal.LastOtp("29AAGCB7383J1Z4")), UiDriver.Press("OK")));
+                UiDriver.Find<CMTextBox>(form, "txtbrnach").Text = string.Empty;
+                Assert.Contains("Branch Does Not Have GstNo", UiDriver.Click(form, "btnSubmit", dialog => UiDriver.Press(UiDriver.TextOf(dialog).Contains("Branch Does Not Have") ? "No" : "OK")(dialog)));
             }
         }
 

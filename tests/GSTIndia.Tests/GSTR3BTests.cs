@@ -108,6 +108,13 @@ namespace GSTIndia.Tests
                 TestEnvironment.Sql("UPDATE GSTSetup SET InwardIGST = 1, InwardCGST = 2, InwardSGST = 3, InwardCESS = 4");
                 Period(form, DateTime.Now);
                 Assert.Contains("current or a future month", UiDriver.Click(form, "btnGetData", UiDriver.Press("OK")));
+
+                // A branch without a GSTIN, the company's not considered: refused, not fetched under the GSTIN picked before.
+                TestEnvironment.Sql("UPDATE GodownMaster SET GSTNo = ''");
+                TestEnvironment.Sql("UPDATE GSTSetup SET ConsiderCompanyGST = 0");
+                GSTR1Tests.Pick(form, "txtbrnach", "Pune Branch");
+                Period(form, LastMonth);
+                Assert.Contains("Either company or branch must contain GST No.", UiDriver.Click(form, "btnGetData", UiDriver.Press("OK")));
                 Assert.Null(TestEnvironment.Portal.LastOtp(GstNo));
             }
         }

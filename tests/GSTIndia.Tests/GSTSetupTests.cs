@@ -351,6 +351,13 @@ namespace GSTIndia.Tests
             form = Edit(Current(), "tbpgGST1");
             Click(form, "btnGst1OkSave");
             Assert.True(C<CMTreeView>(form, "tvwGst1OIDeemedExport").Nodes[0].Checked);
+            // Unticked in a save that is refused, then ticked again, it stays.
+            string size = C<CMTextBox>(form, "txtInvoiceNoFieldSize").Text;
+            C<CMTreeView>(form, "tvwGst1OIDeemedExport").Nodes[0].Checked = false;
+            C<CMTextBox>(form, "txtInvoiceNoFieldSize").Text = "17";
+            Click(form, "btnGst1Save", UiDriver.Press("OK"));
+            C<CMTextBox>(form, "txtInvoiceNoFieldSize").Text = size;
+            C<CMTreeView>(form, "tvwGst1OIDeemedExport").Nodes[0].Checked = true;
             Click(form, "btnGst1Save", UiDriver.Press("OK"));
             form = Edit(Current(), "tbpgGST2");
             Click(form, "btnGst2OKnSave");
