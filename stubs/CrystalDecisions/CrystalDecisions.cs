@@ -1,5 +1,5 @@
 // Stand-in for the Crystal Reports runtime (CrystalDecisions.*), which cannot be had here: only the members the
-// GSTR-2 form calls (winfGST2.8.cs). It keeps a report's page-footer sections and text objects in memory; the
+// GSTR-2 form calls (winfGST2.EmailAndReport.cs). It keeps a report's page-footer sections and text objects in memory; the
 // report file is read for nothing but its existence. ExportToDisk writes the data source as a plain table.
 using System;
 using System.Collections.Generic;

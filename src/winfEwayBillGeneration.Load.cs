@@ -18,7 +18,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 {
     /// <summary>
     /// The e-way bill form's main part: its fields, constructor, the designer-wired handlers and the helpers the other parts call
-    /// (after the e-invoice form, winfEInvoice.cs and winfEInvoice.7.cs).
+    /// (after the e-invoice form, winfEInvoice.cs and winfEInvoice.GridEvents.cs).
     /// </summary>
     public sealed partial class winfEwayBillGeneration : tmpltBase
     {
