@@ -32,8 +32,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                     if (GSTSetupId != null && Convert.ToDecimal(GSTSetupId) > 0)
                     {
-                        var GstSetup = new GSTSetup();
-                        GstSetup = BLLGSTSetup.GetObject(Convert.ToDecimal(GSTSetupId));
+                        var GstSetup = BLLGSTSetup.GetObject(Convert.ToDecimal(GSTSetupId));
 
                         // The branch box's Tag holds a single GodownMaster when one branch is
                         // picked, or a DataTable when several are; with a table, the GST number of

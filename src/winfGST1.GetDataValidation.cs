@@ -81,8 +81,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         if (setupId != null & Convert.ToDecimal(setupId) > 0)
                         {
                             decimal idSetup = Convert.ToDecimal(setupId);
-                            GSTSetup oGSTSetup = new GSTSetup();
-                            oGSTSetup = BLLGSTSetup.GetObject(idSetup);
+                            GSTSetup oGSTSetup = BLLGSTSetup.GetObject(idSetup);
                             // The company GST number is used only when the setup says to consider
                             // company GST. Otherwise only the branch can supply it.
                             if (oGSTSetup.ConsiderCompanyGST)

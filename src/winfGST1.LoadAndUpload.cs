@@ -287,8 +287,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             if (Convert.ToDecimal(objGSTSetupId) > 0)
                             {
                                 decimal GSTSetupId = Convert.ToDecimal(objGSTSetupId);
-                                GSTSetup otherpreferences = new GSTSetup();
-                                otherpreferences = BLLGSTSetup.GetObject(GSTSetupId);
+                                GSTSetup otherpreferences = BLLGSTSetup.GetObject(GSTSetupId);
                                 if (otherpreferences.ConsiderCompanyGST)
                                 {
                                     this.uploderGstNo = oCompanyMaster.GSTNo;

@@ -148,8 +148,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         {
                             for (int i = 1; i <= data.fc; i++)
                             {
-                                GSTR2B_Details oGSTR2BDetailsTemp = new GSTR2B_Details();
-                                oGSTR2BDetailsTemp = BLLGSTR2B.GetData("GET2B", gstNo, monthYear, i);
+                                GSTR2B_Details oGSTR2BDetailsTemp = BLLGSTR2B.GetData("GET2B", gstNo, monthYear, i);
                                 // A failing page shows its error and the loop moves on to the next
                                 // page. The grids are then filled from whatever pages succeeded.
                                 if (oGSTR2BDetailsTemp.data != null)

@@ -92,8 +92,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             if (obj != null && Convert.ToDecimal(obj) > 0)
                             {
                                 decimal gstsetupid = Convert.ToDecimal(obj);
-                                GSTSetup gsTSetup = new GSTSetup();
-                                gsTSetup = BLLGSTSetup.GetObject(gstsetupid);
+                                GSTSetup gsTSetup = BLLGSTSetup.GetObject(gstsetupid);
                                 // The company GST No is only taken when the first GSTSetUp row has
                                 // ConsiderCompanyGST set. Otherwise the branch must supply it, or
                                 // the check further down fails.
@@ -150,8 +149,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             if (obj != null && Convert.ToDecimal(obj) > 0)
                             {
                                 decimal gstsetupid = Convert.ToDecimal(obj);
-                                GSTSetup gsTSetup = new GSTSetup();
-                                gsTSetup = BLLGSTSetup.GetObject(gstsetupid);
+                                GSTSetup gsTSetup = BLLGSTSetup.GetObject(gstsetupid);
                                 if (gsTSetup.ConsiderCompanyGST)
                                 {
                                     gstNo = oCompanyMaster.GSTNo;

@@ -103,8 +103,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 // example, month 4 and year 2023 give "042023".
                 ret_period = month.ToString("00") + year.ToString("0000");
 
-                GSTR3BGetDetails responseGSTR3BPortalData = new GSTR3BGetDetails();
-                responseGSTR3BPortalData = BLLGSTR3B.GetGSTR3BPortalData(gstNo, ret_period);
+                GSTR3BGetDetails responseGSTR3BPortalData = BLLGSTR3B.GetGSTR3BPortalData(gstNo, ret_period);
 
                 if (responseGSTR3BPortalData != null)
                 {
@@ -805,8 +804,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         if (oSingleValue != null && Convert.ToDecimal(oSingleValue) > 0)
                         {
                             decimal gstSetupId = Convert.ToDecimal(oSingleValue);
-                            GSTSetup oGSTSetup = new GSTSetup();
-                            oGSTSetup = BLLGSTSetup.GetObject(gstSetupId);
+                            GSTSetup oGSTSetup = BLLGSTSetup.GetObject(gstSetupId);
                             if (oGSTSetup.ConsiderCompanyGST == true)
                             {
                                 gstNo = oCompanyMaster.GSTNo;

@@ -578,8 +578,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         if (gstSetupId != null && Convert.ToDecimal(gstSetupId) > 0)
                         {
                             decimal decGSTSetupId = Convert.ToDecimal(gstSetupId);
-                            GSTSetup oGSTSetup = new GSTSetup();
-                            oGSTSetup = BLLGSTSetup.GetObject(decGSTSetupId);
+                            GSTSetup oGSTSetup = BLLGSTSetup.GetObject(decGSTSetupId);
                             if (oGSTSetup.ConsiderCompanyGST)
                             {
                                 // A branch with a non-empty GST number overrides the company
