@@ -197,7 +197,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             // On the machine named here no portal call is made; the else branch
                             // stamps the cancel dates with the local clock and records the
                             // cancellation straight away.
-                            if (System.Environment.MachineName.ToUpper().Trim() != "DEVHOST01".ToUpper().ToString())
+                            if (System.Environment.MachineName.ToUpper().Trim() != "DEVHOST01")
                             {
                                 BLLGlobalFunction.WriteVersionUpdateLog(" CALL Authonticate ");
                                 // A failed authentication ends the click without changing any row.

@@ -90,7 +90,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     BLLGlobalFunction.WriteVersionUpdateLog(" CALL Authonticate ", false);
                     // On the machine named CMPD the authentication step is skipped; everywhere
                     // else a failed authentication ends the save before any request is built.
-                    if(Environment.MachineName.ToUpper().Trim() != "CMPD".ToUpper().ToString())
+                    if(Environment.MachineName.ToUpper().Trim() != "CMPD")
                     {
                         if (!AuthenticateExactAndNIC()) return;
                     }
@@ -173,7 +173,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // values instead.
                     if (retIrnResponse == null)
                     {                        
-                        if (Environment.MachineName.ToUpper().Trim() == "CMPD".ToUpper().ToString())                        
+                        if (Environment.MachineName.ToUpper().Trim() == "CMPD")                        
                         {
                             // All made-up values for a row come from one timestamp. For example,
                             // 2024-03-05 14:07:09.123 gives "IRN___2024_03_05_14_07_09_123".
@@ -399,7 +399,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         // The QR tools are not started on CMPD, and they start elsewhere only when
                         // the QRCodeExe setting is not empty. Failures while starting them do not
                         // stop the messages that follow.
-                        if (Environment.MachineName.ToUpper().Trim() != "CMPD".ToUpper().ToString())
+                        if (Environment.MachineName.ToUpper().Trim() != "CMPD")
                         {
                             BLLGlobalFunction.WriteVersionUpdateLog("Check for Exe Call", false);
                             if (Convert.ToString(ConfigurationManager.AppSettings["QRCodeExe"]) != string.Empty)
@@ -426,7 +426,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                     // On any machine but CMPD this reads retIrnResponse.status_cd. A null response
                     // has already returned before reaching here.
-                    if (Environment.MachineName.ToUpper().Trim() != "CMPD".ToUpper().ToString())
+                    if (Environment.MachineName.ToUpper().Trim() != "CMPD")
                     {
                         // Only status "1" shows the success message. Otherwise, when errors are
                         // present, the method returns without a message; the errors were already

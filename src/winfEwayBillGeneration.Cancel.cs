@@ -202,7 +202,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         // The "CMPD" machine name skips authentication and the portal call
                         // entirely; the cancel date is stamped locally and the cancellation is
                         // recorded as if the portal had accepted it.
-                        if (Environment.MachineName.ToUpper().Trim() != "CMPD".ToUpper().ToString())
+                        if (Environment.MachineName.ToUpper().Trim() != "CMPD")
                         {
                             BLLGlobalFunction.WriteVersionUpdateLog("CALL Authonticate");
                             // A failed authentication ends the handler without the grid colouring

@@ -47,7 +47,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         btnSave.Enabled = true;
                         return;
                     }
-                    if (Environment.MachineName.ToUpper().Trim() != "CMPD".ToUpper().ToString())
+                    if (Environment.MachineName.ToUpper().Trim() != "CMPD")
                     {
                         BLLGlobalFunction.WriteVersionUpdateLog("EWB> Check Authenticate And NICAccesstoken.");
                         if (!AuthenticateExactAndNIC())
@@ -111,7 +111,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 });
                         }
                     }
-                    if (Environment.MachineName.ToUpper().Trim() == "CMPD".ToUpper().ToString() && responseDetails != null && responseDetails.ewayBills == null)
+                    if (Environment.MachineName.ToUpper().Trim() == "CMPD" && responseDetails != null && responseDetails.ewayBills == null)
                     {
                         DateTime GenerateDateTime = new DateTime();
                         BLLGlobalFunction.WriteVersionUpdateLog("EWB> Eway Bill Not Generated and Set data for internal testing.");

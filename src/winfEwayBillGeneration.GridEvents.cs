@@ -53,7 +53,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 // grid has no rows.
                 if (dgvEwayBillGeneration.DataGridView.RowCount > 0 && chkIsEwayBillCancel.Checked == false)
                 {
-                    if (Convert.ToBoolean(dgvEwayBillGeneration.DataGridView["Selection", e.RowIndex].Value) && dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper().ToString() == "TRANSPORTERNAME")
+                    if (Convert.ToBoolean(dgvEwayBillGeneration.DataGridView["Selection", e.RowIndex].Value) && dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper() == "TRANSPORTERNAME")
                     {
                         // Transporter GSTNO
                         if (dgvEwayBillGeneration.DataGridView.Rows[e.RowIndex].Cells["TransporterMasterId"].Tag != null)
@@ -114,7 +114,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     // as it stands.
                     if (Convert.ToBoolean(dgvEwayBillGeneration.DataGridView["Selection", e.RowIndex].Value) && Convert.ToDecimal(dgvEwayBillGeneration.DataGridView["EwayBillNo", e.RowIndex].Value) == 0)
                     {
-                        if (dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper().ToString() == "SELECTION" || dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper().ToString() == "DOCUMENTTYPE" || dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper().ToString() == "SUPPLYTYPE" || dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper().ToString() == "SUBSUPPLYTYPE")
+                        if (dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper() == "SELECTION" || dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper() == "DOCUMENTTYPE" || dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper() == "SUPPLYTYPE" || dgvEwayBillGeneration.DataGridView.Columns[e.ColumnIndex].Name.ToUpper() == "SUBSUPPLYTYPE")
                         {
                             string supplyTypeValue = dgvEwayBillGeneration.DataGridView.Rows[e.RowIndex].Cells["SupplyType"].Value.ToString();
                             string subsupplyTypeValue = dgvEwayBillGeneration.DataGridView.Rows[e.RowIndex].Cells["SubSupplyType"].Value.ToString();

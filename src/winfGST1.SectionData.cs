@@ -137,12 +137,12 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     {
                         if (dtGSTOutwardInvoiceDetailsb2CS.AsEnumerable().Where(a => a.Field<decimal>("CompanyMasterId") == o.Field<decimal>("CompanyMasterId") &&
                                                                                     a.Field<decimal>("BranchGodownMasterId") == o.Field<decimal>("BranchGodownMasterId") &&
-                                                                                    a.Field<string>("State").ToUpper().ToString().Trim() == o.Field<string>("State").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("PlaceOfSupply").ToUpper().ToString().Trim() == o.Field<string>("PlaceOfSupply").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("TransactionFlag").ToUpper().ToString().Trim() == o.Field<string>("TransactionFlag").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("SupplyType").ToUpper().ToString().Trim() == o.Field<string>("SupplyType").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("Type").ToUpper().ToString().Trim() == o.Field<string>("Type").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("Etin").ToUpper().ToString().Trim() == o.Field<string>("Etin").ToUpper().ToString().Trim() &&
+                                                                                    a.Field<string>("State").ToUpper().Trim() == o.Field<string>("State").ToUpper().Trim() &&
+                                                                                    a.Field<string>("PlaceOfSupply").ToUpper().Trim() == o.Field<string>("PlaceOfSupply").ToUpper().Trim() &&
+                                                                                    a.Field<string>("TransactionFlag").ToUpper().Trim() == o.Field<string>("TransactionFlag").ToUpper().Trim() &&
+                                                                                    a.Field<string>("SupplyType").ToUpper().Trim() == o.Field<string>("SupplyType").ToUpper().Trim() &&
+                                                                                    a.Field<string>("Type").ToUpper().Trim() == o.Field<string>("Type").ToUpper().Trim() &&
+                                                                                    a.Field<string>("Etin").ToUpper().Trim() == o.Field<string>("Etin").ToUpper().Trim() &&
                                                                                     a.Field<decimal>("TaxPercentage") == o.Field<decimal>("TaxPercentage") &&
                                                                                     a.Field<int>("Year") == o.Field<int>("Year") && a.Field<int>("Month") == o.Field<int>("Month")).All(x =>
                         {
@@ -231,10 +231,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         if (dtGSTOutwardAdvanceTaxDetails.AsEnumerable().Where(a => a.Field<decimal>("CompanyMasterId") == o.Field<decimal>("CompanyMasterId") &&
                                                                                     a.Field<decimal>("BranchGodownMasterId") == o.Field<decimal>("BranchGodownMasterId") &&
                                                                                     a.Field<decimal>("TaxPercentage") == o.Field<decimal>("TaxPercentage") &&
-                                                                                    a.Field<string>("State").ToUpper().ToString().Trim() == o.Field<string>("State").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("PlaceofSupply").ToUpper().ToString().Trim() == o.Field<string>("PlaceofSupply").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("TransactionFlag").ToUpper().ToString().Trim() == o.Field<string>("TransactionFlag").ToUpper().ToString().Trim() &&
-                                                                                    a.Field<string>("SupplyType").ToUpper().ToString().Trim() == o.Field<string>("SupplyType").ToUpper().ToString().Trim() &&
+                                                                                    a.Field<string>("State").ToUpper().Trim() == o.Field<string>("State").ToUpper().Trim() &&
+                                                                                    a.Field<string>("PlaceofSupply").ToUpper().Trim() == o.Field<string>("PlaceofSupply").ToUpper().Trim() &&
+                                                                                    a.Field<string>("TransactionFlag").ToUpper().Trim() == o.Field<string>("TransactionFlag").ToUpper().Trim() &&
+                                                                                    a.Field<string>("SupplyType").ToUpper().Trim() == o.Field<string>("SupplyType").ToUpper().Trim() &&
                                                                                     a.Field<int>("Year") == o.Field<int>("Year") && a.Field<int>("Month") == o.Field<int>("Month")).All(x =>
                                                                                     {
                                                                                         x["ReferenceUniqueId"] = o["UniqueId"];
@@ -282,10 +282,10 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         if (dtGSTOutwardInvoiceAdvanceTaxAdjustedDetails.AsEnumerable().Where(a => a.Field<decimal>("CompanyMasterId") == o.Field<decimal>("CompanyMasterId") &&
                                                                                                    a.Field<decimal>("BranchGodownMasterId") == o.Field<decimal>("BranchGodownMasterId") &&
                                                                                                    a.Field<decimal>("TaxPercentage") == o.Field<decimal>("TaxPercentage") &&
-                                                                                                   a.Field<string>("State").ToUpper().ToString().Trim() == o.Field<string>("State").ToUpper().ToString().Trim() &&
-                                                                                                   a.Field<string>("PlaceofSupply").ToUpper().ToString().Trim() == o.Field<string>("PlaceofSupply").ToUpper().ToString().Trim() &&
-                                                                                                   a.Field<string>("TransactionFlag").ToUpper().ToString().Trim() == o.Field<string>("TransactionFlag").ToUpper().ToString().Trim() &&
-                                                                                                   a.Field<string>("SupplyType").ToUpper().ToString().Trim() == o.Field<string>("SupplyType").ToUpper().ToString().Trim() &&
+                                                                                                   a.Field<string>("State").ToUpper().Trim() == o.Field<string>("State").ToUpper().Trim() &&
+                                                                                                   a.Field<string>("PlaceofSupply").ToUpper().Trim() == o.Field<string>("PlaceofSupply").ToUpper().Trim() &&
+                                                                                                   a.Field<string>("TransactionFlag").ToUpper().Trim() == o.Field<string>("TransactionFlag").ToUpper().Trim() &&
+                                                                                                   a.Field<string>("SupplyType").ToUpper().Trim() == o.Field<string>("SupplyType").ToUpper().Trim() &&
                                                                                                    a.Field<int>("Year") == o.Field<int>("Year") && a.Field<int>("Month") == o.Field<int>("Month")).All(x =>
                                                                                                    {
                                                                                                        x["ReferenceUniqueId"] = o["UniqueId"];

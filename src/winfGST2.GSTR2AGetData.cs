@@ -86,7 +86,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         EnableDisablGSTR2AControls(true);
                         return;
                     }
-                    if ((System.Environment.MachineName.ToUpper().Trim() != "CMPD".ToUpper().ToString())
+                    if ((System.Environment.MachineName.ToUpper().Trim() != "CMPD")
                         && !base.IsFileAuthenticated(gstNo))
                     {
                         EnableDisablGSTR2AControls(true);

@@ -92,7 +92,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         return;
                     }
 
-                if (System.Environment.MachineName.ToUpper().Trim() != "devhost.example".ToUpper().ToString() && !IsFileAuthenticated(gstNo))
+                if (System.Environment.MachineName.ToUpper().Trim() != "devhost.example".ToUpper() && !IsFileAuthenticated(gstNo))
                 {
                     EnableDisablHeaderControls(true);
                     return;
@@ -662,7 +662,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             return;
                         }
 
-                    if (System.Environment.MachineName.ToUpper().Trim() != "devhost.example".ToUpper().ToString() && !IsFileAuthenticated(gstNo))
+                    if (System.Environment.MachineName.ToUpper().Trim() != "devhost.example".ToUpper() && !IsFileAuthenticated(gstNo))
                     {
                         return;
                     }
@@ -695,7 +695,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     }
                     else
                     {
-                        if (Environment.MachineName.ToUpper().Trim() == "devhost.example".ToUpper().ToString())
+                        if (Environment.MachineName.ToUpper().Trim() == "devhost.example".ToUpper())
                         {
                             oGSTR3B.AcknowledgementNumber = DateTime.Now.ToString("yyyy_MM_dd_HHmmss");
                         }

@@ -115,7 +115,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     { status = @"P"; }
                     else if (rbtnRejected.Checked)
                     { status = @"R"; }
-                    if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE".ToUpper().ToString() || IsFileAuthenticated(gstNo))
+                    if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE" || IsFileAuthenticated(gstNo))
                     {
                         // GetData fills the table it receives (the grid source, whose columns were
                         // built by GenerateColumns) and gives it back; a null answer keeps that table.
@@ -177,7 +177,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                     {
                         ShowMessage(ResourceAccessor.GetString("IMSDataRequiredToUpload"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
                     }
-                    else if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE".ToUpper().ToString() || IsFileAuthenticated(gstNo))
+                    else if (Environment.MachineName.ToUpper().Trim() == "DEVMACHINE" || IsFileAuthenticated(gstNo))
                     {
                         // IMSId 0 marks a new header record; the ids and GST number come from the
                         // fields set by the CommonValidations call just above.
