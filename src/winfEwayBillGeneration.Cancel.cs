@@ -259,8 +259,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                 {
                                     BLLGlobalFunction.WriteVersionUpdateLog("Error in response Ewaybill cancel");
                                     // Portal errors are shown only when the top-level error list
-                                    // is non-empty; a failure without that list falls through
-                                    // silently to the notification step.
+                                    // is non-empty; a failure without that list goes on silently
+                                    // to the next row, as the row has no cancel date.
                                     if (EwayBillCancelResponseList.error != null && (EwayBillCancelResponseList.error.Count()) > 0)
                                     {
                                         // Per-item errors from the first data entry are added when

@@ -165,8 +165,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                 }
 
                 // A separator counts as chosen only when SelectedIndex > 0, so index 0 is treated
-                // as "no separator". This test looks for the literal token "[BranchSeparator]".
-                // The builder above inserts the separator character itself, never this token.
+                // as "no separator". This test looks for the literal token "[BranchSeparator]",
+                // which the query option's template (chkQueryforInvoiceNo_CheckedChanged) writes.
                 if (cboBranchSeparator.SelectedIndex > 0 && !txtQueryforInvoiceNo.Text.ToUpper().Contains("[BRANCHSEPARATOR]"))
                 {
                     this.ShowMessage(ResourceAccessor.GetString("MissingFieldValidation").Replace("<P1>", "[BranchSeparator]").Replace("<P2>", "invoice no query"),
