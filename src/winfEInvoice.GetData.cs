@@ -36,9 +36,7 @@ namespace VellaNo.Presentation.Windows.GSTIndia
 
                     if (oGSTSetupId != null && Convert.ToDecimal(oGSTSetupId) > 0)
                     {
-                        GSTSetup oGSTSetup = new GSTSetup();
-
-                        oGSTSetup = BLLGSTSetup.GetObject(Convert.ToDecimal(oGSTSetupId));
+                        GSTSetup oGSTSetup = BLLGSTSetup.GetObject(Convert.ToDecimal(oGSTSetupId));
 
                         if (txtBranchName.Tag != null)
                         {
