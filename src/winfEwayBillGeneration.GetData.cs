@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -200,15 +202,17 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                             }
                         }
 
-                        // Each cancellation column is shown unless the user's control rights mark
-                        // it Notvisible; when no rights row exists the scalar is null,
-                        // Convert.ToBoolean gives false and the column is shown.
+                        // Each cancellation column is shown unless the current user's control
+                        // rights mark it Notvisible; when that user has no rights row the scalar is
+                        // null, Convert.ToBoolean gives false and the column is shown.
+                        var currentUser = new Dictionary<string, object> { { "@UserName", ConfigurationManager.AppSettings["UserName"] } };
                         if (!Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR " +
                                                                   "INNER JOIN GridSchemaDetails GSD " +
                                                                   "ON GSD.FormId = UWCR.FormId " +
                                                                   "AND GSD.FormControlId = UWCR.FormControlId " +
                                                                   "WHERE UWCR.FormID = " + this.FormId + " " +
-                                                                  "AND GSD.FieldName = 'CancelCode'", GlobalRepository.Execute.ExecuteScalar)))
+                                                                  "AND UWCR.UserName = @UserName " +
+                                                                  "AND GSD.FieldName = 'CancelCode'", GlobalRepository.Execute.ExecuteScalar, currentUser)))
                         {
                             dgvEwayBillGeneration.DataGridView.Columns["CancelCode"].Visible = true;
                         }
@@ -217,7 +221,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                           "ON GSD.FormId = UWCR.FormId " +
                                                           "AND GSD.FormControlId = UWCR.FormControlId " +
                                                           "WHERE UWCR.FormID = " + this.FormId + " " +
-                                                          "AND GSD.FieldName = 'CancelDescription'", GlobalRepository.Execute.ExecuteScalar)))
+                                                          "AND UWCR.UserName = @UserName " +
+                                                          "AND GSD.FieldName = 'CancelDescription'", GlobalRepository.Execute.ExecuteScalar, currentUser)))
                         {
                             dgvEwayBillGeneration.DataGridView.Columns["CancelDescription"].Visible = true;
                         }
@@ -226,7 +231,8 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                           "ON GSD.FormId = UWCR.FormId " +
                                                           "AND GSD.FormControlId = UWCR.FormControlId " +
                                                           "WHERE UWCR.FormID = " + this.FormId + " " +
-                                                          "AND GSD.FieldName = 'CancelDate'", GlobalRepository.Execute.ExecuteScalar)))
+                                                          "AND UWCR.UserName = @UserName " +
+                                                          "AND GSD.FieldName = 'CancelDate'", GlobalRepository.Execute.ExecuteScalar, currentUser)))
                         {
                             dgvEwayBillGeneration.DataGridView.Columns["CancelDate"].Visible = true;
                         }

@@ -281,11 +281,15 @@ namespace GSTIndia.Tests
                 Assert.Contains("Doc. No. = INV/002", Click(form, "btnSave", UiDriver.Press("OK"), UiDriver.Press("OK")));
                 decimal ewbNo = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
 
+                // Another user's rights hide the cancel reason: the current user (admin) has none, so it is shown.
+                TestEnvironment.Sql("UPDATE GridSchemaDetails SET FormControlId = DisplayOrder WHERE FormId = " + mdipVellaNo.EInvoiceFormId);
+                TestEnvironment.Sql("INSERT INTO UserWiseControlRights (UserName, FormId, FormControlId, NotVisible) VALUES ('clerk', " + mdipVellaNo.EInvoiceFormId + ", 28, 1)");
                 form = Refreshed(main, form);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEInvoiceCancel").Checked = true;
                 Criteria(form);
                 Click(form, "btnGetData");
                 Assert.Equal(3, Table(form, "dgvEInvoiceGeneration").Rows.Count);
+                Assert.True(UiDriver.Find<CMDataGridViewDescriptive>(form, "dgvEInvoiceGeneration").DataGridView.Columns["CancelCode"].Visible);
                 Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEinvoice").Visible);
 
                 DataRow row = Row(form, "INV/001");

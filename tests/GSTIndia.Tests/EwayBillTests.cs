@@ -230,11 +230,16 @@ namespace GSTIndia.Tests
                 EInvoiceTests.Click(form, "btnSave", UiDriver.Press("OK"));
                 decimal number = Convert.ToDecimal(Row(form, "INV/001")["EwayBillNo"]);
 
+                // Another user's rights hide the cancel reason, the current user's (admin) the cancel date: only the latter counts.
+                TestEnvironment.Sql("UPDATE GridSchemaDetails SET FormControlId = DisplayOrder WHERE FormId = " + mdipVellaNo.EwayBillFormId);
+                TestEnvironment.Sql("INSERT INTO UserWiseControlRights (UserName, FormId, FormControlId, NotVisible) VALUES ('clerk', " + mdipVellaNo.EwayBillFormId + ", 30, 1), ('admin', " + mdipVellaNo.EwayBillFormId + ", 32, 1)");
                 form = EInvoiceTests.Refreshed(main, form);
                 UiDriver.Find<CMCheckBox>(form, "chkIsEwayBillCancel").Checked = true;
                 EInvoiceTests.Criteria(form);
                 EInvoiceTests.Click(form, "btnGetData");
                 Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEwayBill").Visible);
+                Assert.True(Grid(form).Columns["CancelCode"].Visible);
+                Assert.False(Grid(form).Columns["CancelDate"].Visible);
                 DataRow row = Row(form, "INV/001");
                 Assert.Equal(number, Convert.ToDecimal(row["EwayBillNo"]));
                 row["Selection"] = true;
