@@ -53,9 +53,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
         public winfGST1Submit(Int16 formId) : base(formId)
         {
             InitializeComponent();
-            // Only the current year onward can be chosen. Years in the past cannot be picked for a
-            // return period.
-            nudyear.Minimum = DateTime.Now.Year;
+            // The previous year onward can be chosen, as on the GSTR-1 form, so that a January
+            // can submit and file December's return.
+            nudyear.Minimum = DateTime.Now.Year - 1;
             nudyear.Maximum = DateTime.MaxValue.Year;
             // Preselects the current month; SelectedIndex is zero-based, so January is index 0.
             cbomonth.SelectedIndex = DateTime.Now.Month - 1;

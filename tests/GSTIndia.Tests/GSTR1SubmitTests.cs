@@ -123,6 +123,11 @@ namespace GSTIndia.Tests
                 Assert.Contains("No GSTR-1 data saved", seen);
                 Assert.Equal(0, Convert.ToInt32(TestEnvironment.Sql("SELECT COUNT(1) FROM GSTR1Submit", GlobalRepository.Execute.ExecuteScalar)));
 
+                // December of last year, the return a January submits, can be chosen and goes to the portal.
+                UiDriver.Find<CMNumericUpDown>(form, "nudyear").Value = DateTime.Now.Year - 1;
+                UiDriver.Find<CMComboBox>(form, "cbomonth").SelectedIndex = 11;
+                Assert.Contains("No GSTR-1 data saved for " + GstNo + " and 12" + (DateTime.Now.Year - 1), UiDriver.Click(form, "btnSubmit", UiDriver.Press("Yes"), UiDriver.Press("OK")));
+
                 // A branch picked for one click and cleared for the next: the next asks about the company's GSTIN, not keeping the branch's.
                 TestEnvironment.Sql("INSERT INTO GodownMaster (CompanyMasterId, GodownName, GSTNo) VALUES (1, 'Bengaluru Branch', '29AAGCB7383J1Z4')");
                 GSTR1Tests.Pick(form, "txtbrnach", "Bengaluru Branch");
