@@ -158,9 +158,9 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                                                     {
                                                         allCustomerEmail = Convert.ToString(first["EMailAddressesTo"]) + ";" + allCustomerEmail;
                                                     }
-                                                }
 
-                                                first["EMailAddressesTo"] = allCustomerEmail;
+                                                    first["EMailAddressesTo"] = allCustomerEmail;
+                                                }
                                             }
                                         }
                                         else
