@@ -223,23 +223,23 @@ namespace VellaNo.Presentation.Windows.GSTIndia
                         // visible. If that user has no rights row, the null scalar converts to false
                         // and the column is shown.
                         var currentUser = new Dictionary<string, object> { { "@UserName", ConfigurationManager.AppSettings["UserName"] } };
-                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = \'CancelCode\'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
+                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = 'CancelCode'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
                         {
                             dgvEInvoiceGeneration.DataGridView.Columns["CancelCode"].Visible = true;
                         }
-                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = \'CancelDescription\'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
+                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = 'CancelDescription'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
                         {
                             dgvEInvoiceGeneration.DataGridView.Columns["CancelDescription"].Visible = true;
                         }
-                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = \'CancelDate\'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
+                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = 'CancelDate'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
                         {
                             dgvEInvoiceGeneration.DataGridView.Columns["CancelDate"].Visible = true;
                         }
-                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = \'EwayBillCancelCode\'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
+                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = 'EwayBillCancelCode'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
                         {
                             dgvEInvoiceGeneration.DataGridView.Columns["EwayBillCancelCode"].Visible = true;
                         }
-                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = \'EwayBillCancelDate\'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
+                        if (Convert.ToBoolean(BLLGlobalFunction.ExecuteQuery("SELECT UWCR.Notvisible FROM UserWiseControlRights UWCR INNER JOIN GridSchemaDetails GSD ON GSD.FormId = UWCR.FormId AND GSD.FormControlId = UWCR.FormControlId WHERE UWCR.FormID = " + this.FormId.ToString() + " AND UWCR.UserName = @UserName AND GSD.FieldName = 'EwayBillCancelDate'", GlobalRepository.Execute.ExecuteScalar, currentUser)) == false)
                         {
                             dgvEInvoiceGeneration.DataGridView.Columns["EwayBillCancelDate"].Visible = true;
                         }

@@ -289,7 +289,7 @@ namespace GSTIndia.Tests
                 Criteria(form);
                 Click(form, "btnGetData");
                 Assert.Equal(3, Table(form, "dgvEInvoiceGeneration").Rows.Count);
-                Assert.True(UiDriver.Find<CMDataGridViewDescriptive>(form, "dgvEInvoiceGeneration").DataGridView.Columns["CancelCode"].Visible);
+                Assert.True(Grid(form, "dgvEInvoiceGeneration").Columns["CancelCode"].Visible);
                 Assert.True(UiDriver.Find<CMButton>(form, "btnCancelEinvoice").Visible);
 
                 DataRow row = Row(form, "INV/001");
